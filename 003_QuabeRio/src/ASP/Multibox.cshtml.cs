@@ -1,0 +1,204 @@
+namespace ASP {
+    using System;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.UI;
+    using System.Web.WebPages;
+    using System.Web.Security;
+    using System.Xml.Linq;
+    using QuabeRio.Objects;
+    
+    #line 1 "..\..\Extensions/Razor.Helpers.cshtml"
+
+#line default
+#line hidden
+    
+    #line 2 "..\..\Extensions/Razor.Helpers.cshtml"
+using AppData;
+
+#line default
+#line hidden
+    
+    #line 3 "..\..\Extensions/Razor.Helpers.cshtml"
+using AppData.Extensions;
+
+#line default
+#line hidden
+    
+    #line 1 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+using System.Web.Optimization;
+
+#line default
+#line hidden
+    
+    #line 2 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+
+#line default
+#line hidden
+    
+    #line 3 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+
+#line default
+#line hidden
+    
+    #line 4 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+
+#line default
+#line hidden
+    
+    #line 5 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+using System.Web.Hosting;
+
+#line default
+#line hidden
+    
+    #line 6 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+using RazorGenerator.Mvc;
+
+#line default
+#line hidden
+    
+    #line 7 "..\..\Extensions/RazorGenerator.Helpers.cshtml"
+using System.Web.WebPages;
+
+#line default
+#line hidden
+    
+    #line 1 "..\..\Views/Vue/Multibox.cshtml"
+using Dt = System.DateTime;
+
+#line default
+#line hidden
+    
+    #line 2 "..\..\Views/Vue/Multibox.cshtml"
+using AR = QuabeRio.AppData.AppRepository;
+
+#line default
+#line hidden
+    
+    #line 3 "..\..\Views/Vue/Multibox.cshtml"
+using DBM = AppData.DbManager;
+
+#line default
+#line hidden
+    
+    #line 1 "..\..\Views/Vue/Textbox.cshtml"
+using R = AppData.Recipe;
+
+#line default
+#line hidden
+    
+    #line 2 "..\..\Views/Vue/Textbox.cshtml"
+using J = AppData.Journal;
+
+#line default
+#line hidden
+    
+    #line 3 "..\..\Views/Vue/Textbox.cshtml"
+using SheetsPlanning = AppData.Reporting.SheetsPlanning;
+
+#line default
+#line hidden
+    
+    #line 4 "..\..\Views/Vue/Textbox.cshtml"
+using P = AppData.Product;
+
+#line default
+#line hidden
+    
+    #line 5 "..\..\Views/Vue/Textbox.cshtml"
+using MainController = QuabeRio.Controllers.MainController;
+
+#line default
+#line hidden
+    
+    #line 6 "..\..\Views/Vue/Textbox.cshtml"
+using IR = QuabeRio.AppData.IndexResult;
+
+#line default
+#line hidden
+    
+    #line 7 "..\..\Views/Vue/Textbox.cshtml"
+using static AppData.ToolsHlp;
+
+#line default
+#line hidden
+    
+    #line 8 "..\..\Views/Vue/Textbox.cshtml"
+using static AppData.Recipe.RecipeTools;
+
+#line default
+#line hidden
+    using AppData;
+    using AppData.Extensions;
+    using System.Web.Optimization;
+    using System.Web.Hosting;
+    using RazorGenerator.Mvc;
+    using System.Web.WebPages;
+    
+    #line 1 "..\..\Views/Vue/Multibox.cshtml"
+using AppData.Reporting;
+
+#line default
+#line hidden
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Vue/Multibox.cshtml")]
+    public class _Views_Vue_Multibox_cshtml : System.Web.Mvc.WebViewPage<dynamic> {
+        public _Views_Vue_Multibox_cshtml() {
+        }
+        public override void Execute() {
+WriteLiteral(@"<script>
+	Vue.component(""multibox"",
+	{
+		extends: calculatedComponent,
+		props: {
+			value: { required: true, type: Array },
+		},
+		computed: {
+			valueStr: {
+				get: function() {
+					const val = this.calcCompValueStrBase(this.value)
+					return val;
+				},
+				set: function(newValue) {
+					const native = this.calcCompValueNatBase(newValue);
+					//this.publishValue = undefined;
+					//if (native !== this.value)
+					//if (!compareArrays(native, this.value))
+						this.publishValue = native;
+					if (!this.emitOnChange)
+						this.emitNewValue();
+				}
+			},
+		},
+		methods: {
+			calcCompValueStr: function(val) {
+				return val.join("";"");
+			},
+			calcCompValueNat: function (valS) {
+				let pieces = valS.split("";"");
+				pieces = pieces.filter(v => valueIsNumberPositive(v));
+				return pieces;
+			},
+			emitNewValue: function () {
+				if (!compareArrays(this.publishValue, this.value))
+					this.$emit(""input"", this.publishValue);
+			},
+		}
+	});
+	function compareArrays(a1, a2) {
+		if (!a1 || !a2)
+			return false;
+		if (a1.length != a2.length)
+			return false;
+		return a1.every((v, i) => v === a2[i]);
+	}
+</script>");
+
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,33 @@
+using System.ComponentModel;
+
+
+namespace QuabeRio.AppData
+{
+    /// <summary>
+    /// The numeric values are fixed from 1 to 8, so code that depends on them breaks if they are
+    /// renumbered.
+    /// </summary>
+    public enum Entity
+    {
+        [Description("Contract")]
+        Contract = 1,
+        [Description("Specification")]
+        Specification = 2,
+        /// <summary>
+        /// The description "Inbound Specification" is different from the member name
+        /// InboundWaybill.
+        /// </summary>
+        [Description("Inbound Specification")]
+        InboundWaybill = 3,
+        [Description("Invoice")]
+        Invoice = 4,
+        [Description("Purchase Invoice")]
+        PurchaseInvoice = 5,
+        [Description("Work")]
+        Work = 6,
+        [Description("Waybill")]
+        Waybill = 7,
+        [Description("Booking")]
+        Booking = 8,
+    }
+}

@@ -1,0 +1,47 @@
+using QuabeRio;
+
+namespace telvorio.Enums
+{
+    /// <summary>
+    /// Kinds of identifiers mapped between this system and an external party, grouped under
+    /// EnumBase.ExternalMappingType (45).
+    /// </summary>
+    [QuabeRioEnum(EnumCategory.System, (int)EnumBase.ExternalMappingType, typeof(ExternalMappingType), "External Mapping Type")]
+    public enum ExternalMappingType
+    {
+        [QuabeRioEnumValue((int)ExternalMappingType.Account, "Account", (int)EnumBase.ExternalMappingType)]
+        Account = 4201,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Grade, "Grade", (int)EnumBase.ExternalMappingType)]
+        Grade = 4202,
+
+        /// <summary>
+        /// The fourth argument is a note for users explaining when a second account identifier
+        /// applies.
+        /// </summary>
+        [QuabeRioEnumValue((int)ExternalMappingType.AccountSec, "Account Secondary", (int)EnumBase.ExternalMappingType, "In case the other party needs has 2 identifiers for the same account (e.g. on sales and purchase transactions)")]
+        AccountSec = 4203,
+
+        /// <summary>
+        /// Values from 4204 on follow AccountSec, so insertion order differs from label meaning;
+        /// numbers must stay fixed because they are stored.
+        /// </summary>
+        [QuabeRioEnumValue((int)ExternalMappingType.Article, "Article", (int)EnumBase.ExternalMappingType)]
+        Article = 4204,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Profile, "Profile", (int)EnumBase.ExternalMappingType)]
+        Profile = 4205,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Impregnation, "Impregnation", (int)EnumBase.ExternalMappingType)]
+        Impregnation = 4206,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Shape, "Shape", (int)EnumBase.ExternalMappingType)]
+        Shape = 4207,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Paint, "Paint", (int)EnumBase.ExternalMappingType)]
+        Paint = 4208,
+
+        [QuabeRioEnumValue((int)ExternalMappingType.Species, "Species", (int)EnumBase.ExternalMappingType)]
+        Species = 4209,
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using QuabeRio;
+using QuabeRio.AppData;
+using QuabeRio.Base;
+
+namespace telvorio.Models
+{
+    /// <summary>
+    /// Form model whose currencies list is left null by the constructor and must be filled before
+    /// use.
+    /// </summary>
+    public class HistoryQueryModel : FormModel
+    {
+        public HistoryQueryModel()
+        {
+        }
+        public List<currency> currencies { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+namespace telvorio.Models
+{
+    /// <summary>
+    /// Lets views share measurement value editing.
+    /// </summary>
+    public interface IMeasurementValuesModel
+    {
+        List<MeasurementValue> MeasurementValues { get; set; }
+    }
+}

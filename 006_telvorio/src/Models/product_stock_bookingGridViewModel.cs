@@ -1,0 +1,196 @@
+using System;
+
+namespace telvorio.Models
+{
+    /// <summary>
+    /// Grid row for one timber package in the booked stock view. It has no logic; each property
+    /// carries one column, and the QuabeRio NumberRounding attribute sets how many decimals the grid
+    /// shows for that column.
+    /// </summary>
+    public class  product_stock_bookingGridViewModel
+    {
+        public System.Int32 id { get; set; } 
+        public System.String number { get; set; }
+        public System.String number_legacy { get; set; }
+        public System.Int32 species_id { get; set; } 
+        public System.String species { get; set; }
+        public Nullable<System.Int32> grade_id { get; set; } 
+        public System.String grade { get; set; }
+        /// <summary>
+        /// Sizes are rounded to 2 decimals and volumes to 3. Changing NumberRounding changes only
+        /// what the grid shows, not the decimal value that is held.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public System.Decimal height { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public System.Decimal width { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public System.Int32 length { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public System.Decimal height_purchase { get; set; } 
+        /// <summary>
+        /// Null when the package has a single length; mix holds the matching text.
+        /// </summary>
+        public Nullable<System.Int32> length_mix_id { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public System.Decimal width_purchase { get; set; } 
+        public System.String mix { get; set; }
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public System.Int32 ppp { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 3)]
+        public System.Decimal volume { get; set; } 
+        public System.String mark { get; set; }
+        public System.Int32 stock_id { get; set; } 
+        public System.String stock { get; set; }
+        [QuabeRio.QuabeRioModel(NumberRounding = 3)]
+        public System.Decimal volume_purchase { get; set; } 
+        public Nullable<System.Int32> hall_id { get; set; } 
+        public System.String hall { get; set; }
+        public Nullable<System.Int32> owner_id { get; set; } 
+        /// <summary>
+        /// present, done, own, wrote_off and similar flags are non-nullable bools, so a row always
+        /// reads as true or false and never as unknown.
+        /// </summary>
+        public System.Boolean present { get; set; } 
+        public System.Boolean done { get; set; } 
+        public System.String owner { get; set; }
+        public System.String comment { get; set; }
+        public System.Boolean own { get; set; } 
+        public Nullable<System.Int32> contract_id { get; set; } 
+        public System.String contract { get; set; }
+        /// <summary>
+        /// Unlike the other flags isok is nullable, so the grid can show a third state when no
+        /// value was set.
+        /// </summary>
+        public Nullable<System.Boolean> isok { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public Nullable<System.Int32> row { get; set; } 
+        public Nullable<System.Int32> product_group_id { get; set; } 
+        public System.String product_group { get; set; }
+        public Nullable<System.Int32> product_supply_id { get; set; } 
+        public System.String product_supply { get; set; }
+        public Nullable<System.Int32> location_id { get; set; } 
+        public System.Boolean wrote_off { get; set; } 
+        public System.Boolean kd { get; set; } 
+        public System.Boolean h5630 { get; set; } 
+        public System.Boolean tanalith { get; set; } 
+        public System.Boolean creol { get; set; } 
+        public System.String other { get; set; }
+        public Nullable<System.Int32> cert_id { get; set; } 
+        public System.String cert { get; set; }
+        public System.Boolean bron { get; set; } 
+        /// <summary>
+        /// Prices are nullable decimals rounded to 2 places. A null price stays empty in the grid
+        /// and is not shown as zero.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> net_price { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> pack_price { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> sales_price { get; set; } 
+        /// <summary>
+        /// This view rounds pack_treatment_previous to 2 decimals, while the unbooked view rounds
+        /// it to 4, so the same package can show different values in the two grids.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> pack_treatment_previous { get; set; } 
+        public Nullable<System.Int32> sawmill_id { get; set; } 
+        public System.String sawmill { get; set; }
+        public Nullable<System.Int32> purchase_contract_id { get; set; } 
+        public System.String purchase_contract { get; set; }
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> base_price { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> price_previous_tr_c { get; set; } 
+        public Nullable<System.Int32> act_id { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> net_base_price { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> price { get; set; } 
+        public System.String in_doc { get; set; }
+        public Nullable<System.DateTime> in_date { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> pack_base_price { get; set; } 
+        public Nullable<System.Int32> invoice_id { get; set; } 
+        public System.String out_doc { get; set; }
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> pack_sales_price { get; set; } 
+        public Nullable<System.DateTime> out_date { get; set; } 
+        public System.Boolean mp { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> pack_treatment_all { get; set; } 
+        public Nullable<System.Int32> customer_id { get; set; } 
+        public System.String customer { get; set; }
+        public Nullable<System.Int32> country_id { get; set; } 
+        public System.String country { get; set; }
+        public System.String number1 { get; set; }
+        /// <summary>
+        /// number2 is a 64-bit integer, unlike the other id-like columns, and is rounded to 0
+        /// decimals for display.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public Nullable<System.Int64> number2 { get; set; } 
+        public System.String number3 { get; set; }
+        public System.Int32 filter_id { get; set; } 
+        public Nullable<System.Int32> processing_work_id_in { get; set; } 
+        /// <summary>
+        /// related_id is non-nullable here and in the unbooked view but nullable in the untreated
+        /// view. Code shared by the three views must allow for a missing value.
+        /// </summary>
+        public System.Int32 related_id { get; set; } 
+        public Nullable<System.Int32> processing_work_id_out { get; set; } 
+        public System.String in_details { get; set; }
+        public Nullable<System.Int32> shipment_id { get; set; } 
+        public System.String shipment { get; set; }
+        public Nullable<System.DateTime> in_date_pack { get; set; } 
+        public System.String bench_made { get; set; }
+        public Nullable<System.Int32> bench_made_id { get; set; } 
+        public System.String out_details { get; set; }
+        public System.String bench_used { get; set; }
+        public Nullable<System.Int32> bench_used_id { get; set; } 
+        public Nullable<System.DateTime> out_date_pack { get; set; } 
+        public Nullable<System.Int32> bench_group_id_made { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public System.Int32 length_piece { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public System.Int32 ppp_piece { get; set; } 
+        /// <summary>
+        /// running_meters is nullable while volume_piece is not, so only the running meters column
+        /// can be empty.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 3)]
+        public Nullable<System.Decimal> running_meters { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 3)]
+        public System.Decimal volume_piece { get; set; } 
+        public System.Boolean finger_jointed { get; set; } 
+        public Nullable<System.Int32> treatment_id { get; set; } 
+        public Nullable<System.Int32> bench_group_id_used { get; set; } 
+        public System.String sizes_purchase_padded { get; set; }
+        public Nullable<System.Int32> profile_group_id { get; set; } 
+        public Nullable<System.Int32> treatment_paint_id { get; set; } 
+        public System.String processing_name { get; set; }
+        public Nullable<System.Int32> treatment_shape_id { get; set; } 
+        public System.String article_base { get; set; }
+        public Nullable<System.Int32> location_made_id { get; set; } 
+        public System.String article_der { get; set; }
+        public Nullable<System.Int32> article_type_id { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public Nullable<System.Int32> minibundle_total { get; set; } 
+        public Nullable<System.Int32> article_group_id { get; set; } 
+        public Nullable<System.Int32> treatment_paint_group_id { get; set; } 
+        public Nullable<System.Int32> location_used_id { get; set; } 
+        public Nullable<System.DateTime> actual_finished { get; set; } 
+        public System.Boolean finished { get; set; } 
+        public System.Boolean clear { get; set; } 
+        [QuabeRio.QuabeRioModel(NumberRounding = 0)]
+        public Nullable<System.Int32> humidity { get; set; } 
+        public System.String treatment_refinement { get; set; }
+        /// <summary>
+        /// square_meters is rounded to 2 decimals only in this view; the other two views declare it
+        /// without rounding.
+        /// </summary>
+        [QuabeRio.QuabeRioModel(NumberRounding = 2)]
+        public Nullable<System.Decimal> square_meters { get; set; } 
+    }
+}
