@@ -1,0 +1,1 @@
+<%@ Application Inherits="telvorio.MvcApplication" Language="C#" %>

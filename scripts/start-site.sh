@@ -1,0 +1,38 @@
+#!/bin/bash
+# Starts the web site on http://127.0.0.1:8080: PostgreSQL (database "telvorio"), Mono's web server with the
+# site 006_telvorio/src, and nginx in front of it. `start-site.sh stop` stops the web server and nginx.
+set -e
+root="$(cd "$(dirname "$0")/.." && pwd)"
+data=/var/tmp/telvorio
+mkdir -p "$data/mail" "$data/specs"
+
+stop() {
+  [ -f "$data/nginx.pid" ] && kill "$(cat "$data/nginx.pid")" 2>/dev/null || true
+  [ -f "$data/site.pid" ] && kill "$(cat "$data/site.pid")" 2>/dev/null || true
+  rm -f "$data/nginx.pid" "$data/site.pid"
+}
+if [ "$1" = stop ]; then stop; exit 0; fi
+
+# PostgreSQL: the distribution's cluster, a role and a database for the site.
+read -r ver cluster status < <(pg_lsclusters -h | awk '{print $1, $2, $4; exit}')
+[ "$status" = online ] || pg_ctlcluster "$ver" "$cluster" start
+psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
+[ "$(psql_admin "-c \"select 1 from pg_roles where rolname='telvorio'\"")" = 1 ] ||
+  psql_admin "-c \"create role telvorio login password 'telvorio'\""
+[ "$(psql_admin "-c \"select 1 from pg_database where datname='telvorio'\"")" = 1 ] ||
+  psql_admin "-c \"create database telvorio owner telvorio\""
+
+# The web site, then nginx in front of it.
+stop
+cd "$root/006_telvorio/src"
+MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:9000 \
+  > "$data/site.log" 2>&1 &
+echo $! > "$data/site.pid"
+nginx -c "$root/scripts/nginx.conf"
+for i in $(seq 1 120); do
+  code=$(curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:8080/ || true)
+  [ "$code" != 000 ] && [ "$code" != 502 ] && { echo "site up on http://127.0.0.1:8080/"; exit 0; }
+  sleep 1
+done
+echo "the site did not answer; see $data/site.log" >&2
+exit 1
