@@ -8,7 +8,6 @@ using System.Data.Entity.Infrastructure;
 using System.Collections.Generic;
 
 using QuabeRio;
-using QuabeRio.DO;
 
 namespace QuabeRio.AppData
 {

@@ -1,7 +1,6 @@
 using telvorio.Enums;
 using System;
 using QuabeRio;
-using woodpecker;
 
 namespace QuabeRio.AppData
 {

@@ -574,7 +574,7 @@ namespace QuabeRio.AppData
 
         #endregion
 
-        public bool IsTimber => type_id_fixed == (int)article_type.timber;
+        public bool IsTimber => type_id_fixed == (int)telvorio.Enums.ArticleType.Timber;
 
         #region Динамические поля
 

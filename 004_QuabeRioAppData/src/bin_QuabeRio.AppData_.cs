@@ -439,7 +439,6 @@ namespace QuabeRio.AppData
     using System;
     using System.Linq;
     using System.Linq.Expressions;
-    using global::AppData;
     using telvorio.Enums;
 
     public class Utils

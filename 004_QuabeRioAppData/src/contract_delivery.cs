@@ -4,8 +4,6 @@ namespace QuabeRio.AppData
 	using System.Collections.Generic;
     using QuabeRio;
     using telvorio;
-    using telvorio.BL;
-    using telvorio.Data;
     using telvorio.Enums;
     using System.ComponentModel.DataAnnotations;
 
@@ -14,7 +12,7 @@ namespace QuabeRio.AppData
     /// square meters or pieces, and seller-side values fall back to buyer values when the
     /// contract's seller uses primary data access.
     /// </summary>
-    public class contract_delivery : IhaveId, ITimberData, ITimberDataBase, ITimberDataMain, telvorio.BL.ICanBeTimber
+    public class contract_delivery : IhaveId, ITimberData, ITimberDataBase, ITimberDataMain, QuabeRio.AppData.ICanBeTimber
     {
 
         /// <summary>

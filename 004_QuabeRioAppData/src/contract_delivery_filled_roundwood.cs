@@ -1,4 +1,3 @@
-using telvorio.BL;
 using System.ComponentModel.DataAnnotations;
 
 namespace QuabeRio.AppData

@@ -1,7 +1,6 @@
 namespace QuabeRio.AppData
 {
     using System;
-    using telvorio.Data;
     using System.ComponentModel.DataAnnotations;
 
     /// <summary>

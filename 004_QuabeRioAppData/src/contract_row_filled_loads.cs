@@ -1,6 +1,6 @@
 using System;
 using System.Data.Entity;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Web;
 using System.Data.Entity.SqlServer;
 using System.ComponentModel.DataAnnotations;

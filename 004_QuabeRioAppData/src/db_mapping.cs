@@ -7,8 +7,7 @@ namespace QuabeRio.AppData
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity.Spatial;
     using QuabeRio;
-    using QuabeRio.WPF;
-    using Base = QuabeRio.WPF.Base;
+    using Base = QuabeRio.Base;
 
     /// <summary>
     /// Goods line of a contract. It holds sizes, lengths, mini-bundle layout and log diameter

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using QuabeRio.WPF;
 
 namespace QuabeRio.AppData
 {

@@ -5,7 +5,7 @@ namespace QuabeRio.AppData
     using System.Linq;
 
     using QuabeRio.AppData;
-    using QuabeRio.Base;
+    using static QuabeRio.Base;
 
     using telvorio.Enums; 
     

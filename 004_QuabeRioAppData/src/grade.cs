@@ -95,7 +95,7 @@ namespace QuabeRio.AppData
         /// <summary>
         /// Wraps default_value for the selection UI; a new object is built on every read.
         /// </summary>
-        public object select_custom_data => new global::i<bool> (default_value);
+        public object select_custom_data => new { default_value };
         /// <summary>
         /// Empty or null short_name falls back to the full name, e.g. short_name "" and name
         /// "Clear" gives "Clear".

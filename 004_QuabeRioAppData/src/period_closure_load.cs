@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 namespace QuabeRio.AppData
 {
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 namespace QuabeRio.AppData
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 namespace QuabeRio.AppData
 {
     /// <summary>

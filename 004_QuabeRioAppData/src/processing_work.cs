@@ -181,7 +181,7 @@ namespace QuabeRio.AppData {
 		/// Finished only when the status is handled; a null status counts as not finished.
 		/// </summary>
 		public bool IsFinished {
-			get { return this.work_status_id == (int)enums.work_status.handled; }
+			get { return this.work_status_id == (int)telvorio.Enums.ProcessingWorkStatus.Finished; }
 			}
 		/// <summary>
 		/// An id of 0 means the record has no id yet.

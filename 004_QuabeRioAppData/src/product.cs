@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Linq;
 using telvorio.Enums;
-using QuabeRio.AppData.Interfaces;
 
 namespace QuabeRio.AppData
 {

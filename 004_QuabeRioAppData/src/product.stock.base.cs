@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Data.Entity;
 
 using System.Linq.Expressions;
-using Base;
+using static QuabeRio.Base;
 
 namespace QuabeRio.AppData
 { 

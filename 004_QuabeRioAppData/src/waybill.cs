@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.ComponentModel.DataAnnotations;
-using QuabeRio.DataCore;
 
 namespace QuabeRio.AppData
 {

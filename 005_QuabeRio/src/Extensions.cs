@@ -61,5 +61,38 @@ namespace QuabeRio {
         /// </summary>
         public static DateTime FloorMilliseconds(this DateTime date) => date.AddMilliseconds(-date.Millisecond);
 
+        public static int Id(this Enum value) => Convert.ToInt32(value);
+        public static QuabeRioEnumValueAttribute GetValue(this Enum value) => EnumDecore.GetValue(value);
+
+        public static int? ZeroIsNull(this int? num)
+        {
+            return num == 0 ? null : num;
+        }
+
+        public static int? ZeroIsNull(this int num)
+        {
+            return num == 0 ? (int?)null : num;
+        }
+
+        public static long? ZeroIsNull(this long? num)
+        {
+            return num == 0 ? null : num;
+        }
+
+        public static long? ZeroIsNull(this long num)
+        {
+            return num == 0 ? (long?)null : num;
+        }
+
+        public static decimal? ZeroIsNull(this decimal? num)
+        {
+            return num == 0 ? null : num;
+        }
+
+        public static decimal? ZeroIsNull(this decimal num)
+        {
+            return num == 0 ? (decimal?)null : num;
+        }
+
     }
 }

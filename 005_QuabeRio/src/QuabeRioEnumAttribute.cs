@@ -22,9 +22,9 @@ namespace QuabeRio {
         public string comment { get; set; }
 
         public QuabeRioEnumAttribute(EnumCategory enum_category_, int id_, Type my_type_,
-                                    string name_, string custom_data_meaning_,
-                                    string custom_data_meaning2_, string custom_data_meaning3_,
-                                    string comment_) {
+                                    string name_, string custom_data_meaning_ = "",
+                                    string custom_data_meaning2_ = "", string custom_data_meaning3_ = "",
+                                    string comment_ = "") {
             id = id_;
             name = name_;
             enum_category = enum_category_;

@@ -35,8 +35,8 @@ namespace QuabeRio {
             get { return Base.Merge(name_short, name, " - "); }
         }
 
-        public QuabeRioEnumValueAttribute(int id_, string name_, int enum_id_, string comment_, int sort_nr_ ,
-                                        string name_short_ , bool obsolete_ =false) {
+        public QuabeRioEnumValueAttribute(int id_, string name_, int enum_id_, string comment_ = "", int sort_nr_ = 0,
+                                        string name_short_ = "", bool obsolete_ =false) {
             id = id_;
             name = name_;
             enum_id = enum_id_;

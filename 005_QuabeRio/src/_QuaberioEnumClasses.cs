@@ -34,6 +34,17 @@ namespace QuabeRio {
 
         [QuabeRioEnumValue(14, "Mobile", 12, "", 0, "")]
         Mobile = 14,
+
+        [QuabeRioEnumValue(15, "Form", 12, "", 0, "", archived = true)]
+        Form = 15,
+
+        [QuabeRioEnumValue(16, "Edit", 12, "", 0, "", archived = true)]
+        Edit = 16,
+
+        normal = SinglePage,
+        Desktop = FramestAdvanced,
+        DesktopWithPopups = FramesetAutowidth,
+        MobileForms = Mobile,
     }
 
     /// <summary>
@@ -51,6 +62,10 @@ namespace QuabeRio {
 
         [QuabeRioEnumValue(53, "Done", 41, "", 0, "")]
         Done = 53,
+
+        Waiting = Que,
+        Proccessing = Sending,
+        Sent = Done,
     }
 
     /// <summary>
@@ -66,7 +81,25 @@ namespace QuabeRio {
         ProductEnum = 2,
 
         [QuabeRioEnumValue(3, "User-Editable Enum", 13, "", 0, "")]
-        UserEditable = 3
+        UserEditable = 3,
+
+        [QuabeRioEnumValue(4, "System Enum", 13, "", 0, "")]
+        System = 4,
+
+        [QuabeRioEnumValue(5, "Control Value", 13, "", 0, "")]
+        ControlValue = 5,
+
+        [QuabeRioEnumValue(6, "Look-Up", 13, "", 0, "")]
+        LookUp = 6,
+
+        [QuabeRioEnumValue(7, "Variable", 13, "", 0, "")]
+        Variable = 7,
+
+        [QuabeRioEnumValue(8, "Classic", 13, "", 0, "")]
+        Classsic = 8,
+
+        [QuabeRioEnumValue(9, "Closed", 13, "", 0, "")]
+        Closed = 9
     }
 
     [QuabeRioEnum(EnumCategory.QuabeRioEnum, 15, typeof(FormButtonValue),

@@ -51,7 +51,7 @@ namespace QuabeRio
         /// Parses with the current culture's integer rules. Null, empty, whitespace-only or
         /// out-of-range text yields null rather than throwing.
         /// </summary>
-        public static int? IntWarm(string shoult_be_int) { int integer; bool success = int.TryParse(shoult_be_int, out integer); if (success) return integer; else return null; }
+        public static int? IntWarm(this string shoult_be_int) { int integer; bool success = int.TryParse(shoult_be_int, out integer); if (success) return integer; else return null; }
         /// <summary>
         /// Goes through ToString, so a boxed 12.0 double fails to parse and yields null.
         /// </summary>
@@ -60,41 +60,41 @@ namespace QuabeRio
         /// Any text that does not parse gives 0, so a genuine "0" cannot be told apart from bad
         /// input.
         /// </summary>
-        public static int IntCold(string shoult_be_int) { int? integer = IntWarm(shoult_be_int); return (integer == null ? 0 : integer.Value); }
+        public static int IntCold(this string shoult_be_int) { int? integer = IntWarm(shoult_be_int); return (integer == null ? 0 : integer.Value); }
         public static int IntCold(object should_be_int) { if (should_be_int == null) return 0; else return IntCold(should_be_int.ToString()); }
         /// <summary>
         /// Every Round overload treats null as 0 and rounds half away from zero. Round2(2.345m) is
         /// 2.35, where the default banker's rounding would give 2.34.
         /// </summary>
-        public static double Round(double? x) { return Math.Round(Coalesce(x), 0, MidpointRounding.AwayFromZero); }
-        public static double Round1(double? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
-        public static double Round2(double? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
+        public static double Round(this double? x) { return Math.Round(Coalesce(x), 0, MidpointRounding.AwayFromZero); }
+        public static double Round1(this double? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
+        public static double Round2(this double? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
         /// <summary>
         /// Double inputs carry binary representation error, so a displayed midpoint such as 1.0005
         /// may already be stored slightly below it and round down.
         /// </summary>
-        public static double Round3(double? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
-        public static double Round4(double? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
-        public static double Round5(double? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
-        public static double Round6(double? x) { return Math.Round(Coalesce(x), 6, MidpointRounding.AwayFromZero); }
-        public static decimal Round(decimal? x) { return Math.Round(Coalesce(x), 0, MidpointRounding.AwayFromZero); }
-        public static decimal Round1(decimal? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
-        public static decimal Round2(decimal? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
-        public static decimal Round3(decimal? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
-        public static decimal Round4(decimal? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
-        public static decimal Round5(decimal? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
-        public static decimal Round6(decimal? x) { return Math.Round(Coalesce(x), 6, MidpointRounding.AwayFromZero); }
+        public static double Round3(this double? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
+        public static double Round4(this double? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
+        public static double Round5(this double? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
+        public static double Round6(this double? x) { return Math.Round(Coalesce(x), 6, MidpointRounding.AwayFromZero); }
+        public static decimal Round(this decimal? x, int decimals = 0) { return Math.Round(Coalesce(x), decimals, MidpointRounding.AwayFromZero); }
+        public static decimal Round1(this decimal? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
+        public static decimal Round2(this decimal? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
+        public static decimal Round3(this decimal? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
+        public static decimal Round4(this decimal? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
+        public static decimal Round5(this decimal? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
+        public static decimal Round6(this decimal? x) { return Math.Round(Coalesce(x), 6, MidpointRounding.AwayFromZero); }
         /// <summary>
         /// Unlike Round/RoundN, this keeps null as null. The decimals argument must be between 0
         /// and 28 or Math.Round throws.
         /// </summary>
-        public static decimal? RoundNull(decimal? value, int decimals = 0) { return (value.HasValue ? Math.Round(value.Value, decimals, MidpointRounding.AwayFromZero) : (decimal?)null); }
+        public static decimal? RoundNull(this decimal? value, int decimals = 0) { return (value.HasValue ? Math.Round(value.Value, decimals, MidpointRounding.AwayFromZero) : (decimal?)null); }
         /// <summary>
         /// Uppercases with the current culture, so results can differ per thread culture, for
         /// example for "i".
         /// </summary>
         public static string CapitalizeFirstLetter(string label) { if (label == null) { return null; } else if (label.Length == 0) { return ""; } else return label[0].ToString().ToUpper() + label.Substring(1); }
-        public static string Capitalize(string label)
+        public static string Capitalize(this string label)
         {
             label = CapitalizeFirstLetter(label);
             for (int i = 0; label != null && i < label.Length; i++)
@@ -165,7 +165,7 @@ namespace QuabeRio
             return (d == null ? null : (DateTime?)d.Value.Date);
         }
         public enum DatesMatchLevel { Year, Month, Date, Hour, Minute, Second, Millisecond }
-        public static bool DatesMatch(DateTime? first, DateTime? second, DatesMatchLevel level = DatesMatchLevel.Millisecond)
+        public static bool DatesMatch(this DateTime? first, DateTime? second, DatesMatchLevel level = DatesMatchLevel.Millisecond)
         {
             // Two nulls count as a match. Exactly one null never matches.
             if (!first.HasValue || !second.HasValue)
@@ -309,8 +309,8 @@ namespace QuabeRio
         /// The value is first marked as UTC, then converted to the server's zone, then shifted by
         /// the configured diff. Both offsets apply.
         /// </summary>
-        public static DateTime FromIsoUtc(DateTime utc_time) { utc_time = DateTime.SpecifyKind(utc_time, DateTimeKind.Utc); return ToLocal(utc_time.ToLocalTime()); }
-        public static DateTime? FromIsoUtc(DateTime? utc_time) { if (utc_time.HasValue) { return FromIsoUtc(utc_time.Value); } else { return null; } }
+        public static DateTime FromIsoUtc(this DateTime utc_time) { utc_time = DateTime.SpecifyKind(utc_time, DateTimeKind.Utc); return ToLocal(utc_time.ToLocalTime()); }
+        public static DateTime? FromIsoUtc(this DateTime? utc_time) { if (utc_time.HasValue) { return FromIsoUtc(utc_time.Value); } else { return null; } }
         /// <summary>
         /// A date at exactly midnight is stretched to 23:59:59 of the same day, so an inclusive end
         /// date covers the whole day. A value with a time part is kept.
@@ -320,13 +320,13 @@ namespace QuabeRio
         /// A value with zero seconds is pushed to second 59 of that minute, so 10:15:00 becomes
         /// 10:15:59.
         /// </summary>
-        public static DateTime EndDateTimeTranslate(DateTime date) { DateTime end_date; if (date.Second == 0) end_date = date + new TimeSpan(0, 1, -1); else end_date = date; return end_date; }
+        public static DateTime EndDateTimeTranslate(this DateTime date) { DateTime end_date; if (date.Second == 0) end_date = date + new TimeSpan(0, 1, -1); else end_date = date; return end_date; }
         public static decimal Abs(decimal decimal_value) { if (decimal_value > 0) { return decimal_value; } else { return -1 * decimal_value; } }
         /// <summary>
         /// With a tolerance above zero, a gap equal to the tolerance already counts as different.
         /// With zero tolerance, any nonzero gap does. Nulls count as 0.
         /// </summary>
-        public static bool AreDifferent(decimal? number1, decimal? number2, decimal max_difference = 0.00m) { if (max_difference > 0) return (Abs(number1.Coalesce() - number2.Coalesce()) >= max_difference); else return (Abs(number1.Coalesce() - number2.Coalesce()) > max_difference); }
+        public static bool AreDifferent(this decimal? number1, decimal? number2, decimal max_difference = 0.00m) { if (max_difference > 0) return (Abs(number1.Coalesce() - number2.Coalesce()) >= max_difference); else return (Abs(number1.Coalesce() - number2.Coalesce()) > max_difference); }
         public static readonly List<string> Colors = new List<string> { "#008BD3", "#62A400", "#FFAE00", "#EF6C00", "#DD1E34", "#830BA2", "#666666", "#222222", "#B8FFDC", "#B9B8FF", "#FFB8DB", "#FFE5BA" };
     }
     

@@ -451,37 +451,6 @@ namespace QuabeRio
             return value.Length <= maxLength ? value : value.Substring(0, maxLength);
         }
 
-        public static int? ZeroIsNull(this int? num)
-        {
-            return num == 0 ? null : num;
-        }
-
-        public static int? ZeroIsNull(this int num)
-        {
-            return num == 0 ? (int?)null : num;
-        }
-
-        public static long? ZeroIsNull(this long? num)
-        {
-            return num == 0 ? null : num;
-        }
-
-        public static long? ZeroIsNull(this long num)
-        {
-            return num == 0 ? (long?)null : num;
-        }
-
-        public static decimal? ZeroIsNull(this decimal? num)
-        {
-            return num == 0 ? null : num;
-        }
-
-        public static decimal? ZeroIsNull(this decimal num)
-        {
-            return num == 0 ? (decimal?)null : num;
-        }
-
-
         /// <summary>
         /// The list must be sorted ascending by id. The method returns the index of a matching
         /// item, or -1 when none matches.

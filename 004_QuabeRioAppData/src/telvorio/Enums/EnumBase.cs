@@ -84,5 +84,7 @@ namespace telvorio.Enums
         PlanningPurchaseColumn = 73,
         ContractPrintCountColumn = 74,
         ProductBufferType = 75,
+        BookkeepingGoodsOnly = 76,
+        BookkeepingRegion = 77,
     }
 }

@@ -23,6 +23,9 @@ namespace telvorio.Enums
 		Services = 5104,
 		[QuabeRioEnumValueAttribute(5108, "Non-Stock Goods", 53, "", 123, "", false)]
 		NonStockGoods = 5108,
+		[QuabeRioEnumValueAttribute(5103, "Freight", 53, "", 123, "", false)]
+		Freight = 5103,
+		Service = Services,
 	}
 
 	/// <summary>

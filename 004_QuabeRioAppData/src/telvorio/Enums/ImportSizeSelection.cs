@@ -40,5 +40,8 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)ImportSizeSelection.Sales, "Remote Sales Size", (int)EnumBase.ImportSizeSelection, "", 5)]
         Sales = 6605,
+
+        SizePurchase = Purchase,
+        SizeSales = Sales,
     }
 }

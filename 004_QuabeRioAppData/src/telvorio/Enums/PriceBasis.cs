@@ -44,5 +44,8 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)PriceBasis.PackSizesCubicMeter, "Cubic Meter - m³ Pack", (int)EnumBase.PriceBasis, "", 104, "m³ Pack")]
         PackSizesCubicMeter = 3104,
+
+        CubicMeter = Sizes1CubicMeter,
+        Pieces = OutputPiece,
     }
 }

@@ -11,7 +11,10 @@ namespace QuabeRio.AppData.Generation.Classes {
         Form = 1,
         Grid = 2,
         GridHidden = 4,
-        DataSourceOnly = 8
+        DataSourceOnly = 8,
+        Entity = 16,
+        EntityGrid = 32,
+        GridSearch = 64
     }
     public enum TableType {
         Tabel = 0,
@@ -21,6 +24,7 @@ namespace QuabeRio.AppData.Generation.Classes {
     public enum RelationshipType {
         None = 0,
         OneToMany = 1,
-        ManyToMany = 2
+        ManyToMany = 2,
+        ManyToOne = 3
     }
 }
