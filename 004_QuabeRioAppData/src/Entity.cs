@@ -29,5 +29,25 @@ namespace QuabeRio.AppData
         Waybill = 7,
         [Description("Booking")]
         Booking = 8,
+        [Description("Credit Note")]
+        credit_note = 9,
+        [Description("Load")]
+        load = 10,
+        [Description("Stock Correction")]
+        stock_correction = 11,
+        [Description("Stock Transfer")]
+        stock_transfer = 12,
+        contract = Contract,
+        invoice = Invoice,
+        booking = Booking,
+        waybill = Waybill,
+        processing_work = Work,
+        ProcessingWork = Work,
+        TABLET_WORK = Work,
+        purchase_invoice = PurchaseInvoice,
+        purchase_waybill = InboundWaybill,
+        PurchaseWaybill = InboundWaybill,
+        in_d1 = InboundWaybill,
+        CreditInvoice = credit_note,
     }
 }

@@ -164,7 +164,7 @@ namespace QuabeRio
         {
             return (d == null ? null : (DateTime?)d.Value.Date);
         }
-        public enum DatesMatchLevel { Year, Month, Date, Hour, Minute, Second, Millisecond }
+        public enum DatesMatchLevel { Year, Month, Date, Hour, Minute, Second, Millisecond, Day = Date }
         public static bool DatesMatch(this DateTime? first, DateTime? second, DatesMatchLevel level = DatesMatchLevel.Millisecond)
         {
             // Two nulls count as a match. Exactly one null never matches.

@@ -55,5 +55,13 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)EmailLogType.TabletWaybillFinished, "Tablet Waybill Finished", (int)EnumBase.EmailLogType)]
         TabletWaybillFinished = 4059,
+        [QuabeRioEnumValue((int)EmailLogType.SpecificationLoadFinished, "Specification Load Finished", (int)EnumBase.EmailLogType)]
+        SpecificationLoadFinished = 4060,
+        EmailSpecSent = Specification,
+        WaybillEmail = Waybill,
+        booking = Booking,
+        order_buyer = Contract_Buyer,
+        order_seller = Contract_Seller,
+        WaybillLoadFinished = TabletWaybillFinished,
     }
 }

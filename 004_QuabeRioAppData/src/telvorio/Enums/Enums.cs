@@ -26,6 +26,17 @@ namespace telvorio.Enums
 		[QuabeRioEnumValueAttribute(5103, "Freight", 53, "", 123, "", false)]
 		Freight = 5103,
 		Service = Services,
+		[QuabeRioEnumValueAttribute(5105, "Square Meters Only", 53, "", 123, "", false)]
+		SquareMetersOnly = 5105,
+		[QuabeRioEnumValueAttribute(5106, "Cubic Meters Only", 53, "", 123, "", false)]
+		CubicMetersOnly = 5106,
+		Timber_5100 = Timber,
+		Roundwood_5101 = Roundwood,
+		Article_5102 = Generic,
+		SawnTimber = Timber,
+		SawnProduct = Timber,
+		RoundWood = Roundwood,
+		ROUNDWOOD = Roundwood,
 	}
 
 	/// <summary>
@@ -42,6 +53,12 @@ namespace telvorio.Enums
 		Pine = 5603,
 		[QuabeRioEnumValueAttribute(5604, "Spruce", 57, "", 123, "", false)]
 		Spruce = 5604,
+		[QuabeRioEnumValueAttribute(5605, "Reversed round pole", 57, "", 123, "", false)]
+		Reversed_round_pole = 5605,
+		[QuabeRioEnumValueAttribute(5606, "Pulpwood", 57, "", 123, "", false)]
+		Pulpwood = 5606,
+		Spruce_round_pole = Spruce,
+		Pine_round_pole = Pine,
 	}
 
 	[QuabeRioEnumAttribute(EnumCategory.ControlValue, 71, typeof(BookingRuleMatchingType), "Booking Rule Matching Type", "", "", "", "")]
@@ -56,6 +73,9 @@ namespace telvorio.Enums
 		Confirm = 7103,
 		[QuabeRioEnumValueAttribute(7104, "Deny", 71, "", 4, "", false)]
 		Deny = 7104,
+		Alert = Notification,
+		AlertAndConfirm = Confirm,
+		Block = Deny,
 	}
 
 	[QuabeRioEnumAttribute(EnumCategory.ControlValue, 37, typeof(CertificationProviders), "Certification", "", "", "", "")]
@@ -97,6 +117,31 @@ namespace telvorio.Enums
 		/// </summary>
 		[QuabeRioEnumValueAttribute(4506, "No Cert", 37, "01", 123, "NONE", false)]
 		NoCert = 4506,
+		[QuabeRioEnumValueAttribute(4507, "FSCbitumen", 37, "12", 123, "F100", false)]
+		FSCbitumen = 4507,
+		[QuabeRioEnumValueAttribute(4508, "FSCdry", 37, "12", 123, "F100", false)]
+		FSCdry = 4508,
+		[QuabeRioEnumValueAttribute(4509, "FSCfuel", 37, "12", 123, "F100", false)]
+		FSCfuel = 4509,
+		[QuabeRioEnumValueAttribute(4510, "FSCwood", 37, "12", 123, "F100", false)]
+		FSCwood = 4510,
+		[QuabeRioEnumValueAttribute(4511, "Fsc Pefc Bitumen", 37, "12", 123, "F100", false)]
+		FscPefcBitumen = 4511,
+		[QuabeRioEnumValueAttribute(4512, "Fsc Pefc Dry", 37, "12", 123, "F100", false)]
+		FscPefcDry = 4512,
+		[QuabeRioEnumValueAttribute(4513, "Fsc Pefc Fuel", 37, "12", 123, "F100", false)]
+		FscPefcFuel = 4513,
+		[QuabeRioEnumValueAttribute(4514, "Fsc Pefc Textile", 37, "12", 123, "F100", false)]
+		FscPefcTextile = 4514,
+		[QuabeRioEnumValueAttribute(4515, "Fsc Pefc Wood", 37, "12", 123, "F100", false)]
+		FscPefcWood = 4515,
+		[QuabeRioEnumValueAttribute(4516, "Pefc Dry", 37, "12", 123, "F100", false)]
+		PefcDry = 4516,
+		[QuabeRioEnumValueAttribute(4517, "Spec area", 37, "12", 123, "F100", false)]
+		Spec_area = 4517,
+		PEFC = PefcCertified,
+		FSCCW = FSCControlledWood,
+		NoFscPefcProductGroup = NoCert,
 	}
 
 	/// <summary>
@@ -111,5 +156,6 @@ namespace telvorio.Enums
 		Week = 1076,
 		[QuabeRioEnumValueAttribute(1077, "Month", 10, "", 123, "", false)]
 		Month = 1077,
+		Date = Regular,
 	}
 }

@@ -26,5 +26,10 @@ namespace telvorio.Enums
 
         [QuabeRioEnumValue((int)ExpensesBasis.CubicMeter3, "m³ (3)", (int)EnumBase.ExpensesBasis, "", 50)]
         CubicMeter3 = 1007,
+        [QuabeRioEnumValue((int)ExpensesBasis.Number, "Number", (int)EnumBase.ExpensesBasis)]
+        Number = 1008,
+        M3_S20 = CubicMeter,
+        M3_Direkt = CubicMeter2,
+        M3_overwrite = CubicMeter3,
     }
 }

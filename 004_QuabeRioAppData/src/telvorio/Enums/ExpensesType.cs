@@ -55,5 +55,15 @@ namespace telvorio.Enums
 
         [QuabeRioEnumValue((int)ExpensesType.Customs, "Customs", (int)EnumBase.ExpensesType, "", 123, "customs")]
         Customs = 4115,
+        [QuabeRioEnumValue((int)ExpensesType.Distance, "Distance", (int)EnumBase.ExpensesType)]
+        Distance = 4116,
+        [QuabeRioEnumValue((int)ExpensesType.Distance_vacation, "Distance vacation", (int)EnumBase.ExpensesType)]
+        Distance_vacation = 4117,
+        [QuabeRioEnumValue((int)ExpensesType.Distance_CEO, "Distance CEO", (int)EnumBase.ExpensesType)]
+        Distance_CEO = 4118,
+        [QuabeRioEnumValue((int)ExpensesType.Meeting, "Meeting", (int)EnumBase.ExpensesType)]
+        Meeting = 4119,
+        [QuabeRioEnumValue((int)ExpensesType.ROT_Puts, "ROT Puts", (int)EnumBase.ExpensesType)]
+        ROT_Puts = 4120,
     }
 }

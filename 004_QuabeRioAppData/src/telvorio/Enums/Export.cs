@@ -78,5 +78,7 @@ namespace telvorio.Enums
 
         [QuabeRioEnumValue((int)Export.CFR_Incl_THC, "CFR Incl. THC", (int)EnumBase.Export)]
         CFR_Incl_THC = 1093,
+        [QuabeRioEnumValue((int)Export.C10, "C10", (int)EnumBase.Export)]
+        C10 = 1094,
     }
 }

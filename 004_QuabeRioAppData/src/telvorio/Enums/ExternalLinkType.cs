@@ -20,5 +20,13 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)ExternalLinkType.ProcessingProducts, "Processing Products", (int)EnumBase.ExternalRunType)]
         ProcessingProducts = 4303,
+        [QuabeRioEnumValue((int)ExternalLinkType.ContractExport, "Contract Export", (int)EnumBase.ExternalRunType)]
+        ContractExport = 4304,
+        [QuabeRioEnumValue((int)ExternalLinkType.ProcessingOrder, "Processing Order", (int)EnumBase.ExternalRunType)]
+        ProcessingOrder = 4305,
+        Waybill = PurchaseWaybill,
+        ImportContracts = Contract,
+        ProcessingWorkProduct = ProcessingProducts,
+        Incoming_Processing_Work = ProcessingOrder,
     }
 }

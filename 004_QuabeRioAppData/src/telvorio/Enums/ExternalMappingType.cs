@@ -43,5 +43,22 @@ namespace telvorio.Enums
 
         [QuabeRioEnumValue((int)ExternalMappingType.Species, "Species", (int)EnumBase.ExternalMappingType)]
         Species = 4209,
+        [QuabeRioEnumValue((int)ExternalMappingType.Fortnox_Customer, "Fortnox Customer", (int)EnumBase.ExternalMappingType)]
+        Fortnox_Customer = 4210,
+        [QuabeRioEnumValue((int)ExternalMappingType.Fortnox_Supplier, "Fortnox Supplier", (int)EnumBase.ExternalMappingType)]
+        Fortnox_Supplier = 4211,
+        [QuabeRioEnumValue((int)ExternalMappingType.Contract, "Contract", (int)EnumBase.ExternalMappingType)]
+        Contract = 4212,
+        [QuabeRioEnumValue((int)ExternalMappingType.Organization, "Organization", (int)EnumBase.ExternalMappingType)]
+        Organization = 4213,
+        [QuabeRioEnumValue((int)ExternalMappingType.Office, "Office", (int)EnumBase.ExternalMappingType)]
+        Office = 4214,
+        [QuabeRioEnumValue((int)ExternalMappingType.MeritCLIENTID, "Merit CLIENTID", (int)EnumBase.ExternalMappingType)]
+        MeritCLIENTID = 4215,
+        [QuabeRioEnumValue((int)ExternalMappingType.MeritVENDORID, "Merit VENDORID", (int)EnumBase.ExternalMappingType)]
+        MeritVENDORID = 4216,
+        Customer = Account,
+        AccountMove = AccountSec,
+        Treatment = Impregnation,
     }
 }

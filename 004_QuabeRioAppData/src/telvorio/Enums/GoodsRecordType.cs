@@ -43,5 +43,17 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)GoodsRecordType.InventoryCheck, "Inventory Check", (int)EnumBase.GoodsRecordType)]
         InventoryCheck = 6009,
+        [QuabeRioEnumValue((int)GoodsRecordType.Purchase, "Purchase", (int)EnumBase.GoodsRecordType)]
+        Purchase = 6010,
+        [QuabeRioEnumValue((int)GoodsRecordType.Sale, "Sale", (int)EnumBase.GoodsRecordType)]
+        Sale = 6011,
+        [QuabeRioEnumValue((int)GoodsRecordType.Delivery, "Delivery", (int)EnumBase.GoodsRecordType)]
+        Delivery = 6012,
+        [QuabeRioEnumValue((int)GoodsRecordType.Processing, "Processing", (int)EnumBase.GoodsRecordType)]
+        Processing = 6013,
+        [QuabeRioEnumValue((int)GoodsRecordType.Production, "Production", (int)EnumBase.GoodsRecordType)]
+        Production = 6014,
+        [QuabeRioEnumValue((int)GoodsRecordType.Sorting, "Sorting", (int)EnumBase.GoodsRecordType)]
+        Sorting = 6015,
     }
 }

@@ -31,5 +31,21 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)GroupInvoiceBy.SpeciesSizesLength, "Species+Sizes+Length", (int)EnumBase.GroupInvoiceBy)]
         SpeciesSizesLength = 3202,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.FallingLength, "Falling Length", (int)EnumBase.GroupInvoiceBy)]
+        FallingLength = 3203,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.PiecesLength, "Pieces Length", (int)EnumBase.GroupInvoiceBy)]
+        PiecesLength = 3204,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.PiecesMark, "Pieces Mark", (int)EnumBase.GroupInvoiceBy)]
+        PiecesMark = 3205,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.Qlity1, "Qlity1", (int)EnumBase.GroupInvoiceBy)]
+        Qlity1 = 3206,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.Qlity2, "Qlity2", (int)EnumBase.GroupInvoiceBy)]
+        Qlity2 = 3207,
+        [QuabeRioEnumValue((int)GroupInvoiceBy.Qlity3, "Qlity3", (int)EnumBase.GroupInvoiceBy)]
+        Qlity3 = 3208,
+        ProductMark = Mark,
+        HWDimensions = Sizes,
+        HeightWidthAndLength = SizesLength,
+        ShwAndLength = SpeciesSizesLength,
     }
 }

@@ -43,5 +43,10 @@ namespace telvorio.Enums
 
         SizePurchase = Purchase,
         SizeSales = Sales,
+        ContractSizesSet1 = Size1,
+        ContractSizesSet2 = Size2,
+        ContractSizesSet3 = Size3,
+        ProductPurchaseSize = Purchase,
+        ProductSalesSize = Sales,
     }
 }

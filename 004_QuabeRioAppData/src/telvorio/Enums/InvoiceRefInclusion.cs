@@ -41,5 +41,21 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)InvoiceRefInclusion.BothTogetherRowsOnly, "Both (Order Number to Rows)", (int)EnumBase.InvoiceRefNumbers)]
         BothTogetherRowsOnly = 4908,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Only_Order_Number, "Header Only Order Number", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Only_Order_Number = 4909,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Only_Buyer_Ref, "Header Only Buyer Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Only_Buyer_Ref = 4910,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Only_Receiver_Ref, "Header Only Receiver Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Only_Receiver_Ref = 4911,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Only_Rows_Ref, "Header Only Rows Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Only_Rows_Ref = 4912,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Order_Number_and_Buyer_Ref, "Header Order Number and Buyer Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Order_Number_and_Buyer_Ref = 4913,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Order_Number_and_Receiver_Ref, "Header Order Number and Receiver Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Order_Number_and_Receiver_Ref = 4914,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Header_Order_Number_and_Header_Ref, "Header Order Number and Header Ref", (int)EnumBase.InvoiceRefNumbers)]
+        Header_Order_Number_and_Header_Ref = 4915,
+        [QuabeRioEnumValue((int)InvoiceRefInclusion.Rows_Order_Number, "Rows Order Number", (int)EnumBase.InvoiceRefNumbers)]
+        Rows_Order_Number = 4916,
     }
 }

@@ -72,7 +72,12 @@ namespace telvorio.Enums
         Booking = 4403,
         Work = 4404,
         Specification = 4405,
-        StockByPiece = 4406
+        StockByPiece = 4406,
+        Own_material = 4407,
+        Owned_pieces = 4408,
+        Archived = 4409,
+        Not_treated = 4410,
+        Not_invoiced = 4411,
     }
 
     //Transaction Type
@@ -103,7 +108,11 @@ namespace telvorio.Enums
         [QuabeRioEnumValue(4702, "Processing Partition", 49, "", 40)]
         ProcessingPartition = 4702,
         [QuabeRioEnumValue(4703, "Entry", 49, "", 10)]
-        Entry = 4703
+        Entry = 4703,
+        OrderOfCreation = Entry,
+        BySalesNumberAndGroup = Number,
+        BySalesWidthAndHeight = Size,
+        ByProcessingPartition = ProcessingPartition,
     }
 
     //Yes No
@@ -116,7 +125,8 @@ namespace telvorio.Enums
         [QuabeRioEnumValue(5200, "Yes", 54)]
         Yes = 5200,
         [QuabeRioEnumValue(5201, "No", 54)]
-        No = 5201
+        No = 5201,
+        inspected = Yes,
     }
 
 }

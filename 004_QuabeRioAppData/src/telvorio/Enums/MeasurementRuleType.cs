@@ -25,5 +25,7 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)MeasurementRuleType.Step, "Work Step", (int)EnumBase.MeasurementRuleType, "", 3)]
         Step = 7003,
+        [QuabeRioEnumValue((int)MeasurementRuleType.Numeric, "Numeric", (int)EnumBase.MeasurementRuleType)]
+        Numeric = 7004,
     }
 }

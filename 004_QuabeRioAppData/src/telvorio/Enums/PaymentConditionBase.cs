@@ -19,5 +19,8 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)PaymentConditionBase.Both, "Both", (int)EnumBase.PaymentConditionBase)]
         Both = 4080,
+        Balance = Buyer,
+        Purchase = Seller,
+        PaymentCondition = Both,
     }
 }

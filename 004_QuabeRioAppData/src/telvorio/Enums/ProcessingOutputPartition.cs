@@ -46,5 +46,17 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)ProcessingOutputPartition.Prepared, "Prepared", (int)EnumBase.ProcessingOutputPartition, "", 120, "PR")]
         Prepared = 4012,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.Default, "Default", (int)EnumBase.ProcessingOutputPartition)]
+        Default = 4013,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.DryWoodReceiver, "Dry Wood Receiver", (int)EnumBase.ProcessingOutputPartition)]
+        DryWoodReceiver = 4014,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.LengthwiseProductionOutput, "Lengthwise Production Output", (int)EnumBase.ProcessingOutputPartition)]
+        LengthwiseProductionOutput = 4015,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.Incineration, "Incineration", (int)EnumBase.ProcessingOutputPartition)]
+        Incineration = 4016,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.Depreciation, "Depreciation", (int)EnumBase.ProcessingOutputPartition)]
+        Depreciation = 4017,
+        [QuabeRioEnumValue((int)ProcessingOutputPartition.None, "None", (int)EnumBase.ProcessingOutputPartition)]
+        None = 4018,
     }
 }

@@ -26,5 +26,8 @@ namespace telvorio.Enums
 
         [QuabeRioEnumValue((int)ProcessingWorkStatus.Ready, "Ready", (int)EnumBase.ProcessingWorkStatus)]
         Ready = 4034,
+        [QuabeRioEnumValue((int)ProcessingWorkStatus.OK, "OK", (int)EnumBase.ProcessingWorkStatus)]
+        OK = 4035,
+        Initiated = Started,
     }
 }

@@ -37,5 +37,29 @@ namespace telvorio.Enums
         /// </summary>
         [QuabeRioEnumValue((int)ProductBufferType.MaterialUsed, "Material Used", (int)EnumBase.ProductBufferType, "", 5)]
         MaterialUsed = 7505,
+        [QuabeRioEnumValue((int)ProductBufferType.ALWAYS_BUFFERED, "ALWAYS BUFFERED", (int)EnumBase.ProductBufferType)]
+        ALWAYS_BUFFERED = 7506,
+        [QuabeRioEnumValue((int)ProductBufferType.TEMPORARILY_BUFFERED, "TEMPORARILY BUFFERED", (int)EnumBase.ProductBufferType)]
+        TEMPORARILY_BUFFERED = 7507,
+        [QuabeRioEnumValue((int)ProductBufferType.USED_FROM_BUFFER, "USED FROM BUFFER", (int)EnumBase.ProductBufferType)]
+        USED_FROM_BUFFER = 7508,
+        [QuabeRioEnumValue((int)ProductBufferType.Redundant, "Redundant", (int)EnumBase.ProductBufferType)]
+        Redundant = 7509,
+        [QuabeRioEnumValue((int)ProductBufferType.InputRemains, "Input Remains", (int)EnumBase.ProductBufferType)]
+        InputRemains = 7510,
+        [QuabeRioEnumValue((int)ProductBufferType.InputRemainsBetweenWorks, "Input Remains Between Works", (int)EnumBase.ProductBufferType)]
+        InputRemainsBetweenWorks = 7511,
+        [QuabeRioEnumValue((int)ProductBufferType.OutputRemains, "Output Remains", (int)EnumBase.ProductBufferType)]
+        OutputRemains = 7512,
+        [QuabeRioEnumValue((int)ProductBufferType.OutputRemainsBetweenWorks, "Output Remains Between Works", (int)EnumBase.ProductBufferType)]
+        OutputRemainsBetweenWorks = 7513,
+        [QuabeRioEnumValue((int)ProductBufferType.External, "External", (int)EnumBase.ProductBufferType)]
+        External = 7514,
+        [QuabeRioEnumValue((int)ProductBufferType.Internal, "Internal", (int)EnumBase.ProductBufferType)]
+        Internal = 7515,
+        [QuabeRioEnumValue((int)ProductBufferType.Production, "Production", (int)EnumBase.ProductBufferType)]
+        Production = 7516,
+        [QuabeRioEnumValue((int)ProductBufferType.USPZ, "USPZ", (int)EnumBase.ProductBufferType)]
+        USPZ = 7517,
     }
 }
