@@ -80,6 +80,7 @@ namespace QuabeRio
         public static decimal Round(this decimal? x, int decimals = 0) { return Math.Round(Coalesce(x), decimals, MidpointRounding.AwayFromZero); }
         public static decimal Round1(this decimal? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
         public static decimal Round2(this decimal? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
+        public static decimal Round2(this decimal x) { return Math.Round(x, 2, MidpointRounding.AwayFromZero); }
         public static decimal Round3(this decimal? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
         public static decimal Round4(this decimal? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
         public static decimal Round5(this decimal? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
