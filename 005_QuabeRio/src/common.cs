@@ -80,6 +80,7 @@ namespace QuabeRio
         public static decimal Round(this decimal? x, int decimals = 0) { return Math.Round(Coalesce(x), decimals, MidpointRounding.AwayFromZero); }
         public static decimal Round1(this decimal? x) { return Math.Round(Coalesce(x), 1, MidpointRounding.AwayFromZero); }
         public static decimal Round2(this decimal? x) { return Math.Round(Coalesce(x), 2, MidpointRounding.AwayFromZero); }
+        public static decimal Round2(this decimal x) { return Math.Round(x, 2, MidpointRounding.AwayFromZero); }
         public static decimal Round3(this decimal? x) { return Math.Round(Coalesce(x), 3, MidpointRounding.AwayFromZero); }
         public static decimal Round4(this decimal? x) { return Math.Round(Coalesce(x), 4, MidpointRounding.AwayFromZero); }
         public static decimal Round5(this decimal? x) { return Math.Round(Coalesce(x), 5, MidpointRounding.AwayFromZero); }
@@ -164,7 +165,7 @@ namespace QuabeRio
         {
             return (d == null ? null : (DateTime?)d.Value.Date);
         }
-        public enum DatesMatchLevel { Year, Month, Date, Hour, Minute, Second, Millisecond }
+        public enum DatesMatchLevel { Year, Month, Date, Hour, Minute, Second, Millisecond, Day = Date }
         public static bool DatesMatch(this DateTime? first, DateTime? second, DatesMatchLevel level = DatesMatchLevel.Millisecond)
         {
             // Two nulls count as a match. Exactly one null never matches.
