@@ -188,6 +188,8 @@ namespace Telerik.Reporting
         public Unit Height { get; set; } = Unit.Cm(1);
         public bool PrintOnFirstPage { get; set; } = true;
         public bool PrintOnLastPage { get; set; } = true;
+        /// <summary>None, Before, After or BeforeAndAfter.</summary>
+        public string PageBreak { get; set; } = "None";
     }
 
     public class PageHeaderSection : ReportSection { }
@@ -259,6 +261,8 @@ namespace Telerik.Reporting
         /// <summary>A4, A3, A5 or Letter.</summary>
         public string PaperKind { get; set; } = "A4";
         public bool Landscape { get; set; }
+        /// <summary>The paper size, when not one of the named kinds.</summary>
+        public SizeU? PaperSize { get; set; }
         public MarginsU Margins { get; set; } = new MarginsU();
     }
 
