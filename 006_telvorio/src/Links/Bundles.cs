@@ -19,7 +19,7 @@ using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using System.Web.Mvc.Ajax;
 using System.Web.Routing;
-using T4MVCHelpers;
+using T4MVCExtensions;
 
 namespace Links
 {
