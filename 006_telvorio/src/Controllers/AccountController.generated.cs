@@ -175,6 +175,13 @@ namespace telvorio.Controllers
             public readonly string ComboAjaxSearch = "ComboAjaxSearch";
             public readonly string ComboAjaxData = "ComboAjaxData";
             public readonly string ComboAjaxSearchLocation = "ComboAjaxSearchLocation";
+            public readonly string Logout = "Logout";
+            public readonly string Login = "Login";
+            public readonly string LoginJson = "LoginJson";
+            public readonly string CreateAdminUser = "CreateAdminUser";
+            public readonly string ResetPassword = "ResetPassword";
+            public readonly string ResetPasswordConfirm = "ResetPasswordConfirm";
+            public readonly string Impersonate = "Impersonate";
         }
 
         [GeneratedCode("T4MVC", "2.0"), DebuggerNonUserCode]

@@ -1,5 +1,4 @@
 using System.Web;
-using vmodel;
 using QuabeRio;
 using System.Transactions;
 using System.Web.Mvc;

@@ -1,10 +1,7 @@
 namespace telvorio.Controllers {
 
-[System.CodeDom.Compiler.GeneratedCode("T4MVC", "2.0")]
-[System.Diagnostics.DebuggerNonUserCode]
-public class T4MVC_AccountController : telvorio.Controllers.AccountController
+public partial class T4MVC_AccountController : telvorio.Controllers.AccountController
 {
-    public T4MVC_AccountController() : base(T4MVC.Dummy.Instance) { }
 
     [System.Web.Mvc.NonActionAttribute]
     public override System.Web.Mvc.ActionResult Form(long id, bool copy, bool saved)

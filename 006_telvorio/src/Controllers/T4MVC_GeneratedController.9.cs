@@ -1,4 +1,5 @@
 using System.CodeDom.Compiler;
+using System.Web.Mvc;
 
 namespace telvorio.Controllers
 {
@@ -12,7 +13,7 @@ namespace telvorio.Controllers
 		{
 			// No controller code runs here. The result only carries the area, the controller name
 			// and the action name, so that helpers can turn it into an address.
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_timeList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_timeList, null);
 			// Each key string has to match the parameter name of the real action exactly, or model
 			// binding on the target action will not find the value. Renaming a parameter means
 			// renaming the key as well.
@@ -47,7 +48,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Product_time_proIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Product_time_proIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Product_time_proIndex, null);
 			return callInfo;
 		}
 
@@ -58,7 +59,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProduct_time_proList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_time_proList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_time_proList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -75,7 +76,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Product_time_pro_stepIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Product_time_pro_stepIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Product_time_pro_stepIndex, null);
 			return callInfo;
 		}
 
@@ -86,7 +87,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProduct_time_pro_stepList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_time_pro_stepList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_time_pro_stepList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -103,7 +104,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Product_time_stockIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Product_time_stockIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Product_time_stockIndex, null);
 			return callInfo;
 		}
 
@@ -114,7 +115,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProduct_time_stockList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_time_stockList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_time_stockList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -131,7 +132,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Product_unsold_groupedIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Product_unsold_groupedIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Product_unsold_groupedIndex, null);
 			return callInfo;
 		}
 
@@ -141,7 +142,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProduct_unsold_groupedList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_unsold_groupedList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_unsold_groupedList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -158,7 +159,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Product_unsold_stock_with_customersIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Product_unsold_stock_with_customersIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Product_unsold_stock_with_customersIndex, null);
 			return callInfo;
 		}
 
@@ -169,7 +170,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProduct_unsold_stock_with_customersList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProduct_unsold_stock_with_customersList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProduct_unsold_stock_with_customersList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -190,7 +191,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult ProfileForm(long id, bool copy, bool saved)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.ProfileForm, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.ProfileForm, null);
 			// id is a long here, unlike the int id in Archive_Profile. The two values are added to
 			// separate actions and are not interchangeable in the signatures.
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
@@ -206,7 +207,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult ProfileSave(telvorio.Models.profileFormViewModel model, int action)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.ProfileSave, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.ProfileSave, null);
 			// The model is broken into route values by ModelUnbinderHelpers. The keys it produces
 			// depend on the properties of profileFormViewModel.
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "model", model);
@@ -219,7 +220,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult ProfileIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.ProfileIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.ProfileIndex, null);
 			return callInfo;
 		}
 
@@ -229,7 +230,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Archive_Profile(int id)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Archive_Profile, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Archive_Profile, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			return callInfo;
 		}
@@ -241,7 +242,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProfileList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProfileList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProfileList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -262,7 +263,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Profile_groupForm(long id, bool copy, bool saved)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Profile_groupForm, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Profile_groupForm, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "copy", copy);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "saved", saved);
@@ -276,7 +277,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Profile_groupSave(telvorio.Models.profile_groupFormViewModel model, int action)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Profile_groupSave, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Profile_groupSave, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "model", model);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "action", action);
 			return callInfo;
@@ -285,7 +286,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Profile_groupIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Profile_groupIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Profile_groupIndex, null);
 			return callInfo;
 		}
 
@@ -295,7 +296,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Archive_Profile_group(int id)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Archive_Profile_group, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Archive_Profile_group, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			return callInfo;
 		}
@@ -307,7 +308,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetProfile_groupList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetProfile_groupList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetProfile_groupList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -328,7 +329,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Purchase_invoice_listIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Purchase_invoice_listIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Purchase_invoice_listIndex, null);
 			return callInfo;
 		}
 
@@ -338,7 +339,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Archive_Purchase_invoice_list(int id)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Archive_Purchase_invoice_list, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Archive_Purchase_invoice_list, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			return callInfo;
 		}
@@ -350,7 +351,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetPurchase_invoice_listList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetPurchase_invoice_listList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetPurchase_invoice_listList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -371,7 +372,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Round_gradeForm(long id, bool copy, bool saved)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Round_gradeForm, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Round_gradeForm, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "copy", copy);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "saved", saved);
@@ -385,7 +386,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Round_gradeSave(telvorio.Models.round_gradeFormViewModel model, int action)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Round_gradeSave, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Round_gradeSave, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "model", model);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "action", action);
 			return callInfo;
@@ -394,7 +395,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Round_gradeIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Round_gradeIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Round_gradeIndex, null);
 			return callInfo;
 		}
 
@@ -404,7 +405,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Archive_Round_grade(int id)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Archive_Round_grade, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Archive_Round_grade, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "id", id);
 			return callInfo;
 		}
@@ -415,7 +416,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetRound_gradeList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetRound_gradeList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetRound_gradeList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
@@ -435,7 +436,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult Round_load_listIndex()
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.Round_load_listIndex, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Round_load_listIndex, null);
 			return callInfo;
 		}
 
@@ -446,7 +447,7 @@ namespace telvorio.Controllers
 		[NonAction]
 		public override System.Web.Mvc.ActionResult GetRound_load_listList(int skip, int? take, int page, int? pageSize, System.Collections.Generic.List<QuabeRio.GridSort> sort, QuabeRio.GridFilter filter, System.Collections.Generic.List<QuabeRio.GridAggregate> aggregate, bool use_object_handling, QuabeRio.GridFilter base_filter, bool cache_include_history)
 		{
-			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, T4MVC_GeneratedController.ActionNames.GetRound_load_listList, null);
+			var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.GetRound_load_listList, null);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "skip", skip);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "take", take);
 			System.Web.Mvc.ModelUnbinderHelpers.AddRouteValues(callInfo.RouteValueDictionary, "page", page);
