@@ -25,7 +25,7 @@ namespace System.Web.Mvc
                 routeValues[routeName] = routeValue;
                 return;
             }
-            // An object graph that leads back to itself (e.g. entity navigations) is taken once.
+            // An object graph that leads back to itself (e.g. entity navigations) stops where it loops.
             if (!seen.Add(routeValue))
                 return;
             var items = routeValue as IEnumerable;
@@ -34,10 +34,13 @@ namespace System.Web.Mvc
                 int i = 0;
                 foreach (var item in items)
                     AddRouteValues(routeValues, routeName + "[" + i++ + "]", item, seen);
-                return;
             }
-            foreach (var property in routeValue.GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
-                AddRouteValues(routeValues, routeName + "." + property.Name, property.GetValue(routeValue, null), seen);
+            else
+            {
+                foreach (var property in routeValue.GetType().GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+                    AddRouteValues(routeValues, routeName + "." + property.Name, property.GetValue(routeValue, null), seen);
+            }
+            seen.Remove(routeValue);
         }
 
         static bool IsSimple(Type type)
