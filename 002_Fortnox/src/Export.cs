@@ -78,7 +78,7 @@ namespace Fortnox
                     Description = row.article?.name_full?.Unite(": ")
                                   + row.name.Unite(", ")
                                   + row.intrastat.Unite(", ")
-                                  + "Sizes: ".Unite(Merge(row.sizes_active, row.lengths, "x")).Unite("mm, ")
+                                  + "Sizes: ".Unite(Base.Merge(row.sizes_active, row.lengths, "x")).Unite("mm, ")
                                   + "Cert: ".Unite(((Enum)(CertificationProviders?)row.cert_id).GetValue()?.name).Unite("mm, ")
                                   + "Packs: ".Unite(row.packs.ToString()).Unite("mm, ")
                                   + "Pieces: ".Unite(row.ppp.ToString()),
@@ -104,7 +104,7 @@ namespace Fortnox
         {
             Customer client = null;
             var map = Db.external_mapping.Where(m =>
-                    m.account_id == Settings.account_id_our_company
+                    m.account_id == Common.Settings.account_id_our_company
                     && m.mapping_type_id == (int)ExternalMappingType.Fortnox_Customer
                     && m.local_id == a.id)
                 .SingleOrDefault();
@@ -222,7 +222,7 @@ namespace Fortnox
         {
             Supplier supplier = null;
             var map = Db.external_mapping.Where(m =>
-                    m.account_id == Settings.account_id_our_company
+                    m.account_id == Common.Settings.account_id_our_company
                     && m.mapping_type_id == (int)ExternalMappingType.Fortnox_Supplier
                     && m.local_id == a.id)
                 .SingleOrDefault();
@@ -288,7 +288,7 @@ namespace Fortnox
         private void SaveMapping(string contactId, int accoundId, ExternalMappingType type)
         {
             var res = Db.external_mapping.Where(m =>
-                    m.account_id == Settings.account_id_our_company
+                    m.account_id == Common.Settings.account_id_our_company
                     && m.mapping_type_id == (int)type
                     && m.local_id == accoundId)
                 .SingleOrDefault();
@@ -297,7 +297,7 @@ namespace Fortnox
                 Db.external_mapping.Add(new external_mapping
                 {
                     local_id = accoundId,
-                    account_id = Settings.account_id_our_company,
+                    account_id = Common.Settings.account_id_our_company,
                     mapping_type_id = (int)type,
                     external_number = contactId
                 });
