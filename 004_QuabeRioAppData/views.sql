@@ -8,143 +8,6 @@
 -- Apply after the tables exist (schema.sql); the file creates views that use other views after them.
 create schema if not exists views;
 
--- plain guess: the rows of quaberio.wr_grid_layout; not worked out (null/zero): creator_name
-create view quaberio.wr_grid_layout_list as
-select
-  b.id::integer as id,
-  b.name::varchar(100) as name,
-  b.creator_id::integer as creator_id,
-  b.is_public::boolean as is_public,
-  b.gridname::varchar(100) as gridname,
-  b.main::boolean as main,
-  b.column_string::text as column_string,
-  null::varchar(50) as creator_name
-from quaberio.wr_grid_layout b
-;
-
--- plain guess: the rows of quaberio.wr_column; not worked out (null/zero): TableName, ColumnID, ColumnName, DataType, Nullable, TableType
-create view quaberio.wr_metabase as
-select
-  b.id::integer as id,
-  ''::varchar(100) as "TableName",
-  0::integer as "ColumnID",
-  ''::varchar(100) as "ColumnName",
-  null::varchar(128) as "DataType",
-  null::varchar(3) as "Nullable",
-  b."MaxLength"::integer as "MaxLength",
-  null::varchar(10) as "TableType"
-from quaberio.wr_column b
-;
-
--- plain guess: the rows of dbo.account; not worked out (null/zero): TableId, ColumnID, ColumnName
-create view quaberio.wr_metacolumn as
-select
-  0::integer as "TableId",
-  0::integer as "ColumnID",
-  null::varchar(128) as "ColumnName"
-from dbo.account b
-;
-
--- plain guess: the rows of dbo.account; not worked out (null/zero): object_id, index, schema_name, table_name, column_name, unique_constraint, unique_key, primary_key
-create view quaberio.wr_metaconstraint as
-select
-  0::integer as object_id,
-  null::varchar(128) as index,
-  null::varchar(128) as schema_name,
-  null::varchar(128) as table_name,
-  null::varchar(128) as column_name,
-  false::boolean as unique_constraint,
-  false::boolean as unique_key,
-  false::boolean as primary_key
-from dbo.account b
-;
-
--- plain guess: the rows of dbo.account; not worked out (null/zero): Constraint_ID, FK_Table, FK_Column, PK_Table
-create view quaberio.wr_metarelationships as
-select
-  ''::varchar(128) as "Constraint_ID",
-  null::varchar(257) as "FK_Table",
-  null::varchar(128) as "FK_Column",
-  null::varchar(257) as "PK_Table"
-from dbo.account b
-;
-
--- plain guess: the rows of dbo.account; not worked out (null/zero): tableSchema
-create view quaberio.wr_metatable as
-select
-  b.name::varchar(128) as name,
-  null::varchar(128) as "tableSchema"
-from dbo.account b
-;
-
--- plain guess: the rows of quaberio.wr_key_page; not worked out (null/zero): page_name, key_name, label_id, lang_id, label, user_custom
-create view quaberio.wr_translate_dictionary as
-select
-  b.page_id::integer as page_id,
-  ''::varchar(100) as page_name,
-  b.key_id::integer as key_id,
-  ''::varchar(100) as key_name,
-  null::integer as label_id,
-  null::integer as lang_id,
-  null::text as label,
-  false::boolean as user_custom
-from quaberio.wr_key_page b
-;
-
--- plain guess: the rows of quaberio.wr_key; not worked out (null/zero): key_id, key_name, label_id, label_name, lang_id
-create view quaberio.wr_translate_label_list as
-select
-  0::integer as key_id,
-  ''::varchar(100) as key_name,
-  null::integer as label_id,
-  null::text as label_name,
-  0::integer as lang_id,
-  b.user_custom::boolean as user_custom
-from quaberio.wr_key b
-;
-
--- plain guess: the rows of quaberio.wr_key_page; not worked out (null/zero): page_name, key_name, label_id, label_name, lang_id, special_id, special_name, user_custom
-create view quaberio.wr_translate_list as
-select
-  b.page_id::integer as page_id,
-  ''::varchar(100) as page_name,
-  b.key_id::integer as key_id,
-  ''::varchar(100) as key_name,
-  null::integer as label_id,
-  null::text as label_name,
-  0::integer as lang_id,
-  null::integer as special_id,
-  null::text as special_name,
-  false::boolean as user_custom
-from quaberio.wr_key_page b
-;
-
--- plain guess: the rows of quaberio.wr_user; not worked out (null/zero): name_fixed
-create view quaberio.wr_user_dyn as
-select
-  b.id::integer as id,
-  b.name::varchar(30) as name,
-  b.fullname::varchar(50) as fullname,
-  b.password::varchar(32) as password,
-  b.user_profile_id::integer as user_profile_id,
-  b.nt_login::varchar(255) as nt_login,
-  b.language_id::integer as language_id,
-  b.key::varchar(32) as key,
-  b.archived::boolean as archived,
-  b.email::varchar(50) as email,
-  b.phone::varchar(30) as phone,
-  b.comment::text as comment,
-  b.display_mode_id::integer as display_mode_id,
-  b.file_id_signature::integer as file_id_signature,
-  b.theme::varchar(100) as theme,
-  b.tenant_id::integer as tenant_id,
-  b.person_code::varchar(100) as person_code,
-  b.represention_basis::varchar(100) as represention_basis,
-  b.default_account_id::integer as default_account_id,
-  null::varchar(50) as name_fixed
-from quaberio.wr_user b
-;
-
 -- plain guess: the rows of dbo.account; not worked out (null/zero): contracts, volume, volume2, volume3, meters, recent, volume_stock_sales, volume_stock_purchase, stock_value_sales, stock_value_purchase, trader_id, trader, invoices_out, invoices_out_sum, invoices_out_sum_vat, credit_balance, invoices_overdue, invoices_overdue_sum, invoices_overdue_sum_vat
 create view dbo.account_active as
 select
@@ -2881,7 +2744,7 @@ left join dbo.contract j1 on j1.id = b.contract_id
 left join dbo.currency j2 on j2.id = b.currency_id;
 
 -- plain guess: the rows of dbo.invoice; not worked out (null/zero): invoice, buyer_id, buyer, trader_id, trader, seller_id, seller, largest_supplier, account_id_largest_supplier, ship_id, ship, value_w_vat, receipts, m3, m3_sizes2, m3_sizes3, terms, due, purchase, pay_to_seller, rate_real, margin, margin_wo_insurance, m3margin, m3margin_sizes2, m3margin_sizes3, margin_pct, margin_anticipated, margin_anticipated_norm, margin_inv_currency, price_change, country, freight, inland, insurance, baf, rent, rhd, customs, agent_comm, ret, rebate, transport, other, expenses, work_treat_price, reman, fas_autocalc, previous_treatment, seller_comm, article_group_id_largest, article_group_largest
-create view dbo.invoice_marginal_report as
+create view views.invoice_marginal_report as
 select
   b.id::integer as id,
   null::varchar(213) as invoice,
@@ -7858,3 +7721,138 @@ select
   null::varchar(213) as number_full
 from dbo.waybill b
 ;
+
+-- Translations. A key belongs to a page through quaberio.wr_key_page; a label is the text of a key in one
+-- language (quaberio.wr_label); a special label overrides it on one page (quaberio.wr_label_special).
+
+-- Every key of every page in every language, with the label of that language where there is one and the
+-- page's special label (Translate.Dictionary reads it per language and page, the translation grid edits it).
+create view dbo.wr_translate_list as
+select
+  p.id as page_id,
+  p.name::varchar(100) as page_name,
+  k.id as key_id,
+  k.name::varchar(100) as key_name,
+  l.id as label_id,
+  l.name::text as label_name,
+  g.id as lang_id,
+  s.id as special_id,
+  s.name::text as special_name,
+  k.user_custom
+from quaberio.wr_key_page kp
+join quaberio.wr_page p on p.id = kp.page_id
+join quaberio.wr_key k on k.id = kp.key_id
+cross join quaberio.wr_language g
+left join quaberio.wr_label l on l.key_id = k.id and l.language_id = g.id
+left join quaberio.wr_label_special s on s.label_id = l.id and s.page_id = p.id;
+
+-- Every key in every language with its label there, if any (the translation grid without a page filter).
+create view dbo.wr_translate_label_list as
+select
+  k.id as key_id,
+  k.name::varchar(100) as key_name,
+  l.id as label_id,
+  l.name::text as label_name,
+  g.id as lang_id,
+  k.user_custom
+from quaberio.wr_key k
+cross join quaberio.wr_language g
+left join quaberio.wr_label l on l.key_id = k.id and l.language_id = g.id;
+
+-- Every key of every page with each label it has (lang_id and label_id null where the key has none); the
+-- label is the page's special label where one exists.
+create view dbo.wr_translate_dictionary as
+select
+  p.id as page_id,
+  p.name::varchar(100) as page_name,
+  k.id as key_id,
+  k.name::varchar(100) as key_name,
+  l.id as label_id,
+  l.language_id as lang_id,
+  coalesce(s.name, l.name)::text as label,
+  k.user_custom
+from quaberio.wr_key_page kp
+join quaberio.wr_page p on p.id = kp.page_id
+join quaberio.wr_key k on k.id = kp.key_id
+left join quaberio.wr_label l on l.key_id = k.id
+left join quaberio.wr_label_special s on s.label_id = l.id and s.page_id = p.id;
+
+-- Catalog views: the database's own tables, columns, indexes and foreign keys (schemas dbo and quaberio).
+
+-- One row per column of each table or view (TableType 'TABLE' or 'VIEW'); id numbers the rows.
+create view dbo.wr_metabase as
+select
+  (row_number() over (order by c.table_schema, c.table_name, c.ordinal_position))::int as id,
+  c.table_name::varchar(100) as "TableName",
+  c.ordinal_position::int as "ColumnID",
+  c.column_name::varchar(100) as "ColumnName",
+  c.data_type::varchar(128) as "DataType",
+  c.is_nullable::varchar(3) as "Nullable",
+  c.character_maximum_length::int as "MaxLength",
+  (case t.table_type when 'VIEW' then 'VIEW' else 'TABLE' end)::varchar(10) as "TableType"
+from information_schema.columns c
+join information_schema.tables t on t.table_schema = c.table_schema and t.table_name = c.table_name
+where c.table_schema in ('dbo', 'quaberio', 'views');
+
+-- Table name with its schema (wr_metatable.TableName gives "schema.name").
+create view dbo.wr_metatable as
+select t.table_name::varchar(128) as name, t.table_schema::varchar(128) as "tableSchema"
+from information_schema.tables t
+where t.table_schema in ('dbo', 'quaberio', 'views');
+
+-- Columns by table oid and column number.
+create view dbo.wr_metacolumn as
+select a.attrelid::int as "TableId", a.attnum::int as "ColumnID", a.attname::varchar(128) as "ColumnName"
+from pg_attribute a
+join pg_class r on r.oid = a.attrelid
+join pg_namespace n on n.oid = r.relnamespace
+where a.attnum > 0 and not a.attisdropped and r.relkind in ('r', 'v', 'p')
+  and n.nspname in ('dbo', 'quaberio', 'views');
+
+-- Index columns: one row per column of each index, with its unique / primary-key flags.
+create view dbo.wr_metaconstraint as
+select
+  i.indexrelid::int as object_id,
+  ic.relname::varchar(128) as index,
+  n.nspname::varchar(128) as schema_name,
+  r.relname::varchar(128) as table_name,
+  a.attname::varchar(128) as column_name,
+  exists (select 1 from pg_constraint k where k.conindid = i.indexrelid and k.contype = 'u') as unique_constraint,
+  i.indisunique as unique_key,
+  i.indisprimary as primary_key
+from pg_index i
+join pg_class ic on ic.oid = i.indexrelid
+join pg_class r on r.oid = i.indrelid
+join pg_namespace n on n.oid = r.relnamespace
+join pg_attribute a on a.attrelid = r.oid and a.attnum = any (i.indkey)
+where n.nspname in ('dbo', 'quaberio');
+
+-- Foreign keys, one row per referencing column: "schema.table" on both sides.
+create view dbo.wr_metarelationships as
+select
+  k.conname::varchar(128) as "Constraint_ID",
+  (fn.nspname || '.' || f.relname)::varchar(257) as "FK_Table",
+  a.attname::varchar(128) as "FK_Column",
+  (pn.nspname || '.' || p.relname)::varchar(257) as "PK_Table"
+from pg_constraint k
+join pg_class f on f.oid = k.conrelid
+join pg_namespace fn on fn.oid = f.relnamespace
+join pg_class p on p.oid = k.confrelid
+join pg_namespace pn on pn.oid = p.relnamespace
+join pg_attribute a on a.attrelid = f.oid and a.attnum = any (k.conkey)
+where k.contype = 'f' and fn.nspname in ('dbo', 'quaberio');
+
+-- Grid layouts with the name of the user who saved them.
+create view dbo.wr_grid_layout_list as
+select g.id, g.name::varchar(100) as name, g.creator_id, g.is_public, g.gridname::varchar(100) as gridname, g.main,
+  g.column_string, u.name::varchar(50) as creator_name
+from quaberio.wr_grid_layout g
+left join quaberio.wr_user u on u.id = g.creator_id;
+
+-- Users with name_fixed, the name shown in pickers: the full name where there is one, else the login name.
+create view dbo.wr_user_dyn as
+select u.id, u.name, u.fullname, u.password, u.user_profile_id, u.nt_login, u.language_id, u.key, u.archived, u.email,
+  u.phone, u.comment, u.display_mode_id, u.file_id_signature, u.theme, u.tenant_id, u.person_code,
+  u.represention_basis, u.default_account_id,
+  coalesce(nullif(u.fullname, ''), u.name)::varchar(50) as name_fixed
+from quaberio.wr_user u;
