@@ -4188,7 +4188,8 @@ left join dbo.treatment j3 on j3.id = b.treatment_id
 left join dbo.processing_bench j4 on j4.id = b.processing_bench_id
 left join dbo.contract_goods j5 on j5.id = b.contract_goods_id;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): product_id, processing_step_id, through_int, number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, through
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.processing_product_in as
 select
   0::integer as product_id,
@@ -4196,61 +4197,61 @@ select
   null::integer as processing_step_id,
   0::integer as through_int,
   b.id::integer as id,
-  (j2.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j3.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j4.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j5.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j5.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j6.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j6.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j6.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j2.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j5.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j2.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j8.customer)::text::varchar(100) as customer,
+  (j2.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j9.name::varchar(100) as product_group,
+  j3.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j10.name::varchar(50) as product_supply,
+  j4.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j11.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j5.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -4277,88 +4278,97 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j8.country_id::integer as country_id,
+  j2.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j12.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j4.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j4.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j6.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j6.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j13.profile_group_id::integer as profile_group_id,
-  j13.name::varchar(100) as profile,
+  j7.profile_group_id::integer as profile_group_id,
+  j7.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j11.treatment_paint_id::integer as treatment_paint_id,
+  j5.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j11.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j11.treatment_shape_id::integer as treatment_shape_id,
+  j5.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j5.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j5.type_id::integer as article_type_id,
-  j5.article_group_id::integer as article_group_id,
+  j8.type_id::integer as article_type_id,
+  j8.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j14.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j2.square_meters::numeric as square_meters,
+  j9.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  j15.user_id_operator::integer as user_id_operator,
-  j16.start_time::timestamp as start_time,
+  j10.user_id_operator::integer as user_id_operator,
+  j11.start_time::timestamp as start_time,
   false::boolean as through
 from dbo.product b
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
 left join dbo.split_in j1 on j1.id = b.split_in_id
-left join dbo.contract j2 on j2.id = b.contract_id
-left join dbo.species j3 on j3.id = b.species_id
-left join dbo.grade j4 on j4.id = b.grade_id
-left join dbo.article j5 on j5.id = b.article_id
-left join dbo.processing_output j6 on j6.id = b.processing_output_id
-left join dbo.invoice_row j7 on j7.id = b.invoice_row_id
-left join dbo.account j8 on j8.id = b.account_id_stock
-left join dbo.product_group j9 on j9.id = b.product_group_id
-left join dbo.product_supply j10 on j10.id = b.product_supply_id
-left join dbo.treatment j11 on j11.id = b.treatment_id
-left join dbo.shipment j12 on j12.id = b.shipment_id
-left join dbo.profile j13 on j13.id = b.profile_id
-left join dbo.contract_delivery j14 on j14.id = b.contract_delivery_id
-left join dbo.processing_step j15 on j15.id = b.processing_step_id_made
-left join dbo.processing_work j16 on j16.id = b.processing_work_id_in;
+left join dbo.account j2 on j2.id = b.account_id_stock
+left join dbo.product_group j3 on j3.id = b.product_group_id
+left join dbo.product_supply j4 on j4.id = b.product_supply_id
+left join dbo.treatment j5 on j5.id = b.treatment_id
+left join dbo.grade j6 on j6.id = b.grade_id
+left join dbo.profile j7 on j7.id = b.profile_id
+left join dbo.article j8 on j8.id = b.article_id
+left join dbo.contract j9 on j9.id = b.contract_id
+left join dbo.processing_step j10 on j10.id = b.processing_step_id_made
+left join dbo.processing_work j11 on j11.id = b.processing_work_id_in
+where not b.deleted;
 
 -- plain guess: the rows of dbo.processing_step; not worked out (null/zero): bench, bench_id, number1, pieces_out, meters_out
 create view dbo.processing_production as
@@ -4653,7 +4663,8 @@ left join dbo.processing_output j2 on j2.id = b.processing_output_id
 left join dbo.processing_work j3 on j3.id = b.processing_work_id_in
 left join dbo.treatment j4 on j4.id = b.treatment_id;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_base, number_legacy, sales_purchase, pack_price, pack_price_change, pack_treatment_previous, total_treatment_all, pack_treatment_all, pack_base_price, pack_base_price_orig, pack_price_production, present, volume_purchase, length_fixed, length_max, kd_t, h5630_t, tanalith_t, creol_t, s4s_t, grooved_t, pointed_t, brown_t, arris_t, fe_t, painted_t, clear_t, sizes_sales, sizes_purchase, sizes_purchase_padded, sizes_sales_padded, isok, material_product, cert_id_sales_fixed, all_t, other_t, planed
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_scalar as
 select
   b.id::integer as id,
@@ -4749,7 +4760,7 @@ select
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
   b.buffer_type_id::integer as buffer_type_id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(37) as number_base,
   null::varchar(48) as number_legacy,
   null::numeric as sales_purchase,
@@ -4761,16 +4772,16 @@ select
   null::numeric as pack_base_price,
   null::numeric as pack_base_price_orig,
   null::numeric as pack_price_production,
-  false::boolean as present,
-  0::numeric as volume_purchase,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
+  (coalesce(pc.volume, 0))::numeric as volume,
   j1.meters::numeric as meters,
-  coalesce(coalesce(j2.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   0::integer as length_fixed,
-  coalesce(coalesce(j2.length_min, 0::integer), 0::integer)::integer as length_min,
-  0::integer as length_max,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  coalesce(coalesce(j2.ppp, 0::integer), 0::integer)::integer as ppp,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (coalesce(pc.ppp, 0))::integer as ppp,
   ''::varchar(2) as kd_t,
   ''::varchar(3) as h5630_t,
   ''::varchar(2) as tanalith_t,
@@ -4788,17 +4799,30 @@ select
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::boolean as isok,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   null::integer as cert_id_sales_fixed,
   null::varchar(200) as all_t,
   null::varchar(200) as other_t,
   false::boolean as planed
 from dbo.product b
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
 left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.processing_output j2 on j2.id = b.processing_output_id
-left join dbo.invoice_row j3 on j3.id = b.invoice_row_id;
+where not b.deleted;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_base, number_legacy, sales_purchase, pack_price, pack_price_change, pack_treatment_previous, total_treatment_all, pack_treatment_all, pack_base_price, pack_base_price_orig, pack_price_production, present, volume_purchase, length_fixed, length_max, kd_t, h5630_t, tanalith_t, creol_t, s4s_t, grooved_t, pointed_t, brown_t, arris_t, fe_t, painted_t, clear_t, sizes_sales, sizes_purchase, sizes_purchase_padded, sizes_sales_padded, isok, material_product, cert_id_sales_fixed
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_scalar1 as
 select
   b.id::integer as id,
@@ -4894,7 +4918,7 @@ select
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
   b.buffer_type_id::integer as buffer_type_id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(37) as number_base,
   null::varchar(48) as number_legacy,
   null::numeric as sales_purchase,
@@ -4906,16 +4930,16 @@ select
   null::numeric as pack_base_price,
   null::numeric as pack_base_price_orig,
   null::numeric as pack_price_production,
-  false::boolean as present,
-  0::numeric as volume_purchase,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
+  (coalesce(pc.volume, 0))::numeric as volume,
   j1.meters::numeric as meters,
-  coalesce(coalesce(j2.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   0::integer as length_fixed,
-  coalesce(coalesce(j2.length_min, 0::integer), 0::integer)::integer as length_min,
-  0::integer as length_max,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  coalesce(coalesce(j2.ppp, 0::integer), 0::integer)::integer as ppp,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (coalesce(pc.ppp, 0))::integer as ppp,
   ''::varchar(2) as kd_t,
   ''::varchar(3) as h5630_t,
   ''::varchar(2) as tanalith_t,
@@ -4933,72 +4957,85 @@ select
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::boolean as isok,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   null::integer as cert_id_sales_fixed
 from dbo.product b
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
 left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.processing_output j2 on j2.id = b.processing_output_id
-left join dbo.invoice_row j3 on j3.id = b.invoice_row_id;
+where not b.deleted;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, sales_price_piece, sales_price_meters, price_piece, price_meters, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5025,152 +5062,162 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
   null::numeric as sales_price_piece,
   null::numeric as sales_price_meters,
   null::numeric as price_piece,
   null::numeric as price_meters,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  0::integer as filter_id,
-  0::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_base as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5197,142 +5244,152 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id, match_rules
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_booking as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5359,150 +5416,160 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  j10.kd_percent::integer as kd_percent,
-  0::integer as filter_id,
-  0::integer as related_id,
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  j4.kd_percent::integer as kd_percent,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id,
   null::boolean as match_rules
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_booking as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5529,148 +5596,158 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  0::integer as filter_id,
-  0::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and not exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_treatment as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5697,148 +5774,158 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  0::integer as filter_id,
-  null::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and b.treatment_id is null;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_waybill as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -5865,148 +5952,157 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  0::integer as filter_id,
-  null::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and not exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, volume_piece_sales, running_meters_piece, pack_price_piece, filter_id, related_id
+-- One row per piece line (dbo.product_piece) of each pack, with the pack columns of product_stock.
 create view dbo.product_stock_piece as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (pp.length)::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (1)::integer as lengths,
+  (pp.length)::integer as length_min,
+  (pp.length)::integer as length_max,
+  (pp.pieces)::integer as ppp,
+  (pp.volume_sales)::numeric as volume,
+  (pp.volume_purchase)::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -6033,150 +6129,161 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
+  (pp.length)::integer as length_piece,
+  (pp.pieces)::integer as ppp_piece,
+  (pp.volume_sales)::numeric as volume_piece,
   0::numeric as volume_piece_sales,
-  null::numeric as running_meters_piece,
+  (pp.pieces * pp.length / 1000.0)::numeric as running_meters_piece,
   null::numeric as pack_price_piece,
-  0::integer as filter_id,
-  0::integer as related_id
+  (pp.id)::integer as filter_id,
+  (pp.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+join dbo.product_piece pp on pp.product_id = b.id
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_purchase_waybill as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -6203,148 +6310,158 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  null::integer as filter_id,
-  0::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and b.purchase_waybill_id is not null;
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id, waybill_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_waybill as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -6371,150 +6488,160 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  0::integer as filter_id,
-  0::integer as related_id,
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id,
   0::integer as waybill_id,
-  j4.cost::numeric as cost
+  j7.cost::numeric as cost
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
 
--- plain guess: the rows of dbo.product; not worked out (null/zero): number_legacy, processing_partition, mix, length_max, volume_purchase, owner_id, owner, own, stock_id, hall_id, hall, location_id, present, contract_delivery, isok, row, delivery, customer_id, cert, net_base_price, pack_base_price, pack_price_change, net_price, pack_price, pack_treatment_previous, pack_treatment_all, sales_price, pack_sales_price, contract_length_ranged, pack_price_production, sawmill_id, sawmill, purchase_contract_id, purchase_contract, purchase_invoice, in_date, in_date_pack, in_doc, in_details, act_id, bench_made, bench_made_id, bench_group_id_made, location_made_id, processing_made, out_date, out_date_pack, out_doc, out_details, bench_used, bench_used_id, bench_group_id_used, location_used_id, processing_used, mp, country, running_meters, sizes_purchase_padded, sizes_sales_padded, processing_name, profile_group, planed, treatment_paint_group_id, article_base, article_der, minibundle_total, material_product, humidity, length_piece, ppp_piece, volume_piece, running_meters_piece, filter_id, related_id
+-- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
+-- present: neither deleted, written off, done, invoiced nor used in processing.
 create view dbo.product_stock_work as
 select
   b.id::integer as id,
-  (j1.number)::text::varchar(47) as number,
+  (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
-  j2.name::varchar(50) as species,
+  (sp.name)::varchar(50) as species,
   b.grade_id::integer as grade_id,
-  j3.name::varchar(100) as grade,
+  (gr.name)::varchar(100) as grade,
   b.glue_id::integer as glue_id,
   b.sawing_pattern_id::integer as sawing_pattern_id,
   b.processing_partition_id::integer as processing_partition_id,
   null::varchar(100) as processing_partition,
-  coalesce(coalesce(j4.height, 0::numeric), 0::numeric)::numeric as height,
-  coalesce(coalesce(j4.width, 0::numeric), 0::numeric)::numeric as width,
+  (coalesce(b.height_sales, b.height_purchase))::numeric as height,
+  (coalesce(b.width_sales, b.width_purchase))::numeric as width,
   b.height_purchase::numeric as height_purchase,
   b.width_purchase::numeric as width_purchase,
   b.height_undersize::numeric as height_undersize,
   b.width_undersize::numeric as width_undersize,
-  coalesce(coalesce(j5.length, 0::integer), 0::integer)::integer as length,
+  (coalesce(pc.length, 0))::integer as length,
   b.length_mix_id::integer as length_mix_id,
   null::varchar(100) as mix,
-  coalesce(coalesce(null::integer, 0::integer), 0::integer)::integer as lengths,
-  j5.length_min::integer as length_min,
-  null::integer as length_max,
-  coalesce(coalesce(j5.ppp, 0::integer), 0::integer)::integer as ppp,
-  coalesce(coalesce(j1.volume, 0::numeric), 0::numeric)::numeric as volume,
-  0::numeric as volume_purchase,
+  (coalesce(pc.lengths, 0))::integer as lengths,
+  (pc.length_min)::integer as length_min,
+  (pc.length_max)::integer as length_max,
+  (coalesce(pc.ppp, 0))::integer as ppp,
+  (coalesce(pc.volume, 0))::numeric as volume,
+  (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   b.mark::varchar(100) as mark,
-  null::integer as owner_id,
-  null::varchar(100) as owner,
-  false::boolean as own,
-  0::integer as stock_id,
-  (j4.stock)::text::varchar(100) as stock,
-  null::integer as hall_id,
-  null::varchar(100) as hall,
-  null::integer as location_id,
+  (b.account_id_stock)::integer as owner_id,
+  (sa.name)::varchar(100) as owner,
+  (coalesce(sa.our_company_c, false))::boolean as own,
+  (b.account_id_stock)::integer as stock_id,
+  (sa.name)::varchar(100) as stock,
+  (b.hall_id_c)::integer as hall_id,
+  (hl.name)::varchar(100) as hall,
+  (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  false::boolean as present,
+  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
   b.contract_delivery_id::integer as contract_delivery_id,
-  (j1.number)::text::varchar(4000) as contract,
+  (ct.number::text)::varchar(4000) as contract,
   null::varchar(4000) as contract_delivery,
   null::boolean as isok,
   null::integer as row,
   null::integer as delivery,
   null::integer as customer_id,
-  (j7.customer)::text::varchar(100) as customer,
+  (j1.customer)::text::varchar(100) as customer,
   b.product_group_id::integer as product_group_id,
-  j8.name::varchar(100) as product_group,
+  j2.name::varchar(100) as product_group,
   b.product_supply_id::integer as product_supply_id,
-  j9.name::varchar(50) as product_supply,
+  j3.name::varchar(50) as product_supply,
   b.wrote_off::boolean as wrote_off,
   b.kd::boolean as kd,
   b.h5630::boolean as h5630,
-  coalesce(coalesce(j10.ht5630, false), false)::boolean as ht5630,
+  coalesce(coalesce(j4.ht5630, false), false)::boolean as ht5630,
   b.tanalith::boolean as tanalith,
   b.creol::boolean as creol,
   b.other::varchar(210) as other,
@@ -6541,88 +6668,97 @@ select
   null::integer as purchase_contract_id,
   null::varchar(4000) as purchase_contract,
   null::varchar(100) as purchase_invoice,
-  null::timestamp as in_date,
-  null::timestamp as in_date_pack,
-  null::varchar(4000) as in_doc,
+  (coalesce(pw.sentdate, wo.start_time, b.actual_creation, b.wr_created))::timestamp as in_date,
+  (coalesce(b.actual_creation, b.actual_finished, pw.sentdate, b.wr_created))::timestamp as in_date_pack,
+  (pw.number)::varchar(4000) as in_doc,
   null::varchar(4000) as in_details,
   null::integer as act_id,
   b.processing_work_id_out::integer as processing_work_id_out,
   null::varchar(100) as bench_made,
-  null::integer as bench_made_id,
+  (wo.processing_bench_id)::integer as bench_made_id,
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
-  false::boolean as processing_made,
-  null::timestamp as out_date,
-  null::timestamp as out_date_pack,
-  null::varchar(213) as out_doc,
+  (b.processing_work_id_out is not null)::boolean as processing_made,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
   b.processing_work_id_in::integer as processing_work_id_in,
   null::varchar(100) as bench_used,
-  null::integer as bench_used_id,
+  (wi.processing_bench_id)::integer as bench_used_id,
   null::integer as bench_group_id_used,
   null::integer as location_used_id,
-  false::boolean as processing_used,
+  (b.processing_work_id_in is not null)::boolean as processing_used,
   false::boolean as mp,
-  j7.country_id::integer as country_id,
+  j1.country_id::integer as country_id,
   null::varchar(50) as country,
   b.number1::varchar(15) as number1,
   b.number2::bigint as number2,
   b.number3::varchar(10) as number3,
   b.shipment_id::integer as shipment_id,
-  j11.name::varchar(112) as shipment,
-  null::numeric as running_meters,
-  coalesce(coalesce(j3.finger_jointed, false), false)::boolean as finger_jointed,
-  coalesce(coalesce(j3.edge_glued, false), false)::boolean as edge_glued,
+  (sh.name)::varchar(112) as shipment,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters,
+  coalesce(coalesce(j5.finger_jointed, false), false)::boolean as finger_jointed,
+  coalesce(coalesce(j5.edge_glued, false), false)::boolean as edge_glued,
   null::varchar(20) as sizes_purchase_padded,
   null::varchar(20) as sizes_sales_padded,
   null::varchar(200) as processing_name,
   b.treatment_id::integer as treatment_id,
   b.profile_id::integer as profile_id,
-  j12.profile_group_id::integer as profile_group_id,
-  j12.name::varchar(100) as profile,
+  j6.profile_group_id::integer as profile_group_id,
+  j6.name::varchar(100) as profile,
   null::varchar(100) as profile_group,
   false::boolean as planed,
-  j10.treatment_paint_id::integer as treatment_paint_id,
+  j4.treatment_paint_id::integer as treatment_paint_id,
   null::integer as treatment_paint_group_id,
-  j10.treatment_impregnation_id::integer as treatment_impregnation_id,
-  j10.treatment_shape_id::integer as treatment_shape_id,
+  j4.treatment_impregnation_id::integer as treatment_impregnation_id,
+  j4.treatment_shape_id::integer as treatment_shape_id,
   b.painted::boolean as painted,
   null::varchar(100) as article_base,
   null::varchar(100) as article_der,
-  j4.type_id::integer as article_type_id,
-  j4.article_group_id::integer as article_group_id,
+  j7.type_id::integer as article_type_id,
+  j7.article_group_id::integer as article_group_id,
   null::integer as minibundle_total,
-  ''::varchar(8) as material_product,
+  (coalesce(b.number1, ''))::varchar(8) as material_product,
   b.actual_finished::timestamp as actual_finished,
-  coalesce(coalesce(j13.finished, false), false)::boolean as finished,
+  (b.actual_finished is not null)::boolean as finished,
   b.clear::boolean as clear,
   null::integer as humidity,
   b.treatment_refinement::varchar(10) as treatment_refinement,
   b.packaging_id::integer as packaging_id,
   b.number_original::varchar(100) as number_original,
-  j1.square_meters::numeric as square_meters,
+  j8.square_meters::numeric as square_meters,
   b.wr_modified::timestamp as wr_modified,
-  0::integer as length_piece,
-  0::integer as ppp_piece,
-  0::numeric as volume_piece,
-  0::numeric as running_meters_piece,
-  null::integer as filter_id,
-  0::integer as related_id
+  (coalesce(pc.length, 0))::integer as length_piece,
+  (coalesce(pc.ppp, 0))::integer as ppp_piece,
+  (coalesce(pc.volume, 0))::numeric as volume_piece,
+  (coalesce(pc.ppp, 0) * coalesce(pc.length, 0) / 1000.0)::numeric as running_meters_piece,
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id
-left join dbo.grade j3 on j3.id = b.grade_id
-left join dbo.article j4 on j4.id = b.article_id
-left join dbo.processing_output j5 on j5.id = b.processing_output_id
-left join dbo.invoice_row j6 on j6.id = b.invoice_row_id
-left join dbo.account j7 on j7.id = b.account_id_stock
-left join dbo.product_group j8 on j8.id = b.product_group_id
-left join dbo.product_supply j9 on j9.id = b.product_supply_id
-left join dbo.treatment j10 on j10.id = b.treatment_id
-left join dbo.shipment j11 on j11.id = b.shipment_id
-left join dbo.profile j12 on j12.id = b.profile_id
-left join dbo.contract_delivery j13 on j13.id = b.contract_delivery_id;
+left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
+  max(pp.length) as length_max, sum(pp.pieces) as ppp, sum(pp.volume_sales) as volume, sum(pp.volume_purchase) as volume_purchase
+  from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sa on sa.id = b.account_id_stock
+left join dbo.location hl on hl.id = b.hall_id_c
+left join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.processing_work wi on wi.id = b.processing_work_id_in
+left join dbo.processing_work wo on wo.id = b.processing_work_id_out
+left join dbo.species sp on sp.id = b.species_id
+left join dbo.grade gr on gr.id = b.grade_id
+left join dbo.contract ct on ct.id = b.contract_id
+left join dbo.shipment sh on sh.id = b.shipment_id
+left join dbo.account j1 on j1.id = b.account_id_stock
+left join dbo.product_group j2 on j2.id = b.product_group_id
+left join dbo.product_supply j3 on j3.id = b.product_supply_id
+left join dbo.treatment j4 on j4.id = b.treatment_id
+left join dbo.grade j5 on j5.id = b.grade_id
+left join dbo.profile j6 on j6.id = b.profile_id
+left join dbo.article j7 on j7.id = b.article_id
+left join dbo.contract j8 on j8.id = b.contract_id
+where not b.deleted and (b.processing_work_id_in is not null or b.processing_work_id_out is not null);
 
 -- plain guess: the rows of dbo.product; not worked out (null/zero): stock_id, pack_base_price, pack_price, treatm_work, treatm, transport, freight, treatment_previous, planed, in_date_pack, age, creation_pack
 create view dbo.product_time as
