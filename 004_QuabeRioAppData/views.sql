@@ -199,132 +199,6 @@ from dbo.purchase_waybill b
 left join dbo.waybill j1 on j1.id = b.waybill_id_reman
 left join dbo.purchase_invoice j2 on j2.id = b.purchase_invoice_id;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): quantity, uom, cost_avg, sales_price, round_volume_measured, round_volume_not_measured, round_measured_total, round_volume_reject, round_total_reject, pieces, total
-create view dbo.article_balance as
-select
-  b.id::integer as id,
-  b.name::varchar(100) as name,
-  b.title::varchar(100) as title,
-  b.article_group_id::integer as article_group_id,
-  b.type_id::integer as type_id,
-  b.length::integer as length,
-  b.treatment_refinement::varchar(10) as treatment_refinement,
-  null::numeric as quantity,
-  null::varchar(100) as uom,
-  null::numeric as cost_avg,
-  null::numeric as sales_price,
-  null::numeric as round_volume_measured,
-  null::numeric as round_volume_not_measured,
-  null::numeric as round_measured_total,
-  null::numeric as round_volume_reject,
-  null::numeric as round_total_reject,
-  null::integer as pieces,
-  null::numeric as total
-from dbo.article b
-;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): article, quantity, quantity_packs, quantity_shelves, value, value_packs, value_shelves
-create view dbo.article_balance_account as
-select
-  coalesce(j1.name, ''::varchar(100))::varchar(100) as account,
-  coalesce(coalesce(j1.country_id, 0::integer), 0::integer)::integer as country_id,
-  null::varchar(100) as article,
-  j2.article_id::integer as article_id,
-  b.type_id::integer as type_id,
-  b.article_group_id::integer as article_group_id,
-  null::numeric as quantity,
-  null::numeric as quantity_packs,
-  null::numeric as quantity_shelves,
-  null::numeric as value,
-  null::numeric as value_packs,
-  null::numeric as value_shelves,
-  b.cost::numeric as cost
-from dbo.article b
-left join dbo.account j1 on j1.id = b.account_id
-left join dbo.round_range_system j2 on j2.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): quantity, uom, pieces, round_volume_measured, round_volume_not_measured, round_measured_total, round_volume_reject, round_total_reject, cost_avg, sales_price, total
-create view dbo.article_balance_base as
-select
-  b.id::integer as id,
-  b.name::varchar(100) as name,
-  b.title::varchar(100) as title,
-  b.article_group_id::integer as article_group_id,
-  b.type_id::integer as type_id,
-  b.length::integer as length,
-  b.treatment_refinement::varchar(10) as treatment_refinement,
-  null::numeric as quantity,
-  null::varchar(100) as uom,
-  null::integer as pieces,
-  null::integer as round_volume_measured,
-  null::integer as round_volume_not_measured,
-  null::integer as round_measured_total,
-  null::integer as round_volume_reject,
-  null::integer as round_total_reject,
-  null::integer as cost_avg,
-  null::integer as sales_price,
-  null::integer as total
-from dbo.article b
-;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): load_move_id, direction, location_id, quantity_dir, quantity_packs, packs, price_packs, price_shelves
-create view dbo.article_balance_base_pack as
-select
-  0::integer as load_move_id,
-  0::integer as direction,
-  j1.article_id::integer as article_id,
-  null::integer as location_id,
-  b.length::integer as length,
-  b.cert_id::integer as cert_id,
-  0::numeric as quantity_dir,
-  0::numeric as quantity_packs,
-  b.price::numeric as price,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
-  (b.archived)::int::integer as archived,
-  0::integer as packs,
-  null::numeric as price_packs,
-  null::numeric as price_shelves
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): article, quantity, quantity_packs, quantity_shelves, value, value_packs, value_shelves
-create view dbo.article_balance_both as
-select
-  ''::varchar(100) as article,
-  j1.article_id::integer as article_id,
-  b.type_id::integer as type_id,
-  b.article_group_id::integer as article_group_id,
-  null::numeric as quantity,
-  null::numeric as quantity_packs,
-  null::numeric as quantity_shelves,
-  null::numeric as value,
-  null::numeric as value_packs,
-  null::numeric as value_shelves,
-  b.cost::numeric as cost
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): location, article, quantity, quantity_packs, quantity_shelves, value, value_packs, value_shelves
-create view dbo.article_balance_location as
-select
-  coalesce(j1.name, ''::varchar(100))::varchar(100) as account,
-  coalesce(coalesce(j1.country_id, 0::integer), 0::integer)::integer as country_id,
-  null::varchar(203) as location,
-  null::varchar(100) as article,
-  j2.article_id::integer as article_id,
-  b.type_id::integer as type_id,
-  b.article_group_id::integer as article_group_id,
-  null::numeric as quantity,
-  null::numeric as quantity_packs,
-  null::numeric as quantity_shelves,
-  null::numeric as value,
-  null::numeric as value_packs,
-  null::numeric as value_shelves,
-  b.cost::numeric as cost
-from dbo.article b
-left join dbo.account j1 on j1.id = b.account_id
-left join dbo.round_range_system j2 on j2.id = b.round_range_system_id_stock;
-
 -- plain guess: the rows of dbo.article; not worked out (null/zero): article_base_only, article_base_name, article_base_id, article_base_id_only, article_der_id, article_base, article_der, main, price_base, name_main, customer_name, system_id
 create view dbo.article_customer as
 select
@@ -7992,3 +7866,148 @@ select u.id, u.name, u.fullname, u.password, u.user_profile_id, u.nt_login, u.la
   u.represention_basis, u.default_account_id,
   coalesce(nullif(u.fullname, ''), u.name)::varchar(50) as name_fixed
 from quaberio.wr_user u;
+
+-- Article balances. An article move (dbo.load_move with article_id) takes its quantity out of the location
+-- stock_id_from and into the location stock_id_to. The balances count the moves dated up to
+-- temporary_query_values.article_balance_date (the grid sets it for a history date and puts it back to
+-- 2050-12-31 after); a move's date is its waybill's or purchase waybill's date, else its measuring time,
+-- else its creation time. Quantity counted in packs (a move whose article has pack_on_pallet) or on shelves.
+
+-- One row per move and side: direction 1 into stock_id_to, -1 out of stock_id_from.
+create view dbo.article_balance_base_pack as
+select
+  m.id as load_move_id,
+  d.direction,
+  m.article_id,
+  d.location_id,
+  m.length,
+  m.cert_id,
+  (m.quantity * d.direction)::numeric as quantity_dir,
+  (case when a.pack_on_pallet then m.quantity * d.direction else 0 end)::numeric as quantity_packs,
+  m.price::numeric as price,
+  l.account_id,
+  (case when a.archived then 1 else 0 end)::int as archived,
+  (case when a.pack_on_pallet then d.direction else 0 end)::int as packs,
+  (case when a.pack_on_pallet then m.price end)::numeric as price_packs,
+  (case when a.pack_on_pallet then null else m.price end)::numeric as price_shelves
+from dbo.load_move m
+cross join lateral (values (1, m.stock_id_to), (-1, m.stock_id_from)) d(direction, location_id)
+join dbo.location l on l.id = d.location_id
+join dbo.article a on a.id = m.article_id
+left join dbo.waybill w on w.id = m.waybill_id
+left join dbo.purchase_waybill pw on pw.id = m.purchase_waybill_id
+where not m.deleted
+  and coalesce(w.sentdate, pw.sentdate, m.measured_time, m.wr_created)
+      <= coalesce((select max(t.article_balance_date) from dbo.temporary_query_values t), timestamp '2050-12-31');
+
+-- Balance per owner account, its country and location, and article.
+create view dbo.article_balance_location as
+select
+  ac.name::varchar(100) as account,
+  coalesce(ac.country_id, 0)::int as country_id,
+  (ac.name || ' - ' || l.name)::varchar(203) as location,
+  a.name::varchar(100) as article,
+  p.article_id,
+  a.type_id,
+  a.article_group_id,
+  sum(p.quantity_dir)::numeric as quantity,
+  sum(p.quantity_packs)::numeric as quantity_packs,
+  sum(p.quantity_dir - p.quantity_packs)::numeric as quantity_shelves,
+  sum(p.quantity_dir * coalesce(p.price, 0))::numeric as value,
+  sum(p.quantity_packs * coalesce(p.price_packs, 0))::numeric as value_packs,
+  sum((p.quantity_dir - p.quantity_packs) * coalesce(p.price_shelves, 0))::numeric as value_shelves,
+  (sum(p.quantity_dir * coalesce(p.price, 0)) / nullif(sum(p.quantity_dir), 0))::numeric as cost
+from dbo.article_balance_base_pack p
+join dbo.location l on l.id = p.location_id
+join dbo.account ac on ac.id = p.account_id
+join dbo.article a on a.id = p.article_id
+group by ac.name, ac.country_id, l.name, a.name, p.article_id, a.type_id, a.article_group_id;
+
+-- Balance per owner account (with country) and article.
+create view dbo.article_balance_account as
+select account, country_id, article, article_id, type_id, article_group_id,
+  sum(quantity)::numeric as quantity, sum(quantity_packs)::numeric as quantity_packs,
+  sum(quantity_shelves)::numeric as quantity_shelves, sum(value)::numeric as value,
+  sum(value_packs)::numeric as value_packs, sum(value_shelves)::numeric as value_shelves,
+  (sum(value) / nullif(sum(quantity), 0))::numeric as cost
+from dbo.article_balance_location
+group by account, country_id, article, article_id, type_id, article_group_id;
+
+-- Balance per article over all accounts and locations.
+create view dbo.article_balance_both as
+select coalesce(article, '')::varchar(100) as article, article_id, type_id, article_group_id,
+  sum(quantity)::numeric as quantity, sum(quantity_packs)::numeric as quantity_packs,
+  sum(quantity_shelves)::numeric as quantity_shelves, sum(value)::numeric as value,
+  sum(value_packs)::numeric as value_packs, sum(value_shelves)::numeric as value_shelves,
+  (sum(value) / nullif(sum(quantity), 0))::numeric as cost
+from dbo.article_balance_account
+group by article, article_id, type_id, article_group_id;
+
+-- One row per article (also without moves): its balance, average cost, sales price, value, and for
+-- roundwood the measured / not measured / rejected volumes and their values, rounded to whole numbers.
+-- uom is not worked out (null): the unit's table is not among the entities.
+create view dbo.article_balance_base as
+select
+  a.id,
+  a.name::varchar(100) as name,
+  a.title::varchar(100) as title,
+  a.article_group_id,
+  a.type_id,
+  a.length,
+  a.treatment_refinement::varchar(10) as treatment_refinement,
+  b.quantity::numeric as quantity,
+  null::varchar(100) as uom,
+  r.pieces::int as pieces,
+  round(r.measured)::int as round_volume_measured,
+  round(r.not_measured)::int as round_volume_not_measured,
+  round(r.measured_total)::int as round_measured_total,
+  round(r.reject)::int as round_volume_reject,
+  round(r.reject_total)::int as round_total_reject,
+  round(b.value / nullif(b.quantity, 0))::int as cost_avg,
+  round(a.price)::int as sales_price,
+  round(b.value)::int as total
+from dbo.article a
+left join dbo.article_balance_both b on b.article_id = a.id
+left join lateral (
+  select sum(m.quantity2 * p.direction) as pieces,
+    sum(case when m.measured_time is not null then p.quantity_dir end) as measured,
+    sum(case when m.measured_time is null then p.quantity_dir end) as not_measured,
+    sum(case when m.measured_time is not null then p.quantity_dir * coalesce(m.price, 0) end) as measured_total,
+    sum(m.round_volume_reject * p.direction) as reject,
+    sum(m.round_volume_reject * p.direction * coalesce(m.price_reject, 0)) as reject_total
+  from dbo.article_balance_base_pack p join dbo.load_move m on m.id = p.load_move_id
+  where p.article_id = a.id) r on true;
+
+-- Same as article_balance_base with exact (not rounded) figures; the article grid and the article
+-- form's stock text read it by article id.
+create view dbo.article_balance as
+select
+  a.id,
+  a.name::varchar(100) as name,
+  a.title::varchar(100) as title,
+  a.article_group_id,
+  a.type_id,
+  a.length,
+  a.treatment_refinement::varchar(10) as treatment_refinement,
+  b.quantity::numeric as quantity,
+  null::varchar(100) as uom,
+  (b.value / nullif(b.quantity, 0))::numeric as cost_avg,
+  a.price::numeric as sales_price,
+  r.measured::numeric as round_volume_measured,
+  r.not_measured::numeric as round_volume_not_measured,
+  r.measured_total::numeric as round_measured_total,
+  r.reject::numeric as round_volume_reject,
+  r.reject_total::numeric as round_total_reject,
+  r.pieces::int as pieces,
+  b.value::numeric as total
+from dbo.article a
+left join dbo.article_balance_both b on b.article_id = a.id
+left join lateral (
+  select sum(m.quantity2 * p.direction) as pieces,
+    sum(case when m.measured_time is not null then p.quantity_dir end) as measured,
+    sum(case when m.measured_time is null then p.quantity_dir end) as not_measured,
+    sum(case when m.measured_time is not null then p.quantity_dir * coalesce(m.price, 0) end) as measured_total,
+    sum(m.round_volume_reject * p.direction) as reject,
+    sum(m.round_volume_reject * p.direction * coalesce(m.price_reject, 0)) as reject_total
+  from dbo.article_balance_base_pack p join dbo.load_move m on m.id = p.load_move_id
+  where p.article_id = a.id) r on true;
