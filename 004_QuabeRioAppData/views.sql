@@ -5918,10 +5918,11 @@ left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
 where not b.deleted and not exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
 
--- One row per piece line (dbo.product_piece) of each pack, with the pack columns of product_stock.
+-- One row per piece line (dbo.product_piece) of each pack, with the pack columns of product_stock;
+-- id is the piece line (rows stay distinct by key), related_id the pack.
 create view dbo.product_stock_piece as
 select
-  b.id::integer as id,
+  (pp.id)::integer as id,
   (coalesce(b.number1, '') || coalesce(b.number2::text, '') || coalesce(b.number3, ''))::varchar(47) as number,
   null::varchar(48) as number_legacy,
   b.species_id::integer as species_id,
@@ -6071,8 +6072,8 @@ select
   0::numeric as volume_piece_sales,
   (pp.pieces * pp.length / 1000.0)::numeric as running_meters_piece,
   null::numeric as pack_price_piece,
-  (pp.id)::integer as filter_id,
-  (pp.id)::integer as related_id
+  (b.id)::integer as filter_id,
+  (b.id)::integer as related_id
 from dbo.product b
 join dbo.product_piece pp on pp.product_id = b.id
 left join lateral (select max(pp.length) as length, count(distinct pp.length) as lengths, min(pp.length) as length_min,
