@@ -2,7 +2,7 @@
 -- wr_grid_layout_list .. waybill_s). The original SQL Server definitions are not in the repository; each
 -- view here is worked out from its entity class (same column names, compatible types), its name, its
 -- comments, the tables it draws on and what its callers do with it.
--- Schemas: tables in dbo, wr_* in quaberio, views.invoice_marginal_report where the code names it.
+-- Schemas: tables in dbo, wr_* tables in quaberio; every view in dbo except views.invoice_marginal_report (named so by the code).
 -- A view marked "plain guess" gives the rows of the table named on it with the columns that map onto
 -- that table (and its lookups); columns listed after "not worked out" are null or zero.
 -- Apply after the tables exist (schema.sql); the file creates views that use other views after them.
