@@ -19,7 +19,8 @@ namespace EntityFramework.PostgreSql
 
         public static readonly PgProviderServices Instance = new PgProviderServices();
 
-        static readonly PgProviderManifest Manifest = new PgProviderManifest();
+        // built on first use: reading the manifest needs the DbConfiguration this instance may be part of
+        static readonly Lazy<PgProviderManifest> Manifest = new Lazy<PgProviderManifest>(() => new PgProviderManifest());
 
         PgProviderServices() { }
 
@@ -35,7 +36,7 @@ namespace EntityFramework.PostgreSql
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
         {
-            return Manifest;
+            return Manifest.Value;
         }
 
         protected override void SetDbParameterValue(DbParameter parameter, TypeUsage parameterType, object value)
