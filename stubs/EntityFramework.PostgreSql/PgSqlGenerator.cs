@@ -139,11 +139,14 @@ namespace EntityFramework.PostgreSql
                     }
                 case DbProjectExpression p:
                     {
-                        var b = Bind(p.Input, out var rel);
+                        // a projection of a sort keeps the ORDER BY in its own select, so the order reaches the reader
+                        var sort = p.Input.Expression as DbSortExpression;
+                        var b = sort == null ? Bind(p.Input, out var rel) : Bind(sort.Input, out rel);
+                        if (sort != null) _scope[p.Input.VariableName] = b;
                         var items = new List<KeyValuePair<string, string>>();
                         Flatten("", p.Projection, items);
                         var list = SelectList(items, out var cols);
-                        return Sub("SELECT " + list + " FROM " + FromItem(rel, b.Alias), cols);
+                        return Sub("SELECT " + list + " FROM " + FromItem(rel, b.Alias) + (sort == null ? "" : OrderBy(sort.SortOrder)), cols);
                     }
                 case DbSortExpression s:
                     return Sorted(s.Input, s.SortOrder, null, null);
@@ -259,12 +262,17 @@ namespace EntityFramework.PostgreSql
         {
             var b = Bind(input, out var rel);
             var sb = new StringBuilder("SELECT ").Append(Columns(b)).Append(" FROM ").Append(FromItem(rel, b.Alias));
-            if (keys.Count > 0)
-                sb.Append(" ORDER BY ").Append(string.Join(", ", keys.Select(k =>
-                    NotOrdinal(k.Expression) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST"))));
+            sb.Append(OrderBy(keys));
             if (limit != null) sb.Append(" LIMIT ").Append(Expr(limit));
             if (skip != null) sb.Append(" OFFSET ").Append(Expr(skip));
             return Sub(sb.ToString(), rel.Cols);
+        }
+
+        /// <summary>Nulls sort first as on SQL Server.</summary>
+        string OrderBy(IList<DbSortClause> keys)
+        {
+            if (keys.Count == 0) return "";
+            return " ORDER BY " + string.Join(", ", keys.Select(k => NotOrdinal(k.Expression) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")));
         }
 
         /// <summary>A constant in ORDER BY / GROUP BY would be read as a column position.</summary>
