@@ -106,8 +106,10 @@ namespace EntityFramework.PostgreSql
         {
             var sb = new StringBuilder();
             var containers = store.GetItems<EntityContainer>();
-            var sets = containers.SelectMany(c => c.BaseEntitySets.OfType<EntitySet>()).Where(IsTable).ToList();
-            foreach (var schema in sets.Select(s => s.Schema ?? "dbo").Where(s => s.Length > 0).Distinct())
+            var all = containers.SelectMany(c => c.BaseEntitySets.OfType<EntitySet>()).ToList();
+            var sets = all.Where(IsTable).ToList();
+            // schemas of views too, so that the views can be created into them
+            foreach (var schema in all.Where(s => string.IsNullOrEmpty(s.DefiningQuery)).Select(s => s.Schema ?? "dbo").Where(s => s.Length > 0).Distinct())
                 sb.Append("CREATE SCHEMA IF NOT EXISTS ").Append(Q(schema)).Append(";\n");
             foreach (var set in sets)
             {

@@ -333,8 +333,8 @@ namespace EntityFramework.PostgreSql
             var rcols = new List<string>();
             for (var i = 0; i < l.Cols.Count; i++)
             {
-                var match = r.Cols.FirstOrDefault(c => c.Path == l.Cols[i].Path) ?? r.Cols[i];
-                rcols.Add(Q(ra) + "." + Q(match.Name) + " AS " + Q(l.Cols[i].Name));
+                // positional, as the branches' row types may name their columns differently
+                rcols.Add(Q(ra) + "." + Q(r.Cols[i].Name) + " AS " + Q(l.Cols[i].Name));
             }
             var sql = "(SELECT " + string.Join(", ", l.Cols.Select(c => Q(la) + "." + Q(c.Name))) + " FROM " + FromItem(l, la) + ")"
                     + op + "(SELECT " + string.Join(", ", rcols) + " FROM " + FromItem(r, ra) + ")";
