@@ -22,7 +22,7 @@ namespace ASP
     using System.Data.Entity;
     
     #line 2 "c:\work\superwoodpecker\dev.woodpecker.labeling\QuabeRio\Views\Vue\Calculated.cshtml"
-    using QuabeRio.Utils
+    using static QuabeRio.AppData.Utils
     
     #line default
     #line hidden
@@ -30,11 +30,9 @@ namespace ASP
     using System.Data.Entity.Infrastructure;
     
     #line 3 "c:\work\superwoodpecker\dev.woodpecker.labeling\QuabeRio\Views\Vue\Calculated.cshtml"
-    using QuabeRio.Helpers
     
     #line default
     #line hidden
-    ;
     using System.Data.Entity.Core.Objects;
     
     #line 4 "c:\work\superwoodpecker\dev.woodpecker.labeling\QuabeRio\Views\Vue\Calculated.cshtml"
@@ -43,14 +41,11 @@ namespace ASP
     #line default
     #line hidden
     ;
-    using QuabeRio.Models.Common;
     
     #line 5 "c:\work\superwoodpecker\dev.woodpecker.labeling\QuabeRio\Views\Vue\Calculated.cshtml"
-    using QuabeRio.Models.Entities
     
     #line default
     #line hidden
-    ;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Vue/Calculated.cshtml")]

@@ -13,7 +13,6 @@ using QuabeRio;
 #line hidden
 
 #line 3 "..\..\Views\GridLayout\Form.cshtml"
-using QuabeRio.Routing;
 
 #line default
 #line hidden

@@ -10,7 +10,6 @@ using QuabeRio;
 #line hidden
 
 #line 3 "..\..\Views\GridCache\GridCacheHeader.cshtml"
-using QuabeRio.Routing;
 
 #line default
 #line hidden

@@ -31,17 +31,15 @@ namespace ASP
     using QuabeRio;
     
     #line 6 "C:\QuabeRio\ControllerMVC\QuabeRio\Views\User\MyData.cshtml"
-    using QuabeRio.Website.Models;
     
     #line default
     #line hidden
     
     #line 7 "C:\QuabeRio\ControllerMVC\QuabeRio\Views\User\MyData.cshtml"
-    using QuabeRio.Utils;
+    using static QuabeRio.AppData.Utils;
     
     #line default
     #line hidden
-    using QuabeRio.Website;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/User/MyData.cshtml")]

@@ -8,7 +8,6 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Web.Security;
     using System.Xml.Linq;
-    using QuabeRio.Objects;
     
     #line 1 "..\..\Extensions/Razor.Helpers.cshtml"
 
@@ -16,13 +15,11 @@ namespace ASP {
 #line hidden
     
     #line 2 "..\..\Extensions/Razor.Helpers.cshtml"
-using AppData;
 
 #line default
 #line hidden
     
     #line 3 "..\..\Extensions/Razor.Helpers.cshtml"
-using AppData.Extensions;
 
 #line default
 #line hidden
@@ -73,73 +70,60 @@ using Dt = System.DateTime;
 #line hidden
     
     #line 2 "..\..\Views/Vue/Numberbox.cshtml"
-using AR = QuabeRio.AppData.AppRepository;
 
 #line default
 #line hidden
     
     #line 3 "..\..\Views/Vue/Numberbox.cshtml"
-using DBM = AppData.DbManager;
 
 #line default
 #line hidden
     
     #line 1 "..\..\Views/Vue/Textbox.cshtml"
-using R = AppData.Recipe;
 
 #line default
 #line hidden
     
     #line 2 "..\..\Views/Vue/Textbox.cshtml"
-using J = AppData.Journal;
 
 #line default
 #line hidden
     
     #line 3 "..\..\Views/Vue/Textbox.cshtml"
-using SheetsPlanning = AppData.Reporting.SheetsPlanning;
 
 #line default
 #line hidden
     
     #line 4 "..\..\Views/Vue/Textbox.cshtml"
-using P = AppData.Product;
 
 #line default
 #line hidden
     
     #line 5 "..\..\Views/Vue/Textbox.cshtml"
-using MainController = QuabeRio.Controllers.MainController;
 
 #line default
 #line hidden
     
     #line 6 "..\..\Views/Vue/Textbox.cshtml"
-using IR = QuabeRio.AppData.IndexResult;
 
 #line default
 #line hidden
     
     #line 7 "..\..\Views/Vue/Textbox.cshtml"
-using static AppData.ToolsHlp;
 
 #line default
 #line hidden
     
     #line 8 "..\..\Views/Vue/Textbox.cshtml"
-using static AppData.Recipe.RecipeTools;
 
 #line default
 #line hidden
-    using AppData;
-    using AppData.Extensions;
     using System.Web.Optimization;
     using System.Web.Hosting;
     using RazorGenerator.Mvc;
     using System.Web.WebPages;
     
     #line 1 "..\..\Views/Vue/Numberbox.cshtml"
-using AppData.Reporting;
 
 #line default
 #line hidden

@@ -19,7 +19,7 @@ namespace ASP
     using Newtonsoft.Json;
     
     #line 1 "..\..\Views\Vue\Select.cshtml"
-    using QuabeRio.Base;
+    using static QuabeRio.Base;
     
     #line default
     #line hidden

@@ -18,7 +18,7 @@ namespace ASP
     using Newtonsoft.Json;
     
     #line 1 "..\..\Views\Vue\SelectClassic.cshtml"
-    using QuabeRio.Base;
+    using static QuabeRio.Base;
     
     #line default
     #line hidden

@@ -18,7 +18,6 @@ using QuabeRio.AppData;
 #line hidden
 
 #line 4 "..\..\Views\Base\SendReport.cshtml"
-using QuabeRio.Routing;
 
 #line default
 #line hidden

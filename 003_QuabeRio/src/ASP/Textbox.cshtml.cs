@@ -17,7 +17,7 @@ namespace ASP
     using Newtonsoft.Json;
     
     #line 1 "..\..\Views\Vue\Textbox.cshtml"
-    using QuabeRio.Base;
+    using static QuabeRio.Base;
     
     #line default
     #line hidden

@@ -18,7 +18,7 @@ namespace ASP
     using Newtonsoft.Json;
     
     #line 1 "..\..\Views\Vue\Upload.cshtml"
-    using QuabeRio.Base;
+    using static QuabeRio.Base;
     
     #line default
     #line hidden

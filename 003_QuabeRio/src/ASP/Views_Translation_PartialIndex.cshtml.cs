@@ -8,7 +8,6 @@ using System.Web.Mvc.Html;
 using System.Web.UI;
 using System.Web.WebPages;
 using QuabeRio;
-using QuabeRio.Attributes;
 using System.Web.Optimization;
 using RazorGenerator.Mvc;
 using Telerik.Reporting;

@@ -16,9 +16,7 @@ namespace ASP
     using System.Web.Optimization;
     using System.Web.Routing;
     using QuabeRio;
-    using QuabeRio.Website.Models;
-    using QuabeRio.Utils;
-    using QuabeRio.Website;
+    using static QuabeRio.AppData.Utils;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/User/Wr_user_profileForm.cshtml")]

@@ -12,7 +12,6 @@ namespace ASP
     using System.Web.Security;
     using System.Web.WebPages;
     using QuabeRio;
-    using QuabeRio.ModelBinders;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/GridLayout/List.cshtml")]

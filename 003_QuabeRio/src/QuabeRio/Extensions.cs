@@ -25,13 +25,15 @@ using System.Data.Entity;
 using System.Data.OleDb;
 using System.Data;
 using System.Data.SqlTypes;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Security.Policy;
 
 namespace QuabeRio
 {
     public static class Extensions
     {
+        public static string Coalesce(this object maybenull) { return Base.Coalesce(maybenull); }
+
         public static SelectList ToSelectList(
             this DataTable table,
             string valueField,

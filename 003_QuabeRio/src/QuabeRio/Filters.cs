@@ -57,7 +57,7 @@ namespace QuabeRio
             if (Global.IsAjax)
             {
                 string priv = Access.GetPrivilegeString(filterContext.HttpContext);
-                filterContext.Result = new JsonResult { JsonRequestBehavior = JsonRequestBehavior.AllowGet, Data = new bb<bool, string>(true, "Access Restriction Error (" + priv + ")") };
+                filterContext.Result = new JsonResult { JsonRequestBehavior = JsonRequestBehavior.AllowGet, Data = new { error = true, message = "Access Restriction Error (" + priv + ")" } };
                 filterContext.HttpContext.Response.StatusCode = 403;
             }
             else

@@ -588,7 +588,7 @@ namespace QuabeRio {
 		/// saves context with WR specific fill of some fields
 		/// </summary>
 		/// <param name="db"></param>
-		public static void EFSave(appData.EntitiesB db, bool enableLogging = true, bool fillWrFields = true) {
+		public static void EFSave(this appData.EntitiesB db, bool enableLogging = true, bool fillWrFields = true) {
 			if (fillWrFields)
 			{
 				DbChanges.SetWrFields(db);

@@ -11,14 +11,9 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using System.Web.UI.WebControls.WebParts;
-using AppData;
-using Microsoft.Ajax.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using QuickStart;
-using QuickStart.Models;
-using QuabeRio.App_Start;
-using QuabeRio.Utils;
+using static QuabeRio.AppData.Utils;
 
 namespace QuabeRio
 {

@@ -9,12 +9,12 @@ using System.Dynamic;
 using System.IO;
 using System.Linq;
 using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Web;
 using System.Reflection;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 using QuabeRio;
-using Access = Base.Models.Access;
 
 namespace QuabeRio
 {

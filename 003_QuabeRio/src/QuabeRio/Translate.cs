@@ -80,7 +80,7 @@ namespace QuabeRio
                         // The page row must exist before AddLabel runs, because AddLabel looks it
                         // up with First and would throw otherwise.
                         db.wr_page.Add(new wr_page { name = pageName });
-                        Global.EFSave(db, saveLog: false);
+                        Global.EFSave(db, enableLogging: false);
                     }
 
                     //Load translates
@@ -256,7 +256,7 @@ namespace QuabeRio
 
                     // Saving here assigns key.id, which the label and key_page lookups below
                     // depend on.
-                    Global.EFSave(db, saveLog: false);
+                    Global.EFSave(db, enableLogging: false);
                 }
 
                 var translation = db.wr_label.FirstOrDefault(
@@ -283,7 +283,7 @@ namespace QuabeRio
                         page_id = page.id
                     });
 
-                    Global.EFSave(db, saveLog: false);
+                    Global.EFSave(db, enableLogging: false);
 
 
                     // The cached dictionary is updated too, so later lookups in the same request

@@ -146,7 +146,7 @@ namespace QuabeRio
                 ComboLists.Add(nameof(display_mode_id), db.wr_enum_value.Where(m => m.enum_id == displayModeId).ToList().OrderBy(m => m.name));
                 ComboLists.Add(nameof(device_display_mode_id), db.wr_enum_value.Where(m => m.enum_id == displayModeId).ToList().OrderBy(m => m.name));
                 // Each theme name is paired with its lower-cased form.
-                ComboLists.Add(nameof(theme), Global.Themes.Select(m => new ap<string, string>(m.ToLower(), m)));
+                ComboLists.Add(nameof(theme), Global.Themes.Select(m => new { id = m.ToLower(), name = m }));
 
                 file_id_signature = item.file_id_signature;
                 Files[nameof(file_id_signature)] = db.wr_file.Find(file_id_signature);

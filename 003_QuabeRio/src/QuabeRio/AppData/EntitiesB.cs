@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using QuabeRio.AppData.Common;
+using static QuabeRio.AppData.Common;
 
 namespace QuabeRio.AppData
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using QuabeRio.AppData;
-using QuabeRio.AppData.Common;
+using static QuabeRio.AppData.Common;
 
 namespace QuabeRio.Classes
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.CompilerServices; 
 using System.Web;
 using System.Web.Mvc;
+using QuabeRio.AppData;
 using QuabeRio.Classes;
 using System.Net;
 

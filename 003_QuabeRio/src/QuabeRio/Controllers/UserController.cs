@@ -5,7 +5,7 @@ using System.Web;
 using System.Web.Mvc;
 using QuabeRio.AppData;
 using QuabeRio.Classes;
-using QuabeRio.AppData.Common;
+using static QuabeRio.AppData.Common;
 using System.DirectoryServices.AccountManagement;
 
 using System.IO;
