@@ -20,6 +20,12 @@ namespace QuabeRio
 {
     public static class KendoGridHelper
     {
+        // The filter strings name EntityFunctions (TruncateTime), which System.Linq.Dynamic.Core resolves only when given.
+        static KendoGridHelper()
+        {
+            ParsingConfig.Default.CustomTypeProvider = new System.Linq.Dynamic.Core.CustomTypeProviders.DefaultDynamicLinqCustomTypeProvider(
+                ParsingConfig.Default, new List<Type> { typeof(System.Data.Entity.Core.Objects.EntityFunctions) }, true);
+        }
 
         public static RequestParameters ParseParameters()
         {
