@@ -9,17 +9,23 @@ using System.Dynamic;
 using System.IO;
 using System.Linq;
 using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Web;
 using System.Reflection;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 using QuabeRio;
-using Access = Base.Models.Access;
 
 namespace QuabeRio
 {
     public static class KendoGridHelper
     {
+        // The filter strings name EntityFunctions (TruncateTime), which System.Linq.Dynamic.Core resolves only when given.
+        static KendoGridHelper()
+        {
+            ParsingConfig.Default.CustomTypeProvider = new System.Linq.Dynamic.Core.CustomTypeProviders.DefaultDynamicLinqCustomTypeProvider(
+                ParsingConfig.Default, new List<Type> { typeof(System.Data.Entity.Core.Objects.EntityFunctions) }, true);
+        }
 
         public static RequestParameters ParseParameters()
         {
