@@ -62,7 +62,7 @@ namespace Fortnox
             var res = Client.InvoiceConnector.CreateAsync(e).Result;
             i.external_number = res.DocumentNumber.ToString();
             i.rate = res.CurrencyRate;
-            EFSave(Db, true, true);
+            Global.EFSave(Db, true, true);
             return "Invoice was successfully sent to Fortnox.";
         }
 
@@ -264,7 +264,7 @@ namespace Fortnox
             var res = Client.SupplierInvoiceConnector.CreateAsync(e).Result;
             i.external_number = res.GivenNumber.ToString();
             i.rate = res.CurrencyRate;
-            EFSave(Db, true, true);
+            Global.EFSave(Db, true, true);
             return "Invoice was successfully sent to Fortnox.";
         }
         private purchase_invoice LoadPurchaseInvoice(int id)
@@ -301,7 +301,7 @@ namespace Fortnox
                     mapping_type_id = (int)type,
                     external_number = contactId
                 });
-            EFSave(Db, true, true);
+            Global.EFSave(Db, true, true);
         }
         private long? BookkeepingCodeSales(invoice_row ir)
         {

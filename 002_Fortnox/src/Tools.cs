@@ -52,7 +52,7 @@ namespace Fortnox
             var res = new TokenDb(tokenInfo);
             var str = JsonConvert.SerializeObject(res);
             Db.temporary_query_values.FirstOrDefault().fortnox_token = str;
-            EFSave(Db, true, true);
+            Global.EFSave(Db, true, true);
         }
 
         public TokenInfo GetStoredToken()

@@ -12,6 +12,7 @@ namespace telvorio
     {
         protected void Application_Start()
         {
+            QuabeRio.Ignition.Start();
             RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}",
                 new { controller = "Home", action = "Index", id = UrlParameter.Optional });
@@ -19,6 +20,8 @@ namespace telvorio
 
         protected void Application_Error(object sender, EventArgs e)
         {
+            QuabeRio.Exceptions.LogError(Server.GetLastError());
+            QuabeRio.Exceptions.HandleGeneralError(Context);
         }
     }
 }
