@@ -23,7 +23,7 @@ static class Program
     {
         public string Name, Set, Schema; public Type Clr; public bool View;
         public List<Prop> Props = new List<Prop>(); public List<string> Key = new List<string>();
-        public List<Nav> Navs = new List<Nav>();
+        public List<Nav> Navs = new List<Nav>(), AllRefs;
         public Prop P(string n) => Props.FirstOrDefault(p => p.Name == n);
     }
     class Assoc { public string Name; public Entity Principal, Dependent; public string Fk; public Nav RefNav, CollNav; public bool Required; }
@@ -54,6 +54,7 @@ static class Program
             Entities[t.Name] = new Entity { Name = t.Name, Set = p.Name, Clr = t };
         }
         foreach (var e in Entities.Values) ReadEntity(e);
+        foreach (var e in Entities.Values) e.AllRefs = e.Navs.Where(n => !n.Many).ToList();
         foreach (var e in Entities.Values) PairNavigations(e);
         var assocs = BuildAssociations();
 
@@ -204,19 +205,35 @@ static class Program
         }
     }
 
-    // The foreign-key column of a reference: named in model.txt, else the one column <target>_id
-    // (wr_ dropped: wr_user -> user_id), else the one column <target>_id_<role> when the reference is the
-    // only one to that target.
+    // The foreign-key column of a reference: named in model.txt, else the one column that names the target
+    // (<target>_id, <target>_id_<role>, <role>_<target>_id; wr_ dropped: wr_user -> user_id; wr_user also
+    // wr_creator/wr_modifier, wr_file file_id_<role>, location stock_id_<role>) when the reference is the only
+    // one to that target. Two references to wr_user over wr_creator and wr_modifier pair in that order.
+    static List<string> FkCandidates(Entity dep, Entity target)
+    {
+        var stems = new List<string> { target.Name };
+        if (target.Name.StartsWith("wr_")) stems.Add(target.Name.Substring(3));
+        if (target.Name == "location") stems.Add("stock");
+        if (target.Name == "account_tag") stems.Add("tag");
+        var exact = stems.Select(s => s + "_id").FirstOrDefault(n => dep.P(n) != null);
+        if (exact != null) return new List<string> { exact };
+        var c = dep.Props.Where(p => p.Edm == "Int32" && stems.Any(s => p.Name.StartsWith(s + "_id_") || p.Name.EndsWith("_" + s + "_id"))
+            && !(p.Name.EndsWith("_id") && Entities.ContainsKey(p.Name.Substring(0, p.Name.Length - 3)))).Select(p => p.Name).ToList();
+        if (target.Name == "wr_user") c.AddRange(new[] { "wr_creator", "wr_modifier" }.Where(n => dep.P(n) != null));
+        return c;
+    }
+
     static string FindFk(Entity dep, Nav r)
     {
         if (Fks.TryGetValue(dep.Name + "." + r.Name, out var fk)) return fk;
-        var refsToTarget = dep.Navs.Count(n => !n.Many && n.Target == r.Target);
-        if (refsToTarget != 1) return null;
-        var stems = new List<string> { r.Target.Name };
-        if (r.Target.Name.StartsWith("wr_")) stems.Add(r.Target.Name.Substring(3));
-        foreach (var s in stems) if (dep.P(s + "_id") != null) return s + "_id";
-        var cands = dep.Props.Where(p => stems.Any(s => p.Name.StartsWith(s + "_id_"))).ToList();
-        return cands.Count == 1 ? cands[0].Name : null;
+        var refs = dep.AllRefs.Where(n => n.Target == r.Target && !Fks.ContainsKey(dep.Name + "." + n.Name)).OrderBy(n => n.Order).ToList();
+        var taken = dep.Navs.Where(n => !n.Many && n.Target == r.Target && Fks.ContainsKey(dep.Name + "." + n.Name)).Select(n => Fks[dep.Name + "." + n.Name]);
+        var cands = FkCandidates(dep, r.Target).Except(taken).ToList();
+        if (refs.Count <= 1) return cands.Count == 1 ? cands[0] : null;
+        cands = FkCandidates(dep, r.Target).Where(n => n != r.Target.Name + "_id").Concat(new[] { "wr_creator", "wr_modifier" }.Where(n => r.Target.Name == "wr_user" && dep.P(n) != null)).Distinct().Except(taken).ToList();
+        if (r.Target.Name == "wr_user" && refs.Count == 2 && cands.Count == 2 && cands.Contains("wr_creator") && cands.Contains("wr_modifier"))
+            return refs.IndexOf(r) == 0 ? "wr_creator" : "wr_modifier";
+        return null;
     }
 
     static List<Assoc> BuildAssociations()
@@ -244,7 +261,7 @@ static class Program
                 }
                 var pk = principal.P(principal.Key[0]);
                 if (pk.Edm != fp.Edm) { Problems.Add($"type mismatch {key}: {fk} {fp.Edm} vs {principal.Name}.{pk.Name} {pk.Edm}"); (nav.Many ? principal : dep).Navs.Remove(nav); continue; }
-                var name = "FK_" + dep.Name + "_" + principal.Name + "_" + fk;
+                var name = "FK_" + dep.Name + "_" + fk;
                 if (!names.Add(name)) { Problems.Add($"two navigations on one column: {key} -> {fk}"); (nav.Many ? principal : dep).Navs.Remove(nav); if (nav.Inverse != null) nav.Inverse.Owner.Navs.Remove(nav.Inverse); continue; }
                 var a = new Assoc { Name = name, Principal = principal, Dependent = dep, Fk = fk, Required = !fp.Nullable,
                     RefNav = nav.Many ? null : nav, CollNav = nav.Many ? nav : nav.Inverse };

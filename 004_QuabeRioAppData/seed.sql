@@ -1,0 +1,10 @@
+-- Minimal data the program needs to start (apply after schema.sql and views.sql):
+-- Global.LoadSettings reads the one wr_settings row (Single()), Translate.DefaultLanguage the default
+-- wr_language, Access gives a user the language and the user profile. A run or test creates its own users
+-- and data.
+INSERT INTO quaberio.wr_settings (id, force_direct_email) OVERRIDING SYSTEM VALUE VALUES (1, false);
+INSERT INTO quaberio.wr_language (id, name, archived, isdefault, locale) OVERRIDING SYSTEM VALUE VALUES (1, 'English', false, true, 'en-GB');
+INSERT INTO quaberio.wr_user_profile (id, name, archived, allow_by_default, direct_file_download) OVERRIDING SYSTEM VALUE VALUES (1, 'Administrator', false, true, false);
+SELECT setval(pg_get_serial_sequence('quaberio.wr_settings', 'id'), 1);
+SELECT setval(pg_get_serial_sequence('quaberio.wr_language', 'id'), 1);
+SELECT setval(pg_get_serial_sequence('quaberio.wr_user_profile', 'id'), 1);
