@@ -3,6 +3,6 @@ namespace QuabeRio {
     /// Short names for the SQL providers; none means no provider is chosen.
     /// </summary>
     public enum SqlProviderE {
-         none, my, ms
+         none, my, ms, pg
     }
 }

@@ -61,6 +61,9 @@ namespace QuabeRio
                     if (mainConnectionSetting().ProviderName.Contains("My"))
                     {
                         _provider = SqlProviderE.my;
+                    } else if (mainConnectionSetting().ProviderName == "Npgsql")
+                    {
+                        _provider = SqlProviderE.pg;
                     } else
                     {
                         _provider = SqlProviderE.ms;
@@ -121,6 +124,7 @@ namespace QuabeRio
                 switch (Provider)
                 {
                     case SqlProviderE.ms: currCon = new SqlConnection(); break;
+                    case SqlProviderE.pg: currCon = DbProviderFactories.GetFactory("Npgsql").CreateConnection(); break;
                 }
                 cachedConnection = currCon;
                 // The connection is cached before its string is set. If this assignment throws,
@@ -141,11 +145,11 @@ namespace QuabeRio
         /// Doubles the closing delimiter so names containing it stay a single identifier: a]b
         /// becomes [a]]b].
         /// </summary>
-        public static string Quote(string objName) { switch (Provider) { case SqlProviderE.my: return "`" + (objName ?? "").Replace("`", "``") + "`"; case SqlProviderE.ms: return "[" + (objName ?? "").Replace("]", "]]") + "]"; default: return objName; } }
+        public static string Quote(string objName) { switch (Provider) { case SqlProviderE.my: return "`" + (objName ?? "").Replace("`", "``") + "`"; case SqlProviderE.ms: return "[" + (objName ?? "").Replace("]", "]]") + "]"; case SqlProviderE.pg: return "\"" + (objName ?? "").Replace("\"", "\"\"") + "\""; default: return objName; } }
 
-        public static DbDataAdapter getAdapter() { switch (Provider) { case SqlProviderE.ms: return new SqlDataAdapter(); }  return null; }
-        public static DbCommand getCommand(string sqlQuery) { switch (Provider) { case SqlProviderE.ms: return new SqlCommand(sqlQuery, (SqlConnection)getConnection()); } return null; }
-        public static void setParameter(DbCommand cmd, string name, object value) { switch (Provider) { case SqlProviderE.ms: { SqlCommand scmd = (SqlCommand)cmd; scmd.Parameters.AddWithValue(name, value); break; } } }
+        public static DbDataAdapter getAdapter() { switch (Provider) { case SqlProviderE.ms: return new SqlDataAdapter(); case SqlProviderE.pg: return DbProviderFactories.GetFactory("Npgsql").CreateDataAdapter(); }  return null; }
+        public static DbCommand getCommand(string sqlQuery) { switch (Provider) { case SqlProviderE.ms: return new SqlCommand(sqlQuery, (SqlConnection)getConnection()); case SqlProviderE.pg: { var cmd = getConnection().CreateCommand(); cmd.CommandText = sqlQuery; return cmd; } } return null; }
+        public static void setParameter(DbCommand cmd, string name, object value) { switch (Provider) { case SqlProviderE.ms: { SqlCommand scmd = (SqlCommand)cmd; scmd.Parameters.AddWithValue(name, value); break; } case SqlProviderE.pg: { var p = cmd.CreateParameter(); p.ParameterName = name; p.Value = value ?? DBNull.Value; cmd.Parameters.Add(p); break; } } }
 
         /// <summary>
         /// The query text runs as given without parameters, on the shared cached connection, which
