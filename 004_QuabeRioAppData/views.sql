@@ -134,6 +134,7 @@ select
   b.recipient::varchar(100) as recipient,
   b.waybill_id_reman::integer as waybill_id_reman,
   b.notes::text as notes,
+  b.checked::boolean as checked,
   b.treatment_previous_c::numeric as treatment_previous_c,
   b.number_prefix::varchar(100) as number_prefix,
   b.number_suffix::varchar(100) as number_suffix,
@@ -780,6 +781,7 @@ select
   false::boolean as agency,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   null::integer as status_id,
   null::numeric as volume_coef,
   null::numeric as volume2_coef,
@@ -867,6 +869,7 @@ select
   false::boolean as agency,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   null::integer as status_id,
   b.volume::numeric as volume,
   b.volume2::numeric as volume2,
@@ -993,6 +996,7 @@ select
   false::boolean as agency,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   null::integer as status_id,
   b.volume::numeric as volume,
   b.volume2::numeric as volume2,
@@ -1216,6 +1220,7 @@ select
   false::boolean as agency,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   null::integer as status_id,
   null::numeric as volume_coef,
   null::numeric as volume2_coef,
@@ -1359,6 +1364,7 @@ select
   false::boolean as agency,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   j5.status_id::integer as status_id,
   null::numeric as volume_coef,
   null::numeric as volume2_coef,
@@ -1688,6 +1694,7 @@ select
   ''::varchar(8) as direction,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   false::boolean as agency,
   b.separate_purchase_contract::boolean as separate_purchase_contract,
   b.direct_payment::boolean as direct_payment,
@@ -1753,6 +1760,7 @@ select
   ''::varchar(8) as direction,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   false::boolean as agency,
   b.separate_purchase_contract::boolean as separate_purchase_contract,
   b.direct_payment::boolean as direct_payment,
@@ -1815,6 +1823,7 @@ select
   ''::varchar(8) as direction,
   false::boolean as sales,
   false::boolean as purchase,
+  false::boolean as internal,
   false::boolean as agency,
   b.separate_purchase_contract::boolean as separate_purchase_contract,
   b.direct_payment::boolean as direct_payment,
@@ -2268,6 +2277,7 @@ select
   false::boolean as sales,
   false::boolean as agency,
   false::boolean as purchase,
+  false::boolean as internal,
   ''::varchar(8) as direction
 from dbo.contract b
 ;
@@ -3392,6 +3402,7 @@ select
   b.invoice_row_id::integer as invoice_row_id,
   b.quantity2::numeric as quantity2,
   b.comment::text as comment,
+  coalesce(j1.checked, false)::boolean as checked,
   b.description::text as description,
   b.price_orig::numeric as price_orig,
   b.previous_owner_name::text as previous_owner_name,
@@ -3686,7 +3697,7 @@ select
   b.processed::boolean as processed,
   0::numeric as volume_in,
   0::numeric as volume_in_global,
-  coalesce(coalesce(j1.volume_out, 0::numeric), 0::numeric)::numeric as volume_out,
+  0::numeric as volume_out,
   0::numeric as volume_out_global,
   null::integer as stock_id,
   coalesce(coalesce(j2.account_id, 0::integer), 0::integer)::integer as account_id,
@@ -3728,6 +3739,7 @@ select
   b.width::numeric as width,
   b.length::integer as length,
   ''::varchar(100) as machinery,
+  ''::varchar(30) as operator,
   null::integer as step_id,
   ''::varchar(100) as location
 from dbo.article b
@@ -4063,7 +4075,7 @@ left join dbo.processing_bench j4 on j4.id = b.processing_bench_id
 left join dbo.contract_goods j5 on j5.id = b.contract_goods_id;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.processing_product_in as
 select
   0::integer as product_id,
@@ -4106,7 +4118,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -4163,8 +4175,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -4242,7 +4254,7 @@ left join dbo.article j8 on j8.id = b.article_id
 left join dbo.contract j9 on j9.id = b.contract_id
 left join dbo.processing_step j10 on j10.id = b.processing_step_id_made
 left join dbo.processing_work j11 on j11.id = b.processing_work_id_in
-where not b.deleted;
+;
 
 -- plain guess: the rows of dbo.processing_step; not worked out (null/zero): bench, bench_id, number1, pieces_out, meters_out
 create view dbo.processing_production as
@@ -4251,7 +4263,7 @@ select
   0::integer as bench_id,
   b.start_time::timestamp as start_time,
   ''::varchar(15) as number1,
-  b.volume_out::numeric as volume_out,
+  (select sum(pp.volume_sales) from dbo.product p join dbo.product_piece pp on pp.product_id = p.id where p.processing_step_id_made = b.id)::numeric as volume_out,
   null::integer as pieces_out,
   null::integer as meters_out
 from dbo.processing_step b
@@ -4268,7 +4280,7 @@ select
   ''::varchar(30) as worker,
   ''::varchar(5) as sort,
   null::numeric as volume_in,
-  b.volume_out::numeric as volume_out,
+  (select sum(pp.volume_sales) from dbo.product p join dbo.product_piece pp on pp.product_id = p.id where p.processing_step_id_made = b.id)::numeric as volume_out,
   null::numeric as outcome_pct,
   null::numeric as turnover,
   null::numeric as material,
@@ -4290,7 +4302,8 @@ select
   ''::varchar(100) as bench,
   0::integer as bench_id,
   null::integer as hours,
-  b.processing_work_id::integer as processing_work_id
+  b.processing_work_id::integer as processing_work_id,
+  (select u.name from quaberio.wr_user u where u.id = b.user_id_operator)::varchar(30) as operator
 from dbo.processing_step b
 ;
 
@@ -4538,7 +4551,7 @@ left join dbo.processing_work j3 on j3.id = b.processing_work_id_in
 left join dbo.treatment j4 on j4.id = b.treatment_id;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_scalar as
 select
   b.id::integer as id,
@@ -4646,7 +4659,7 @@ select
   null::numeric as pack_base_price,
   null::numeric as pack_base_price_orig,
   null::numeric as pack_price_production,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   (coalesce(pc.volume, 0))::numeric as volume,
   j1.meters::numeric as meters,
@@ -4693,10 +4706,10 @@ left join dbo.grade gr on gr.id = b.grade_id
 left join dbo.contract ct on ct.id = b.contract_id
 left join dbo.shipment sh on sh.id = b.shipment_id
 left join dbo.contract j1 on j1.id = b.contract_id
-where not b.deleted;
+;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_scalar1 as
 select
   b.id::integer as id,
@@ -4804,7 +4817,7 @@ select
   null::numeric as pack_base_price,
   null::numeric as pack_base_price_orig,
   null::numeric as pack_price_production,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   (coalesce(pc.volume_purchase, 0))::numeric as volume_purchase,
   (coalesce(pc.volume, 0))::numeric as volume,
   j1.meters::numeric as meters,
@@ -4848,10 +4861,10 @@ left join dbo.grade gr on gr.id = b.grade_id
 left join dbo.contract ct on ct.id = b.contract_id
 left join dbo.shipment sh on sh.id = b.shipment_id
 left join dbo.contract j1 on j1.id = b.contract_id
-where not b.deleted;
+;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock as
 select
   b.id::integer as id,
@@ -4890,7 +4903,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -4947,8 +4960,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5030,10 +5043,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted;
+;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_base as
 select
   b.id::integer as id,
@@ -5072,7 +5085,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -5129,8 +5142,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5202,10 +5215,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted;
+;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_booking as
 select
   b.id::integer as id,
@@ -5244,7 +5257,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -5301,8 +5314,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5382,10 +5395,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
+where exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_booking as
 select
   b.id::integer as id,
@@ -5424,7 +5437,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -5481,8 +5494,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5560,10 +5573,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and not exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
+where not exists (select 1 from dbo.booking_product bp where bp.product_id = b.id);
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_treatment as
 select
   b.id::integer as id,
@@ -5602,7 +5615,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -5659,8 +5672,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5738,10 +5751,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and b.treatment_id is null;
+where b.treatment_id is null;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_no_waybill as
 select
   b.id::integer as id,
@@ -5780,7 +5793,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -5837,8 +5850,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -5916,7 +5929,7 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and not exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
+where not exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
 
 -- One row per piece line (dbo.product_piece) of each pack, with the pack columns of product_stock;
 -- id is the piece line (rows stay distinct by key), related_id the pack.
@@ -5958,7 +5971,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -6015,8 +6028,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -6097,10 +6110,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted;
+;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_purchase_waybill as
 select
   b.id::integer as id,
@@ -6139,7 +6152,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -6196,8 +6209,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -6275,10 +6288,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and b.purchase_waybill_id is not null;
+where b.purchase_waybill_id is not null;
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_waybill as
 select
   b.id::integer as id,
@@ -6317,7 +6330,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -6374,8 +6387,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -6455,10 +6468,10 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
+where exists (select 1 from dbo.waybill_row wr where wr.product_id = b.id);
 
 -- Packs (dbo.product) with the totals of their pieces (dbo.product_piece), stock account, hall, in and out dates;
--- present: neither deleted, written off, done, invoiced nor used in processing.
+-- present: neither written off, done, invoiced nor used in processing.
 create view dbo.product_stock_work as
 select
   b.id::integer as id,
@@ -6497,7 +6510,7 @@ select
   (hl.name)::varchar(100) as hall,
   (b.hall_id_c)::integer as location_id,
   b.delivery_mismatched::boolean as delivery_mismatched,
-  (not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
+  (not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null)::boolean as present,
   b.done::boolean as done,
   b.comment::varchar(1000) as comment,
   b.contract_id::integer as contract_id,
@@ -6554,8 +6567,8 @@ select
   null::integer as bench_group_id_made,
   null::integer as location_made_id,
   (b.processing_work_id_out is not null)::boolean as processing_made,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
-  (case when not b.deleted and not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(iv.sentdate, b.wrote_off_date_c, b.actual_used, wi.start_time, b.wr_modified) end)::timestamp as out_date,
+  (case when not b.wrote_off and not b.done and b.invoice_id is null and b.processing_work_id_in is null then null else coalesce(b.actual_used, b.wrote_off_date_c, iv.sentdate, b.wr_modified) end)::timestamp as out_date_pack,
   (coalesce(iv.number::text, wi.number::text))::varchar(213) as out_doc,
   null::text as out_details,
   b.invoice_id::integer as invoice_id,
@@ -6633,7 +6646,7 @@ left join dbo.grade j5 on j5.id = b.grade_id
 left join dbo.profile j6 on j6.id = b.profile_id
 left join dbo.article j7 on j7.id = b.article_id
 left join dbo.contract j8 on j8.id = b.contract_id
-where not b.deleted and (b.processing_work_id_in is not null or b.processing_work_id_out is not null);
+where (b.processing_work_id_in is not null or b.processing_work_id_out is not null);
 
 -- plain guess: the rows of dbo.product; not worked out (null/zero): stock_id, pack_base_price, pack_price, treatm_work, treatm, transport, freight, treatment_previous, planed, in_date_pack, age, creation_pack
 create view dbo.product_time as
@@ -6975,6 +6988,7 @@ select
   b.recipient::varchar(100) as recipient,
   b.waybill_id_reman::integer as waybill_id_reman,
   b.notes::text as notes,
+  b.checked::boolean as checked,
   b.treatment_previous_c::numeric as treatment_previous_c,
   b.number_prefix::varchar(100) as number_prefix,
   b.number_suffix::varchar(100) as number_suffix,
@@ -7507,6 +7521,7 @@ select
   b.kd_percent::integer as kd_percent,
   b.article_part::varchar(10) as article_part,
   b.comment::text as comment,
+  b.selection_based_migration_constraint_bypass_temp::uuid as selection_based_migration_constraint_bypass_temp,
   b.title::varchar(100) as title,
   b.ht5630::boolean as ht5630,
   b.wr_modified::timestamp as wr_modified,
@@ -7624,6 +7639,7 @@ select
   b.recipient::varchar(100) as recipient,
   b.waybill_id_reman::integer as waybill_id_reman,
   b.notes::text as notes,
+  b.checked::boolean as checked,
   b.treatment_previous_c::numeric as treatment_previous_c,
   b.number_prefix::varchar(100) as number_prefix,
   b.number_suffix::varchar(100) as number_suffix,
@@ -7897,8 +7913,7 @@ join dbo.location l on l.id = d.location_id
 join dbo.article a on a.id = m.article_id
 left join dbo.waybill w on w.id = m.waybill_id
 left join dbo.purchase_waybill pw on pw.id = m.purchase_waybill_id
-where not m.deleted
-  and coalesce(w.sentdate, pw.sentdate, m.measured_time, m.wr_created)
+where coalesce(w.sentdate, pw.sentdate, m.measured_time, m.wr_created)
       <= coalesce((select max(t.article_balance_date) from dbo.temporary_query_values t), timestamp '2050-12-31');
 
 -- Balance per owner account, its country and location, and article.
