@@ -21,6 +21,16 @@ psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
   psql_admin "-c \"create role telvorio login password 'telvorio'\""
 [ "$(psql_admin "-c \"select 1 from pg_database where datname='telvorio'\"")" = 1 ] ||
   psql_admin "-c \"create database telvorio owner telvorio\""
+# The code's SQL assigns integers to bit columns as SQL Server allows (set archived=1): let integer go to boolean
+# on assignment in this database.
+psql_admin "-d telvorio -c \"update pg_cast set castcontext='a' where castsource='integer'::regtype and casttarget='boolean'::regtype\""
+
+# The schema, its views and the seed that the program needs to start, on a new database.
+export PGPASSWORD=telvorio
+db() { psql -h 127.0.0.1 -U telvorio -d telvorio -v ON_ERROR_STOP=1 -qtA "$@"; }
+if [ -z "$(db -c "select to_regclass('quaberio.wr_settings')")" ]; then
+  for f in schema views seed; do db -f "$root/004_QuabeRioAppData/$f.sql" > /dev/null; done
+fi
 
 # The web site, then nginx in front of it.
 stop
