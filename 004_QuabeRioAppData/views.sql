@@ -3831,7 +3831,8 @@ select
 from dbo.contract_expenses b
 ;
 
--- plain guess: the rows of dbo.period_closure_action; not worked out (null/zero): closed_user_name, opened_user_name, packs_link, loads_link
+-- The closure actions of a period with the names of the users who closed and reopened them (the shown name:
+-- full name, else login name); packs_link and loads_link are the link texts of the grid's pack and load columns.
 create view dbo.period_closure_action_usernames as
 select
   b.id::integer as id,
@@ -3845,14 +3846,16 @@ select
   b.product_value::numeric as product_value,
   b.load_count::integer as load_count,
   b.load_value::numeric as load_value,
-  null::varchar(50) as closed_user_name,
-  null::varchar(50) as opened_user_name,
-  ''::varchar(4) as packs_link,
-  ''::varchar(4) as loads_link
+  coalesce(nullif(cu.fullname, ''), cu.name)::varchar(50) as closed_user_name,
+  coalesce(nullif(ou.fullname, ''), ou.name)::varchar(50) as opened_user_name,
+  'view'::varchar(4) as packs_link,
+  'view'::varchar(4) as loads_link
 from dbo.period_closure_action b
-;
+left join quaberio.wr_user cu on cu.id = b.closed_user_id
+left join quaberio.wr_user ou on ou.id = b.opened_user_id;
 
--- plain guess: the rows of dbo.period_closure; not worked out (null/zero): closed_date
+-- Periods with closed_date: when the period was closed, the closed_timestamp of its action not reopened
+-- (period_closure.ClosedDate); null while the period is open.
 create view dbo.period_closure_list as
 select
   b.id::integer as id,
@@ -3868,11 +3871,13 @@ select
   b.value_raw_materials::numeric as value_raw_materials,
   b.value_unfinished::numeric as value_unfinished,
   b.value_production::numeric as value_production,
-  null::timestamp as closed_date
-from dbo.period_closure b
-;
+  (select max(a.closed_timestamp) from dbo.period_closure_action a
+   where a.period_closure_id = b.id and a.opened_timestamp is null)::timestamp as closed_date
+from dbo.period_closure b;
 
--- plain guess: the rows of dbo.period_closure_load; not worked out (null/zero): value, name, doc_id
+-- Load moves captured by a closure action: value = quantity x price (null without a price), name = the name of
+-- the document type (GoodsRecordType, wr_enum_value), doc_id = the document in the order Engine.LoadDocNumber
+-- takes it: the processing work of the step that made or used the load, the invoice, the purchase waybill, the waybill.
 create view dbo.period_closure_load_view as
 select
   b.period_closure_action_id::integer as period_closure_action_id,
@@ -3880,15 +3885,18 @@ select
   j1.name::varchar(100) as article,
   b.price::numeric as price,
   b.quantity::numeric as quantity,
-  null::numeric as value,
+  (b.quantity * b.price)::numeric as value,
   b.doc_date::timestamp as doc_date,
   b.doc_number::varchar(100) as doc_number,
-  ''::varchar(100) as name,
-  null::integer as doc_id
+  coalesce(ev.name, '')::varchar(100) as name,
+  coalesce(ps.processing_work_id, b.invoice_id, b.purchase_waybill_id, b.waybill_id)::integer as doc_id
 from dbo.period_closure_load b
-left join dbo.article j1 on j1.id = b.article_id;
+left join dbo.article j1 on j1.id = b.article_id
+left join quaberio.wr_enum_value ev on ev.id = b.doc_type_id
+left join dbo.processing_step ps on ps.id = coalesce(b.processing_step_id_made, b.processing_step_id_used);
 
--- plain guess: the rows of dbo.period_closure_product; not worked out (null/zero): pieces, volume, pieces_title, value
+-- Packs captured by a closure action with the sums of their captured pieces (period_closure_product_piece):
+-- pieces, volume, pieces_title (pieces x length per piece row, by length) and value = volume x price.
 create view dbo.period_closure_product_view as
 select
   b.id::integer as id,
@@ -3906,14 +3914,18 @@ select
   coalesce(j1.name, ''::varchar(50))::varchar(50) as species,
   j2.name::varchar(100) as profile,
   j3.name::varchar(100) as treatment,
-  null::integer as pieces,
-  null::numeric as volume,
-  null::varchar(4000) as pieces_title,
-  null::numeric as value
+  pc.pieces::integer as pieces,
+  pc.volume::numeric as volume,
+  pc.pieces_title::varchar(4000) as pieces_title,
+  (pc.volume * b.price)::numeric as value
 from dbo.period_closure_product b
 left join dbo.species j1 on j1.id = b.species_id
 left join dbo.profile j2 on j2.id = b.profile_id
-left join dbo.treatment j3 on j3.id = b.treatment_id;
+left join dbo.treatment j3 on j3.id = b.treatment_id
+left join lateral (select sum(pp.pieces) as pieces, sum(pp.volume) as volume,
+  string_agg(pp.pieces || 'x' || pp.length, ', ' order by pp.length) as pieces_title
+  from dbo.period_closure_product_piece pp
+  where pp.period_closure_action_id = b.period_closure_action_id and pp.product_id = b.product_id) pc on true;
 
 -- plain guess: the rows of dbo.plan; not worked out (null/zero): due, contracts, shipped, contracts_eu, shipped_eu, contracts_other, shipped_other
 create view dbo.plan_list as
