@@ -7221,118 +7221,130 @@ left join dbo.contract j3 on j3.id = b.contract_id
 left join dbo.invoice j4 on j4.id = b.invoice_id
 left join dbo.contract_delivery j5 on j5.id = b.contract_delivery_id;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, volume_exists, location_archived, range_archived, system_archived, article_archived, total
-create view dbo.round_stock_by_range as
-select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived,
-  b.cost::numeric as cost,
-  null::numeric as total
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.contract; not worked out (null/zero): location_id, article_id, round_range_id, round_range_system_id, range_group, log_count, cert_id, fsc, location_archived, range_archived, system_archived, article_archived
+-- Roundwood stock by diameter range. A load move's stock share per range (round_range_load_stock: volume, log
+-- count, price per m3) goes into the location stock_id_to and out of the location stock_id_from; the owner is the
+-- location's account. The base counts the moves dated up to temporary_query_values.roundwood_by_range_date (the
+-- grid sets it for a history date and puts it back to 2050-12-31 after; a move's date is its waybill's or purchase
+-- waybill's date, else its measuring time, else its creation time); fsc: a certification other than PEFC, PEFC dry
+-- and no certification (CertHelper.IsFsc).
 create view dbo.round_stock_by_range_base as
 select
-  null::integer as location_id,
-  0::integer as article_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  b.volume::numeric as volume,
-  null::integer as log_count,
-  b.total::numeric as total,
-  b.account_id::integer as account_id,
-  null::integer as cert_id,
-  false::boolean as fsc,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.contract b
-;
+  d.location_id::integer as location_id,
+  m.article_id::integer as article_id,
+  s.round_range_id::integer as round_range_id,
+  r.round_range_system_id::integer as round_range_system_id,
+  r.range_group::varchar(100) as range_group,
+  sum(s.volume * d.direction)::numeric as volume,
+  sum(s.counter * d.direction)::integer as log_count,
+  sum(s.volume * coalesce(s.price, m.price, 0) * d.direction)::numeric as total,
+  l.account_id::integer as account_id,
+  m.cert_id::integer as cert_id,
+  (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
+  l.archived::boolean as location_archived,
+  r.archived::boolean as range_archived,
+  rs.archived::boolean as system_archived,
+  a.archived::boolean as article_archived
+from dbo.round_range_load_stock s
+join dbo.load_move m on m.id = s.load_move_id
+cross join lateral (values (1, m.stock_id_to), (-1, m.stock_id_from)) d(direction, location_id)
+join dbo.location l on l.id = d.location_id
+join dbo.round_range r on r.id = s.round_range_id
+join dbo.round_range_system rs on rs.id = r.round_range_system_id
+join dbo.article a on a.id = m.article_id
+left join dbo.waybill w on w.id = m.waybill_id
+left join dbo.purchase_waybill pw on pw.id = m.purchase_waybill_id
+where coalesce(w.sentdate, pw.sentdate, m.measured_time, m.wr_created)
+      <= coalesce((select max(t.roundwood_by_range_date) from dbo.temporary_query_values t), timestamp '2050-12-31')
+group by d.location_id, m.article_id, s.round_range_id, r.round_range_system_id, r.range_group, l.account_id, m.cert_id,
+  l.archived, r.archived, rs.archived, a.archived;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, total, volume_exists, location_archived, range_archived, system_archived, article_archived
+-- Stock per range at the history date; cost = value per m3; cert_id 0 for none.
+create view dbo.round_stock_by_range as
+select
+  article_id, location_id, account_id, round_range_id, round_range_system_id, range_group, fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived, range_archived, system_archived, article_archived,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  sum(total)::numeric as total
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, round_range_id, round_range_system_id, range_group, fsc, coalesce(cert_id, 0),
+  location_archived, range_archived, system_archived, article_archived;
+
+-- Stock at the history date per certification (all ranges of an article together: no range).
 create view dbo.round_stock_by_range_cert as
 select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
+  article_id, location_id, account_id,
   null::integer as round_range_id,
   null::integer as round_range_system_id,
   null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
+  fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  sum(total)::numeric as total,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived,
   false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
+  bool_and(system_archived)::boolean as system_archived,
+  article_archived
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, fsc, coalesce(cert_id, 0), location_archived, article_archived;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, volume, volume_exists, log_count, total, fsc, location_archived, range_archived, system_archived, article_archived
-create view dbo.round_stock_by_range_current as
-select
-  null::integer as location_id,
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  null::numeric as volume,
-  false::boolean as volume_exists,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, total, volume_exists, location_archived, range_archived, system_archived, article_archived
+-- Stock at the history date per range group (the ranges of a system that share range_group).
 create view dbo.round_stock_by_range_group as
 select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
+  article_id, location_id, account_id,
   null::integer as round_range_id,
-  null::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
+  round_range_system_id,
+  range_group,
+  fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  sum(total)::numeric as total,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived,
+  bool_and(range_archived)::boolean as range_archived,
+  system_archived,
+  article_archived
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, round_range_system_id, range_group, fsc, coalesce(cert_id, 0),
+  location_archived, system_archived, article_archived;
+
+-- Stock per range today, whatever the history date.
+create view dbo.round_stock_by_range_current as
+select
+  d.location_id::integer as location_id,
+  m.article_id::integer as article_id,
+  s.round_range_id::integer as round_range_id,
+  r.round_range_system_id::integer as round_range_system_id,
+  r.range_group::varchar(100) as range_group,
+  sum(s.volume * d.direction)::numeric as volume,
+  (sum(s.volume * d.direction) <> 0)::boolean as volume_exists,
+  sum(s.counter * d.direction)::integer as log_count,
+  sum(s.volume * coalesce(s.price, m.price, 0) * d.direction)::numeric as total,
+  (sum(s.volume * coalesce(s.price, m.price, 0) * d.direction) / nullif(sum(s.volume * d.direction), 0))::numeric as cost,
+  l.account_id::integer as account_id,
+  (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
+  coalesce(m.cert_id, 0)::integer as cert_id,
+  l.archived::boolean as location_archived,
+  r.archived::boolean as range_archived,
+  rs.archived::boolean as system_archived,
+  a.archived::boolean as article_archived
+from dbo.round_range_load_stock s
+join dbo.load_move m on m.id = s.load_move_id
+cross join lateral (values (1, m.stock_id_to), (-1, m.stock_id_from)) d(direction, location_id)
+join dbo.location l on l.id = d.location_id
+join dbo.round_range r on r.id = s.round_range_id
+join dbo.round_range_system rs on rs.id = r.round_range_system_id
+join dbo.article a on a.id = m.article_id
+group by d.location_id, m.article_id, s.round_range_id, r.round_range_system_id, r.range_group, l.account_id, m.cert_id,
+  l.archived, r.archived, rs.archived, a.archived;
 
 -- plain guess: the rows of dbo.shipment; not worked out (null/zero): port_id, destination_id
 create view dbo.shipment_list as
