@@ -615,55 +615,75 @@ select
 from dbo.booking b
 ;
 
--- plain guess: the rows of dbo.invoice_row; not worked out (null/zero): date_in, yr, mn, sawmill, buyer, sizes, invoices, species, latin_name, cert, pefc, own
+-- Certified timber in: the packs with a certification received on purchase waybills, one row per waybill, stock,
+-- species, certification and PEFC share: sawmill = the seller (else the sender), stock = the receiving account,
+-- sizes = the pack sizes (height x width), invoices = the purchase invoice; cert = its name (wr_enum_value);
+-- pefc as CertHelper.IsPefc; own = the receiving account is our company.
 create view dbo.cert_in as
 select
-  null::timestamp as date_in,
-  null::integer as yr,
-  null::integer as mn,
-  ''::text as sawmill,
-  coalesce(coalesce((j1.stock)::text::varchar(100), ''::varchar(100)), ''::varchar(100))::varchar(100) as stock,
-  null::varchar(100) as buyer,
-  null::varchar(4000) as sizes,
-  b.volume::numeric as volume,
-  null::text as invoices,
-  ''::varchar(50) as species,
-  null::varchar(100) as latin_name,
-  null::varchar(100) as cert,
-  null::boolean as pefc,
-  b.pefc_percent::numeric as pefc_percent,
-  b.pefc_classification::varchar(60) as pefc_classification,
-  b.fsc_classification::varchar(60) as fsc_classification,
-  b.intrastat::varchar(12) as intrastat,
-  null::boolean as own
-from dbo.invoice_row b
-left join dbo.article j1 on j1.id = b.article_id;
+  pw.sentdate::timestamp as date_in,
+  extract(year from pw.sentdate)::integer as yr,
+  extract(month from pw.sentdate)::integer as mn,
+  coalesce(sm.name, '')::varchar(100) as sawmill,
+  coalesce(st.name, '')::varchar(100) as stock,
+  bu.name::varchar(100) as buyer,
+  string_agg(distinct (trim_scale(b.height_purchase) || 'x' || trim_scale(b.width_purchase)), ', ')::varchar(4000) as sizes,
+  sum(pc.volume)::numeric as volume,
+  pi.number::text as invoices,
+  coalesce(sp.name, '')::varchar(50) as species,
+  sp.latin_name::varchar(100) as latin_name,
+  ev.name::varchar(100) as cert,
+  (b.cert_id in (4076, 4511, 4512, 4513, 4514, 4515, 4516))::boolean as pefc,
+  b.pefc_percent_purchase::numeric as pefc_percent,
+  null::varchar(60) as pefc_classification,
+  null::varchar(60) as fsc_classification,
+  sp.intrastat::varchar(12) as intrastat,
+  st.our_company_c::boolean as own
+from dbo.product b
+join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join lateral (select sum(pp.volume_purchase) as volume from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sm on sm.id = coalesce(pw.account_id_seller, pw.account_id_from)
+left join dbo.account st on st.id = pw.account_id_to
+left join dbo.account bu on bu.id = pw.account_id_buyer
+left join dbo.purchase_invoice pi on pi.id = pw.purchase_invoice_id
+left join dbo.species sp on sp.id = b.species_id
+left join quaberio.wr_enum_value ev on ev.id = b.cert_id
+where b.cert_id is not null
+group by pw.id, pw.sentdate, sm.name, st.name, bu.name, pi.number, sp.name, sp.latin_name, ev.name, b.cert_id,
+  b.pefc_percent_purchase, sp.intrastat, st.our_company_c;
 
--- plain guess: the rows of dbo.contract_goods; not worked out (null/zero): date_out, yr, mn, destination, issuer, sizes, cert, pefc, wo_ct, invoices
+-- Certified timber out: the invoice rows with a certification, one row per invoice row: destination = the
+-- customer, issuer = the invoice's issuing account, sizes = height x width, species from the row's article;
+-- cert = its name (wr_enum_value); pefc as CertHelper.IsPefc. wo_ct is not worked out (false).
 create view dbo.cert_out as
 select
-  null::timestamp as date_out,
-  null::integer as yr,
-  null::integer as mn,
-  null::varchar(100) as destination,
-  null::varchar(100) as issuer,
-  null::varchar(4000) as sizes,
-  j1.volume::numeric as volume,
-  coalesce(b.species_id, 0::integer)::integer as species_id,
-  coalesce(j2.name, ''::varchar(50))::varchar(50) as species,
-  j2.latin_name::varchar(100) as latin_name,
+  iv.sentdate::timestamp as date_out,
+  extract(year from iv.sentdate)::integer as yr,
+  extract(month from iv.sentdate)::integer as mn,
+  cu.name::varchar(100) as destination,
+  isr.name::varchar(100) as issuer,
+  (trim_scale(b.height) || 'x' || trim_scale(b.width))::varchar(4000) as sizes,
+  b.volume::numeric as volume,
+  coalesce(a.species_id, 0)::integer as species_id,
+  coalesce(sp.name, ''::varchar(50))::varchar(50) as species,
+  sp.latin_name::varchar(100) as latin_name,
   b.cert_id::integer as cert_id,
-  null::varchar(100) as cert,
-  null::boolean as pefc,
+  ev.name::varchar(100) as cert,
+  (b.cert_id in (4076, 4511, 4512, 4513, 4514, 4515, 4516))::boolean as pefc,
   b.pefc_percent::numeric as pefc_percent,
   false::boolean as wo_ct,
   b.pefc_classification::varchar(60) as pefc_classification,
   b.fsc_classification::varchar(60) as fsc_classification,
   b.intrastat::varchar(12) as intrastat,
-  null::text as invoices
-from dbo.contract_goods b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id;
+  iv.number::text as invoices
+from dbo.invoice_row b
+join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.account cu on cu.id = iv.account_id
+left join dbo.account isr on isr.id = iv.account_id_issuer
+left join dbo.article a on a.id = b.article_id
+left join dbo.species sp on sp.id = a.species_id
+left join quaberio.wr_enum_value ev on ev.id = b.cert_id
+where b.cert_id is not null;
 
 -- plain guess: the rows of dbo.contract; not worked out (null/zero): tag_id
 create view dbo.contract_account_tags as
