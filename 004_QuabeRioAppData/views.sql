@@ -7242,7 +7242,8 @@ left join dbo.invoice j4 on j4.id = b.invoice_id
 left join dbo.contract_delivery j5 on j5.id = b.contract_delivery_id;
 
 -- Roundwood stock by diameter range. A load move's stock share per range (round_range_load_stock: volume, log
--- count, price per m3) goes into the location stock_id_to and out of the location stock_id_from; the owner is the
+-- count, price per m3) goes into the location stock_id_to and out of the location stock_id_from, valued at the
+-- average price of what came into that location (cost); the owner is the
 -- location's account. The base counts the moves dated up to temporary_query_values.roundwood_by_range_date (the
 -- grid sets it for a history date and puts it back to 2050-12-31 after; a move's date is its waybill's or purchase
 -- waybill's date, else its measuring time, else its creation time); fsc: a certification other than PEFC, PEFC dry
@@ -7256,7 +7257,8 @@ select
   r.range_group::varchar(100) as range_group,
   sum(s.volume * d.direction)::numeric as volume,
   sum(s.counter * d.direction)::integer as log_count,
-  sum(s.volume * coalesce(s.price, m.price, 0) * d.direction)::numeric as total,
+  (sum(s.volume * d.direction) * sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as total,
   l.account_id::integer as account_id,
   m.cert_id::integer as cert_id,
   (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
@@ -7347,8 +7349,10 @@ select
   sum(s.volume * d.direction)::numeric as volume,
   (sum(s.volume * d.direction) <> 0)::boolean as volume_exists,
   sum(s.counter * d.direction)::integer as log_count,
-  sum(s.volume * coalesce(s.price, m.price, 0) * d.direction)::numeric as total,
-  (sum(s.volume * coalesce(s.price, m.price, 0) * d.direction) / nullif(sum(s.volume * d.direction), 0))::numeric as cost,
+  (sum(s.volume * d.direction) * sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as total,
+  (sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as cost,
   l.account_id::integer as account_id,
   (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
   coalesce(m.cert_id, 0)::integer as cert_id,
