@@ -615,55 +615,75 @@ select
 from dbo.booking b
 ;
 
--- plain guess: the rows of dbo.invoice_row; not worked out (null/zero): date_in, yr, mn, sawmill, buyer, sizes, invoices, species, latin_name, cert, pefc, own
+-- Certified timber in: the packs with a certification received on purchase waybills, one row per waybill, stock,
+-- species, certification and PEFC share: sawmill = the seller (else the sender), stock = the receiving account,
+-- sizes = the pack sizes (height x width), invoices = the purchase invoice; cert = its name (wr_enum_value);
+-- pefc as CertHelper.IsPefc; own = the receiving account is our company.
 create view dbo.cert_in as
 select
-  null::timestamp as date_in,
-  null::integer as yr,
-  null::integer as mn,
-  ''::text as sawmill,
-  coalesce(coalesce((j1.stock)::text::varchar(100), ''::varchar(100)), ''::varchar(100))::varchar(100) as stock,
-  null::varchar(100) as buyer,
-  null::varchar(4000) as sizes,
-  b.volume::numeric as volume,
-  null::text as invoices,
-  ''::varchar(50) as species,
-  null::varchar(100) as latin_name,
-  null::varchar(100) as cert,
-  null::boolean as pefc,
-  b.pefc_percent::numeric as pefc_percent,
-  b.pefc_classification::varchar(60) as pefc_classification,
-  b.fsc_classification::varchar(60) as fsc_classification,
-  b.intrastat::varchar(12) as intrastat,
-  null::boolean as own
-from dbo.invoice_row b
-left join dbo.article j1 on j1.id = b.article_id;
+  pw.sentdate::timestamp as date_in,
+  extract(year from pw.sentdate)::integer as yr,
+  extract(month from pw.sentdate)::integer as mn,
+  coalesce(sm.name, '')::varchar(100) as sawmill,
+  coalesce(st.name, '')::varchar(100) as stock,
+  bu.name::varchar(100) as buyer,
+  string_agg(distinct (trim_scale(b.height_purchase) || 'x' || trim_scale(b.width_purchase)), ', ')::varchar(4000) as sizes,
+  sum(pc.volume)::numeric as volume,
+  pi.number::text as invoices,
+  coalesce(sp.name, '')::varchar(50) as species,
+  sp.latin_name::varchar(100) as latin_name,
+  ev.name::varchar(100) as cert,
+  (b.cert_id in (4076, 4511, 4512, 4513, 4514, 4515, 4516))::boolean as pefc,
+  b.pefc_percent_purchase::numeric as pefc_percent,
+  null::varchar(60) as pefc_classification,
+  null::varchar(60) as fsc_classification,
+  sp.intrastat::varchar(12) as intrastat,
+  st.our_company_c::boolean as own
+from dbo.product b
+join dbo.purchase_waybill pw on pw.id = b.purchase_waybill_id
+left join lateral (select sum(pp.volume_purchase) as volume from dbo.product_piece pp where pp.product_id = b.id) pc on true
+left join dbo.account sm on sm.id = coalesce(pw.account_id_seller, pw.account_id_from)
+left join dbo.account st on st.id = pw.account_id_to
+left join dbo.account bu on bu.id = pw.account_id_buyer
+left join dbo.purchase_invoice pi on pi.id = pw.purchase_invoice_id
+left join dbo.species sp on sp.id = b.species_id
+left join quaberio.wr_enum_value ev on ev.id = b.cert_id
+where b.cert_id is not null
+group by pw.id, pw.sentdate, sm.name, st.name, bu.name, pi.number, sp.name, sp.latin_name, ev.name, b.cert_id,
+  b.pefc_percent_purchase, sp.intrastat, st.our_company_c;
 
--- plain guess: the rows of dbo.contract_goods; not worked out (null/zero): date_out, yr, mn, destination, issuer, sizes, cert, pefc, wo_ct, invoices
+-- Certified timber out: the invoice rows with a certification, one row per invoice row: destination = the
+-- customer, issuer = the invoice's issuing account, sizes = height x width, species from the row's article;
+-- cert = its name (wr_enum_value); pefc as CertHelper.IsPefc. wo_ct is not worked out (false).
 create view dbo.cert_out as
 select
-  null::timestamp as date_out,
-  null::integer as yr,
-  null::integer as mn,
-  null::varchar(100) as destination,
-  null::varchar(100) as issuer,
-  null::varchar(4000) as sizes,
-  j1.volume::numeric as volume,
-  coalesce(b.species_id, 0::integer)::integer as species_id,
-  coalesce(j2.name, ''::varchar(50))::varchar(50) as species,
-  j2.latin_name::varchar(100) as latin_name,
+  iv.sentdate::timestamp as date_out,
+  extract(year from iv.sentdate)::integer as yr,
+  extract(month from iv.sentdate)::integer as mn,
+  cu.name::varchar(100) as destination,
+  isr.name::varchar(100) as issuer,
+  (trim_scale(b.height) || 'x' || trim_scale(b.width))::varchar(4000) as sizes,
+  b.volume::numeric as volume,
+  coalesce(a.species_id, 0)::integer as species_id,
+  coalesce(sp.name, ''::varchar(50))::varchar(50) as species,
+  sp.latin_name::varchar(100) as latin_name,
   b.cert_id::integer as cert_id,
-  null::varchar(100) as cert,
-  null::boolean as pefc,
+  ev.name::varchar(100) as cert,
+  (b.cert_id in (4076, 4511, 4512, 4513, 4514, 4515, 4516))::boolean as pefc,
   b.pefc_percent::numeric as pefc_percent,
   false::boolean as wo_ct,
   b.pefc_classification::varchar(60) as pefc_classification,
   b.fsc_classification::varchar(60) as fsc_classification,
   b.intrastat::varchar(12) as intrastat,
-  null::text as invoices
-from dbo.contract_goods b
-left join dbo.contract j1 on j1.id = b.contract_id
-left join dbo.species j2 on j2.id = b.species_id;
+  iv.number::text as invoices
+from dbo.invoice_row b
+join dbo.invoice iv on iv.id = b.invoice_id
+left join dbo.account cu on cu.id = iv.account_id
+left join dbo.account isr on isr.id = iv.account_id_issuer
+left join dbo.article a on a.id = b.article_id
+left join dbo.species sp on sp.id = a.species_id
+left join quaberio.wr_enum_value ev on ev.id = b.cert_id
+where b.cert_id is not null;
 
 -- plain guess: the rows of dbo.contract; not worked out (null/zero): tag_id
 create view dbo.contract_account_tags as
@@ -3831,7 +3851,8 @@ select
 from dbo.contract_expenses b
 ;
 
--- plain guess: the rows of dbo.period_closure_action; not worked out (null/zero): closed_user_name, opened_user_name, packs_link, loads_link
+-- The closure actions of a period with the names of the users who closed and reopened them (the shown name:
+-- full name, else login name); packs_link and loads_link are the link texts of the grid's pack and load columns.
 create view dbo.period_closure_action_usernames as
 select
   b.id::integer as id,
@@ -3845,14 +3866,16 @@ select
   b.product_value::numeric as product_value,
   b.load_count::integer as load_count,
   b.load_value::numeric as load_value,
-  null::varchar(50) as closed_user_name,
-  null::varchar(50) as opened_user_name,
-  ''::varchar(4) as packs_link,
-  ''::varchar(4) as loads_link
+  coalesce(nullif(cu.fullname, ''), cu.name)::varchar(50) as closed_user_name,
+  coalesce(nullif(ou.fullname, ''), ou.name)::varchar(50) as opened_user_name,
+  'view'::varchar(4) as packs_link,
+  'view'::varchar(4) as loads_link
 from dbo.period_closure_action b
-;
+left join quaberio.wr_user cu on cu.id = b.closed_user_id
+left join quaberio.wr_user ou on ou.id = b.opened_user_id;
 
--- plain guess: the rows of dbo.period_closure; not worked out (null/zero): closed_date
+-- Periods with closed_date: when the period was closed, the closed_timestamp of its action not reopened
+-- (period_closure.ClosedDate); null while the period is open.
 create view dbo.period_closure_list as
 select
   b.id::integer as id,
@@ -3868,11 +3891,13 @@ select
   b.value_raw_materials::numeric as value_raw_materials,
   b.value_unfinished::numeric as value_unfinished,
   b.value_production::numeric as value_production,
-  null::timestamp as closed_date
-from dbo.period_closure b
-;
+  (select max(a.closed_timestamp) from dbo.period_closure_action a
+   where a.period_closure_id = b.id and a.opened_timestamp is null)::timestamp as closed_date
+from dbo.period_closure b;
 
--- plain guess: the rows of dbo.period_closure_load; not worked out (null/zero): value, name, doc_id
+-- Load moves captured by a closure action: value = quantity x price (null without a price), name = the name of
+-- the document type (GoodsRecordType, wr_enum_value), doc_id = the document in the order Engine.LoadDocNumber
+-- takes it: the processing work of the step that made or used the load, the invoice, the purchase waybill, the waybill.
 create view dbo.period_closure_load_view as
 select
   b.period_closure_action_id::integer as period_closure_action_id,
@@ -3880,15 +3905,18 @@ select
   j1.name::varchar(100) as article,
   b.price::numeric as price,
   b.quantity::numeric as quantity,
-  null::numeric as value,
+  (b.quantity * b.price)::numeric as value,
   b.doc_date::timestamp as doc_date,
   b.doc_number::varchar(100) as doc_number,
-  ''::varchar(100) as name,
-  null::integer as doc_id
+  coalesce(ev.name, '')::varchar(100) as name,
+  coalesce(ps.processing_work_id, b.invoice_id, b.purchase_waybill_id, b.waybill_id)::integer as doc_id
 from dbo.period_closure_load b
-left join dbo.article j1 on j1.id = b.article_id;
+left join dbo.article j1 on j1.id = b.article_id
+left join quaberio.wr_enum_value ev on ev.id = b.doc_type_id
+left join dbo.processing_step ps on ps.id = coalesce(b.processing_step_id_made, b.processing_step_id_used);
 
--- plain guess: the rows of dbo.period_closure_product; not worked out (null/zero): pieces, volume, pieces_title, value
+-- Packs captured by a closure action with the sums of their captured pieces (period_closure_product_piece):
+-- pieces, volume, pieces_title (pieces x length per piece row, by length) and value = volume x price.
 create view dbo.period_closure_product_view as
 select
   b.id::integer as id,
@@ -3906,14 +3934,18 @@ select
   coalesce(j1.name, ''::varchar(50))::varchar(50) as species,
   j2.name::varchar(100) as profile,
   j3.name::varchar(100) as treatment,
-  null::integer as pieces,
-  null::numeric as volume,
-  null::varchar(4000) as pieces_title,
-  null::numeric as value
+  pc.pieces::integer as pieces,
+  pc.volume::numeric as volume,
+  pc.pieces_title::varchar(4000) as pieces_title,
+  (pc.volume * b.price)::numeric as value
 from dbo.period_closure_product b
 left join dbo.species j1 on j1.id = b.species_id
 left join dbo.profile j2 on j2.id = b.profile_id
-left join dbo.treatment j3 on j3.id = b.treatment_id;
+left join dbo.treatment j3 on j3.id = b.treatment_id
+left join lateral (select sum(pp.pieces) as pieces, sum(pp.volume) as volume,
+  string_agg(pp.pieces || 'x' || pp.length, ', ' order by pp.length) as pieces_title
+  from dbo.period_closure_product_piece pp
+  where pp.period_closure_action_id = b.period_closure_action_id and pp.product_id = b.product_id) pc on true;
 
 -- plain guess: the rows of dbo.plan; not worked out (null/zero): due, contracts, shipped, contracts_eu, shipped_eu, contracts_other, shipped_other
 create view dbo.plan_list as
@@ -7209,118 +7241,134 @@ left join dbo.contract j3 on j3.id = b.contract_id
 left join dbo.invoice j4 on j4.id = b.invoice_id
 left join dbo.contract_delivery j5 on j5.id = b.contract_delivery_id;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, volume_exists, location_archived, range_archived, system_archived, article_archived, total
-create view dbo.round_stock_by_range as
-select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived,
-  b.cost::numeric as cost,
-  null::numeric as total
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.contract; not worked out (null/zero): location_id, article_id, round_range_id, round_range_system_id, range_group, log_count, cert_id, fsc, location_archived, range_archived, system_archived, article_archived
+-- Roundwood stock by diameter range. A load move's stock share per range (round_range_load_stock: volume, log
+-- count, price per m3) goes into the location stock_id_to and out of the location stock_id_from, valued at the
+-- average price of what came into that location (cost); the owner is the
+-- location's account. The base counts the moves dated up to temporary_query_values.roundwood_by_range_date (the
+-- grid sets it for a history date and puts it back to 2050-12-31 after; a move's date is its waybill's or purchase
+-- waybill's date, else its measuring time, else its creation time); fsc: a certification other than PEFC, PEFC dry
+-- and no certification (CertHelper.IsFsc).
 create view dbo.round_stock_by_range_base as
 select
-  null::integer as location_id,
-  0::integer as article_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  b.volume::numeric as volume,
-  null::integer as log_count,
-  b.total::numeric as total,
-  b.account_id::integer as account_id,
-  null::integer as cert_id,
-  false::boolean as fsc,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.contract b
-;
+  d.location_id::integer as location_id,
+  m.article_id::integer as article_id,
+  s.round_range_id::integer as round_range_id,
+  r.round_range_system_id::integer as round_range_system_id,
+  r.range_group::varchar(100) as range_group,
+  sum(s.volume * d.direction)::numeric as volume,
+  sum(s.counter * d.direction)::integer as log_count,
+  (sum(s.volume * d.direction) * sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as total,
+  l.account_id::integer as account_id,
+  m.cert_id::integer as cert_id,
+  (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
+  l.archived::boolean as location_archived,
+  r.archived::boolean as range_archived,
+  rs.archived::boolean as system_archived,
+  a.archived::boolean as article_archived
+from dbo.round_range_load_stock s
+join dbo.load_move m on m.id = s.load_move_id
+cross join lateral (values (1, m.stock_id_to), (-1, m.stock_id_from)) d(direction, location_id)
+join dbo.location l on l.id = d.location_id
+join dbo.round_range r on r.id = s.round_range_id
+join dbo.round_range_system rs on rs.id = r.round_range_system_id
+join dbo.article a on a.id = m.article_id
+left join dbo.waybill w on w.id = m.waybill_id
+left join dbo.purchase_waybill pw on pw.id = m.purchase_waybill_id
+where coalesce(w.sentdate, pw.sentdate, m.measured_time, m.wr_created)
+      <= coalesce((select max(t.roundwood_by_range_date) from dbo.temporary_query_values t), timestamp '2050-12-31')
+group by d.location_id, m.article_id, s.round_range_id, r.round_range_system_id, r.range_group, l.account_id, m.cert_id,
+  l.archived, r.archived, rs.archived, a.archived;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, total, volume_exists, location_archived, range_archived, system_archived, article_archived
+-- Stock per range at the history date; cost = value per m3; cert_id 0 for none.
+create view dbo.round_stock_by_range as
+select
+  article_id, location_id, account_id, round_range_id, round_range_system_id, range_group, fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived, range_archived, system_archived, article_archived,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  sum(total)::numeric as total
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, round_range_id, round_range_system_id, range_group, fsc, coalesce(cert_id, 0),
+  location_archived, range_archived, system_archived, article_archived;
+
+-- Stock at the history date per certification (all ranges of an article together: no range).
 create view dbo.round_stock_by_range_cert as
 select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
+  article_id, location_id, account_id,
   null::integer as round_range_id,
   null::integer as round_range_system_id,
   null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
+  fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  sum(total)::numeric as total,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived,
   false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
+  bool_and(system_archived)::boolean as system_archived,
+  article_archived
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, fsc, coalesce(cert_id, 0), location_archived, article_archived;
 
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, volume, volume_exists, log_count, total, fsc, location_archived, range_archived, system_archived, article_archived
-create view dbo.round_stock_by_range_current as
-select
-  null::integer as location_id,
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  0::integer as round_range_id,
-  0::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  null::numeric as volume,
-  false::boolean as volume_exists,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
-
--- plain guess: the rows of dbo.article; not worked out (null/zero): location_id, round_range_id, round_range_system_id, range_group, fsc, volume, log_count, total, volume_exists, location_archived, range_archived, system_archived, article_archived
+-- Stock at the history date per range group (the ranges of a system that share range_group).
 create view dbo.round_stock_by_range_group as
 select
-  coalesce(coalesce(j1.article_id, 0::integer), 0::integer)::integer as article_id,
-  null::integer as location_id,
-  coalesce(b.account_id, 0::integer)::integer as account_id,
+  article_id, location_id, account_id,
   null::integer as round_range_id,
-  null::integer as round_range_system_id,
-  null::varchar(100) as range_group,
-  false::boolean as fsc,
-  coalesce(b.cert_id, 0::integer)::integer as cert_id,
-  null::numeric as volume,
-  null::integer as log_count,
-  null::numeric as total,
-  b.cost::numeric as cost,
-  false::boolean as volume_exists,
-  false::boolean as location_archived,
-  false::boolean as range_archived,
-  false::boolean as system_archived,
-  false::boolean as article_archived
-from dbo.article b
-left join dbo.round_range_system j1 on j1.id = b.round_range_system_id_stock;
+  round_range_system_id,
+  range_group,
+  fsc,
+  coalesce(cert_id, 0)::integer as cert_id,
+  sum(volume)::numeric as volume,
+  sum(log_count)::integer as log_count,
+  sum(total)::numeric as total,
+  (sum(total) / nullif(sum(volume), 0))::numeric as cost,
+  (coalesce(sum(volume), 0) <> 0)::boolean as volume_exists,
+  location_archived,
+  bool_and(range_archived)::boolean as range_archived,
+  system_archived,
+  article_archived
+from dbo.round_stock_by_range_base
+group by article_id, location_id, account_id, round_range_system_id, range_group, fsc, coalesce(cert_id, 0),
+  location_archived, system_archived, article_archived;
+
+-- Stock per range today, whatever the history date.
+create view dbo.round_stock_by_range_current as
+select
+  d.location_id::integer as location_id,
+  m.article_id::integer as article_id,
+  s.round_range_id::integer as round_range_id,
+  r.round_range_system_id::integer as round_range_system_id,
+  r.range_group::varchar(100) as range_group,
+  sum(s.volume * d.direction)::numeric as volume,
+  (sum(s.volume * d.direction) <> 0)::boolean as volume_exists,
+  sum(s.counter * d.direction)::integer as log_count,
+  (sum(s.volume * d.direction) * sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as total,
+  (sum(case when d.direction = 1 then s.volume * coalesce(s.price, m.price, 0) end)
+    / nullif(sum(case when d.direction = 1 then s.volume end), 0))::numeric as cost,
+  l.account_id::integer as account_id,
+  (m.cert_id is not null and m.cert_id not in (4076, 4516, 4506))::boolean as fsc,
+  coalesce(m.cert_id, 0)::integer as cert_id,
+  l.archived::boolean as location_archived,
+  r.archived::boolean as range_archived,
+  rs.archived::boolean as system_archived,
+  a.archived::boolean as article_archived
+from dbo.round_range_load_stock s
+join dbo.load_move m on m.id = s.load_move_id
+cross join lateral (values (1, m.stock_id_to), (-1, m.stock_id_from)) d(direction, location_id)
+join dbo.location l on l.id = d.location_id
+join dbo.round_range r on r.id = s.round_range_id
+join dbo.round_range_system rs on rs.id = r.round_range_system_id
+join dbo.article a on a.id = m.article_id
+group by d.location_id, m.article_id, s.round_range_id, r.round_range_system_id, r.range_group, l.account_id, m.cert_id,
+  l.archived, r.archived, rs.archived, a.archived;
 
 -- plain guess: the rows of dbo.shipment; not worked out (null/zero): port_id, destination_id
 create view dbo.shipment_list as
