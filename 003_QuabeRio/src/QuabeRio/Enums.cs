@@ -27,6 +27,7 @@ namespace QuabeRio
         DesktopForm = 0,
         MobileForm = 1,
         Report = 2,
+        Popup = 3,
     }
 
     /// <summary>

@@ -6,15 +6,12 @@ using System.Web.UI;
 using System.Web.Mvc;
 using System.Web.Security;
 using telvorio.Classes;
-using Microsoft.AspNet.Identity;
-using telvorio.Managers;
 using Newtonsoft.Json;
 using QuabeRio.AppData;
-using QuabeRio.Extensions;
 
 namespace telvorio.Controllers
 {
-    public partial class AccountController : BaseHomeController
+    public partial class AccountController : Controller
     {
         [OutputCache(Duration = 0, NoStore = true, Location = OutputCacheLocation.Client)]
         [HttpGet]
@@ -188,7 +185,7 @@ namespace telvorio.Controllers
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("T4MVC", "2.0")]
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class T4MVC_AccountController: telvorio.Controllers.AccountController
+    public partial class T4MVC_AccountController: telvorio.Controllers.AccountController
     {
         public T4MVC_AccountController() : base(T4MVC.Dummy.Instance) { }
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
-using QuabeRio.Security;
 using System.Net.Http;
 
 namespace telvorio.Controllers
@@ -131,7 +130,7 @@ namespace telvorio.Controllers
     {
         public T4MVC_ChangelogController() : base(T4MVC.Dummy.Instance) { }
 
-        [NonAction]
+        [System.Web.Mvc.NonAction]
         public override System.Web.Mvc.ActionResult Index()
         {
             var callInfo = new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Index);

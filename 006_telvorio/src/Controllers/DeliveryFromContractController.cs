@@ -8,7 +8,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using QuabeRio.AppData;
 using QuabeRio;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using telvorio.Enums;
 using telvorio.Controllers.API2.Models;
 using telvorio.Models;

@@ -7,7 +7,6 @@ using telvorio.Code;
 using telvorio.Helpers;
 using telvorio.Models;
 using Telerik.Reporting;
-using QuabeRio.Entity;
 
 namespace telvorio.Controllers
 {

@@ -16,7 +16,7 @@ using CsvHelper;
 using Newtonsoft.Json;
 using Telerik.Reporting;
 using QuabeRio;
-using QuabeRio.Access;
+using static QuabeRio.Access;
 using QuabeRio.AppData;
 
 namespace telvorio.Controllers
