@@ -64,10 +64,10 @@ namespace telvorio.Controllers {
 			foreach(contract_goods g in goods)	
 				goods_j.Add(GoodsClient(g));
 
-			var header = new cc<int,string,string,string,bool,string,DateTime,DateTime?,int,int,int?,int?,string,string,int?,int?,string,string,int?,int?,int?,string,int?,int?,int?,int?,decimal?,decimal?,string,string,int?,int?,int,int?,decimal?,decimal?,int?,int?,string,string,int?,int?,string,string,int?,int?,int?,int?,string,int?,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,string,string,string,bool,int?,string,string,string,int?,int?,string,string,string,string,bool,bool,decimal?,bool,bool,bool,bool>(
-							item.id,item.number_prefixed,item.number_suffix,item.number_padded,item.archived,item.description,item.sentdate,item.sentdate_seller,item.account_id,item.account_id_supplier,item.contract_type_id,item.contract_type_id_seller,item.order_number,item.order_number_seller,item.account_id_destination,item.account_id_destination_seller,item.destination_spec,item.destination_spec_seller,item.account_id_port,item.external_account_id,item.external_number,item.external_account == null ? null : item.external_account.name,item.export_id,item.export_id_seller,item.account_id_agent,item.account_id_agent_seller,item.commission_percent,item.commission_percent_seller,item.contact_person,item.contact_person_seller,item.user_id_trader,item.user_id_trader_seller,item.currency_id,item.currency_id_seller,item.rate,item.rate_seller,item.payment_condition_id,item.payment_condition_id_seller,item.payment_condition_spec,item.payment_condition_seller_spec,item.invoice_days,item.invoice_days_seller,item.description_buyer,item.description_seller,item.price_basis_id,item.price_basis_id_seller,item.file_id_sales1,item.file_id_sales2,item.wr_file2 == null ? null : item.wr_file2.name,item.file_id_imported_source,item.separate_purchase_contract,item.direct_payment,item.print_in_entry_order,item.print_marks_buyer,item.print_marks_seller,item.print_quality_buyer,item.print_quality_seller,item.print_tolerances_buyer,item.print_tolerances_seller,item.print_packaging_buyer,item.print_packaging_seller,item.print_sizes1_buyer,item.print_sizes1_seller,item.print_sizes2_buyer,item.print_sizes2_seller,item.print_sizes3_buyer,item.print_sizes3_seller,item.header_clause,item.top_clause,item.bottom_clause,item.as_single_work_default,item.status_id,item.comment,item.label_filename,item.label2_filename,item.label_copies,item.label2_copies,item.tolerances,item.quality,item.packaging,item.material_spec,item.print_show_vat_seller,item.print_show_vat_buyer,item.margin_anticipated_percentage,item.signed_copy_received,item.signed_copy_received_seller,
-							Shared.Settings.contract_row_do_not_load_article_data,item.ReadOnly()
-							);
+			var header = new {
+							item.id,item.number_prefixed,item.number_suffix,item.number_padded,item.archived,item.description,item.sentdate,item.sentdate_seller,item.account_id,item.account_id_supplier,item.contract_type_id,item.contract_type_id_seller,item.order_number,item.order_number_seller,item.account_id_destination,item.account_id_destination_seller,item.destination_spec,item.destination_spec_seller,item.account_id_port,item.external_account_id,item.external_number,external_account_name = item.external_account == null ? null : item.external_account.name,item.export_id,item.export_id_seller,item.account_id_agent,item.account_id_agent_seller,item.commission_percent,item.commission_percent_seller,item.contact_person,item.contact_person_seller,item.user_id_trader,item.user_id_trader_seller,item.currency_id,item.currency_id_seller,item.rate,item.rate_seller,item.payment_condition_id,item.payment_condition_id_seller,item.payment_condition_spec,item.payment_condition_seller_spec,item.invoice_days,item.invoice_days_seller,item.description_buyer,item.description_seller,item.price_basis_id,item.price_basis_id_seller,item.file_id_sales1,item.file_id_sales2,file_name_imported_source = item.wr_file2 == null ? null : item.wr_file2.name,item.file_id_imported_source,item.separate_purchase_contract,item.direct_payment,item.print_in_entry_order,item.print_marks_buyer,item.print_marks_seller,item.print_quality_buyer,item.print_quality_seller,item.print_tolerances_buyer,item.print_tolerances_seller,item.print_packaging_buyer,item.print_packaging_seller,item.print_sizes1_buyer,item.print_sizes1_seller,item.print_sizes2_buyer,item.print_sizes2_seller,item.print_sizes3_buyer,item.print_sizes3_seller,item.header_clause,item.top_clause,item.bottom_clause,item.as_single_work_default,item.status_id,item.comment,item.label_filename,item.label2_filename,item.label_copies,item.label2_copies,item.tolerances,item.quality,item.packaging,item.material_spec,item.print_show_vat_seller,item.print_show_vat_buyer,item.margin_anticipated_percentage,item.signed_copy_received,item.signed_copy_received_seller,
+							Shared.Settings.contract_row_do_not_load_article_data,ReadOnly = item.ReadOnly()
+							};
 
 			// Mock to set row edit data from contract header
 			var emptyDelivery = new contract_delivery { 
@@ -84,14 +84,13 @@ namespace telvorio.Controllers {
 			List<Object> detail_j = new List<object>();
 
 			var expenses = db.contract_expenses.Where(m => m.contract_id == id)
-							.Select(m => new cd<int,string,int,int?,decimal,decimal,bool,bool>(
-										m.id,m.name,m.expenses_type_id,m.expenses_basis_id,m.price,m.total,m.add_to_invoice_total,m.to_invoice))
+							.Select(m => new {
+										m.id,m.name,m.expenses_type_id,m.expenses_basis_id,m.price,m.total,m.add_to_invoice_total,m.to_invoice})
 							.ToList();
 
 			var pod = new ContractViewCustom();	
-			var curr = new ce<cc<int,string,string,string,bool,string,DateTime,DateTime?,int,int,int?,int?,string,string,int?,int?,string,string,int?,int?,int?,string,int?,int?,int?,int?,decimal?,decimal?,string,string,int?,int?,int,int?,decimal?,decimal?,int?,int?,string,string,int?,int?,string,string,int?,int?,int?,int?,string,int?,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,bool,string,string,string,bool,int?,string,string,string,int?,int?,string,string,string,string,bool,bool,decimal?,bool,bool,bool,bool>,List<Object>,Object,List<cd<int,string,int,int?,decimal,decimal,bool,bool>>,bi,cf<int,List<Object>,bi,List<Object>,int,List<Object>>,List<Object>,List<IdPairQuantity>,bool,ContractViewCustom,string>
-							(header,goods_j,rowMock,expenses,new bi(),
-								new cf<int,List<object>,bi,List<object>,int,List<object>>(-1, new List<object>(), new bi(),  new List<object>(),  -1, new List<object>()), new List<object>(), new List<IdPairQuantity>(), false, pod, "");
+			var curr = new {main = header,rows = goods_j,rowMock,expenses,rowEdit = new { },
+								rowSplit = new { goodsIndex = -1, goods = new List<object>(), goodsEdit = new { },  deliveries = new List<object>(),  deliveryIndex = -1, lengths = new List<object>() }, linkedItems = new List<object>(), productIds = new List<IdPairQuantity>(), copy = false, custom = pod, CurrentClientId = ""};
 			return curr;
 		}
 
@@ -350,22 +349,22 @@ namespace telvorio.Controllers {
 		public static object StatisticsData(EntitiesB db, int id) 
 		{
 			var invoices = db.invoice.Where(m => m.contract_id == id).OrderByDescending(m => m.sentdate);
-			var inv_list = invoices.Select(m => new ch<int, int, DateTime, Decimal?, Decimal?, string>( 
-				m.id, m.number, m.sentdate, m.invoice_row.Sum(n => n.volume) * (m.invoice_type_id == 1 ? -1 : 1), m.total * (m.invoice_type_id == 1 ? -1 : 1), m.currency.symbol
-			)).ToList();
+			var inv_list = invoices.Select(m => new { 
+				m.id, m.number, m.sentdate, volume = m.invoice_row.Sum(n => n.volume) * (m.invoice_type_id == 1 ? -1 : 1), total = m.total * (m.invoice_type_id == 1 ? -1 : 1), m.currency.symbol
+			}).ToList();
 			var inv_list5 = inv_list.Take(5).ToList();
 			int inv_total = inv_list5.Count(); // descending by default
 			int inv_total_all = inv_list.Count;
 			Decimal? inv_volume_all = inv_list.Sum(m => m.volume);
 
 			var packs = db.product.Where(m => m.contract_id == id);
-			var pack_list = packs.Select(m => new cj<int, int?, int?>(m.id, m.contract_delivery_id, m.invoice_id)).ToList();
+			var pack_list = packs.Select(m => new { m.id, m.contract_delivery_id, m.invoice_id }).ToList();
 			int pk_bound = pack_list.Count(m => m.contract_delivery_id != null && m.invoice_id == null);
 			int pk_unbound = pack_list.Count(m => m.contract_delivery_id == null && m.invoice_id == null);
 			int pk_total = pack_list.Count(m => m.invoice_id == null);
 
 			var mismatched_packs = db.product.Where(m => m.contract_id == id && m.delivery_mismatched).OrderBy(m => m.number).ToList()
-				.Select(m => new ck<int, string, int?, int?>(m.id, m.number, m.purchase_waybill_id, m.processing_work_id_out))
+				.Select(m => new { m.id, m.number, m.purchase_waybill_id, m.processing_work_id_out })
 				.ToList();
 
 			var links = EntityLink.List(db, Entity.contract, id);
@@ -373,14 +372,14 @@ namespace telvorio.Controllers {
 
 
 			var greenworks = db.processing_work.Include(m => m.processing_bench).Where(m => m.contract_id == id).OrderByDescending(m => m.start_time);
-			var production_list = greenworks.Select( m => new cl<int, DateTime, int?, string, decimal?>(
-				m.id, m.start_time, m.number, m.processing_bench.name, m.product1.Sum(n => (decimal?)n.product_piece.Sum(k => k.volume_sales))
-			)).ToList();
+			var production_list = greenworks.Select( m => new {
+				m.id, m.start_time, m.number, m.processing_bench.name, volume = m.product1.Sum(n => (decimal?)n.product_piece.Sum(k => k.volume_sales))
+			}).ToList();
 			int production_rec = production_list.Count();
 
-			return new cm<int, int, Decimal?, List<ch<int, int, DateTime, Decimal?, Decimal?, string>>, cn<int, int, int, int>, List<ck<int, string, int?, int?>>, List<IdPairQuantity>, List<cl<int, DateTime, int?, string, decimal?>>, int>(
-				inv_total, inv_total_all, inv_volume_all, inv_list5, new cn<int, int, int, int>(pk_bound, pk_unbound, pk_bound + pk_unbound, pk_total), mismatched_packs, linked_list, production_list, production_rec
-			);
+			return new {
+				inv_total, inv_total_all, inv_volume_all, inv_list5, packs = new { pk_bound, pk_unbound, pk_stock_total = pk_bound + pk_unbound, pk_total }, mismatched_packs, linked_list, production_list, production_rec
+			};
 		}
 
 		public virtual ActionResult Statistics(int id) {
@@ -403,7 +402,7 @@ namespace telvorio.Controllers {
 			var list = EmailLog.GetLog(Db, EmailLogType.order_buyer, id);
 			list.AddRange(EmailLog.GetLog(Db, EmailLogType.order_seller, id));
 			list.Sort((m,n) => m.sent_date == null ? 0 : m.sent_date.Value.CompareTo(n.sent_date));
-			var small_list = list.Select(m => new co<int, string, DateTime?, int?, int?, string>(m.id, m.user_name, m.sent_date, m.type_id, m.attachment_list.FirstOrDefault(n => n.attachment_path.Contains("contract"))?.id, m.address_to));
+			var small_list = list.Select(m => new { m.id, m.user_name, m.sent_date, m.type_id, attachment_id = m.attachment_list.FirstOrDefault(n => n.attachment_path.Contains("contract"))?.id, m.address_to });
 			return Content(Global.Serialize(small_list));
 		}
 
@@ -444,52 +443,49 @@ namespace telvorio.Controllers {
 
 			int? profile_formula_id = g.profile_formula_id;
 
-			var treatmentData = new cp<int?, int?, int?, int?, bool?, string>
-			(
-				g.treatment?.treatment_paint_id,
-				g.treatment?.treatment_impregnation_id,
-				g.treatment?.treatment_shape_id,
-				g.treatment?.kd_percent,
-				g.treatment?.ht5630,
-				g.treatment?.other
-			);
+			var treatmentData = new {
+				treatment_paint_id = g.treatment?.treatment_paint_id,
+				treatment_impregnation_id = g.treatment?.treatment_impregnation_id,
+				treatment_shape_id = g.treatment?.treatment_shape_id,
+				kd_percent = g.treatment?.kd_percent,
+				ht5630 = g.treatment?.ht5630,
+				other = g.treatment?.other
+			};
 
-			var clientGoods = new cq<List<Object>,int,int?,int?,int?,int?,int?,int,string,string,string,SizesData,SizesData,SizesData,ArticleLengthSet,int?,decimal?,int?,cp<int?, int?, int?, int?, bool?, string>,string,string,int,string,string,string,string,int?,int?,int?,int?,int?,int?,int?,int?,List<int>,cs<bool>,bool, int?, string,bool,bool,int?,decimal?,int?,string,string,string>
-			(
-				del_j,g.id,g.species_id,g.grade_id,g.glue_id,g.sawing_pattern_id,g.profile_id,g.row_number,g.description,g.shipment_info,g.comment,
-				new SizesData{h=g.height, w=g.width},
-				new SizesData{h=g.height2, w=g.width2},
-				new SizesData{h=g.height3, w=g.width3},
-				ArticleLengthSet.Load(g),
+			var clientGoods = new {
+				deliveries = del_j,g.id,g.species_id,g.grade_id,g.glue_id,g.sawing_pattern_id,g.profile_id,g.row_number,g.description,g.shipment_info,g.comment,
+				Sizes = new SizesData{h=g.height, w=g.width},
+				Sizes2 = new SizesData{h=g.height2, w=g.width2},
+				Sizes3 = new SizesData{h=g.height3, w=g.width3},
+				Lengths = ArticleLengthSet.Load(g),
 				g.cert_id,g.pefc_percent,g.treatment_id,treatmentData,g.treatment_title,
 				g.MiniBundle,
-				(g.minibundle_rows.ZeroIsNull() ?? 1) * (g.minibundle_columns.ZeroIsNull() ?? 1), g.packaging_spec, g.quality, g.tolerances, g.material_spec,g.article_id,profile_formula_id,g.sort_nr,
+				minibundle_total = (g.minibundle_rows.ZeroIsNull() ?? 1) * (g.minibundle_columns.ZeroIsNull() ?? 1), g.packaging_spec, g.quality, g.tolerances, g.material_spec,g.article_id,profile_formula_id,g.sort_nr,
 				g.file_id_attachment, g.file_id_profile, g.ppp, g.price_basis_id, g.price_basis_id_seller, g.RoundDiameterRanges,
-				new cs<bool>(g.IsTimber()),
-				g.archived,g.round_range_system_id,g.treatment_refinement,false, false,
+				Timber = new { IsTimber = g.IsTimber() },
+				g.archived,g.round_range_system_id,g.treatment_refinement,edit = false, expanded = false,
 				g.distance_extra_kilometers, g.distance_extra_price, g.packaging_id, g.intrastat, g.pefc_classification, g.fsc_classification
-			);
+			};
 			return clientGoods;
 		}
 		public static Object DeliveryClient(contract_delivery d) 
 		{
-			var clientDelivery = new ct<int, RangeData, decimal?, decimal?, decimal?, decimal?, int?, int?, int?, decimal?, decimal?, string, string, string, string, DateTime?, DateTime?, DateTime?, bool, int?, int?, string, string, int?, bool, int, string, List<cu<int?, int?, decimal?, decimal?, int?, int?, int?, string, string, bool>>, decimal?, decimal?, decimal?, decimal?, bool, bool, int, List<Object>, List<Object>>
-					(d.id, 
-					new RangeData
+			var clientDelivery = new {d.id, 
+					Quantities = new RangeData
 						{start = d.quantity, end = d.quantity_max},
 						d.meters, 
 						d.volume, d.volume2, d.volume3, d.pieces, d.bundles, d.packs, 
 						d.price, d.price_seller, d.buyers_ref, d.mark, d.marking_comments, d.comment,
-						Base.DateOnly(d.due), Base.DateOnly(d.due_original), Base.DateOnly(d.due_seller), d.finished,
+						due = Base.DateOnly(d.due), due_original = Base.DateOnly(d.due_original), due_seller = Base.DateOnly(d.due_seller), d.finished,
 						d.account_id_destination, d.account_id_destination_seller, d.destination_spec, d.destination_spec_seller, d.account_id_port,
 						d.archived,d.delivery_number,d.description,
-						d.contract_delivery_length.OrderBy(m => m.length).Select(m => new cu<int?, int?, decimal?, decimal?, int?, int?, int?, string, string, bool>(m.length, m.length_min, m.meters, null, m.packs, m.pieces, m.ppp, m.mark, m.buyers_ref, true)).ToList(),
+						by_length = d.contract_delivery_length.OrderBy(m => m.length).Select(m => new { m.length, m.length_min, m.meters, volume = (decimal?)null, m.packs, m.pieces, m.ppp, m.mark, m.buyers_ref, filled = true }).ToList(),
 						d.round_price2, d.round_price3, d.round_price4, d.round_price_reject,
-						false, false,
-						0,
-						new List<Object>(), // round_range_prices loaded client side, because round ranges depend on sizes which cannot be evaluated here
+						edit = false, expanded = false,
+						packs_count = 0,
+						round_range_prices = new List<Object>(), RoundRanges = // round_range_prices loaded client side, because round ranges depend on sizes which cannot be evaluated here
 						new List<Object>()
-					);
+					};
 			return clientDelivery;
 		}
 
@@ -927,13 +923,13 @@ namespace telvorio.Controllers {
 						.ThenByDescending(m => m.number)
 						.Take(Global.ComboLimit(show_more)); // limit rows
 			}
-			list = query.ToList().Select(m => new cv<int,string,string,int?,int,decimal?,int,int,int?,string,int,List<int>, string, bool>(
-				m.id,m.number_full,m.account_id==our_account_id?m.account_supplier.name:m.account_customer.name,m.export_id,
-				m.currency_id,m.rate,m.account_id,m.account_id_destination??m.account_id,m.user_id_trader_seller??m.user_id_trader,m.currency1.name,
+			list = query.ToList().Select(m => new {
+				m.id,m.number_full,account_name = m.account_id==our_account_id?m.account_supplier.name:m.account_customer.name,m.export_id,
+				m.currency_id,m.rate,m.account_id,account_id_destination = m.account_id_destination??m.account_id,user_id_trader = m.user_id_trader_seller??m.user_id_trader,m.currency1.name,
 				m.account_id_supplier,
-				Db.account.Where(n => n.account_id_parent == m.account_id_supplier).Select(n => n.id).ToList(),
+				account_ids_children = Db.account.Where(n => n.account_id_parent == m.account_id_supplier).Select(n => n.id).ToList(),
 				m.destination_spec, m.DirectionInternal
-				)).ToList();
+				}).ToList();
 
 			string json = Global.Serialize(new {res = list}); // "res" is select2 convention
 			return Content(json, "application/json");
@@ -1164,7 +1160,7 @@ namespace telvorio.Controllers {
 			foreach(var r in allRanges) {
 				var price = priceRanges.SingleOrDefault(m => m.round_range_id == r.id)?.price;
 				if(price != null || !r.archived)
-					list.Add(new cw<int,string,decimal?>(r.id, r.name, price));
+					list.Add(new { r.id, r.name, price });
 			}
 			return Content(Global.Serialize(list));
 		}
@@ -1181,7 +1177,7 @@ namespace telvorio.Controllers {
 			decimal sumTotal = GetHistoryQueryTotal(date);
 			var ourAccount = Db.account.Find(Shared.Settings.account_id_our_company);
 			string currencySymbol = ourAccount?.currency?.symbol;
-			var result = new cx<string>($"{Global.Label("Total")}: {sumTotal.Display(3)}{currencySymbol}");
+			var result = new { total = $"{Global.Label("Total")}: {sumTotal.Display(3)}{currencySymbol}" };
 			return new JsonResponse(result).ToJson();
 		}
 

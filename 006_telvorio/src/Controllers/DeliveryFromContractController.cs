@@ -180,7 +180,7 @@ namespace telvorio.Controllers
             Global.EFSave(Db);
             // Generate invoice rows ENDS
 
-            var result = Json(new bc<int>(invoice.id));
+            var result = Json(new { invoice.id });
             return result;
         }
 

@@ -116,7 +116,7 @@ namespace telvorio.Controllers
 
 	    public virtual ActionResult AjaxSave(InboundWaybillFormModel model)
 		{
-			return Content(Global.Serialize(new bv<int>(SaveInboundWaybill(Db, model).id)));
+			return Content(Global.Serialize(new { id = SaveInboundWaybill(Db, model).id }));
 		}
 
 		private purchase_waybill SaveInboundWaybill(EntitiesB db, InboundWaybillFormModel model)
@@ -346,7 +346,7 @@ namespace telvorio.Controllers
 		public virtual ActionResult PurchaseInvoiceAjaxSave(PurchaseInvoiceForm model)
 		{
 			var item = SavePurchaseInvoice(model);
-			return Content(JsonConvert.SerializeObject(new bv<int>(item.id)));
+			return Content(JsonConvert.SerializeObject(new { item.id }));
 		}
 
 		public virtual ActionResult PurchaseWaybillCheck(int id, List<int> waybillsIds)
@@ -543,7 +543,7 @@ namespace telvorio.Controllers
 				pack_no = Db.product.Where(m => m.number1 == prefix).Select(m => (long?)m.number2).DefaultIfEmpty(0).Max() + 1;
 			}
 			//used to return Json, but that actually isn't much useful in complex JS manipulations
-			return Content(JsonConvert.SerializeObject(new dl<string, long?>(prefix, pack_no)));
+			return Content(JsonConvert.SerializeObject(new { prefix, pack_no }));
 		}
 
 		public virtual ActionResult ForwardAsWaybill(InboundWaybillFormModel model)
