@@ -1,5 +1,4 @@
 using telvorio.Classes;
-using telvorio.Controllers.T4MVC;
 using telvorio.Hubs;
 using Microsoft.AspNet.SignalR;
 using System.Web;

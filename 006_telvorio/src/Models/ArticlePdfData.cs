@@ -1,4 +1,4 @@
-using telvorio.Classes.Shared;
+using static telvorio.Classes.Shared;
 using System;
 using System.Data.Entity;
 using System.Linq;

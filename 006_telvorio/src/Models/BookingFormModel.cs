@@ -1,5 +1,4 @@
 using QuabeRio.AppData;
-using QuabeRio.DatabindingJqGrid;
 using telvorio.Enums;
 using QuabeRio;
 using telvorio.Models;

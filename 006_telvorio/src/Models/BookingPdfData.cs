@@ -1,9 +1,6 @@
-using telvorio.Base;
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Extensions;
-using QuabeRio.Localization;
 
 namespace telvorio.Models
 {

@@ -1,10 +1,6 @@
-using telvorio.Models.ViewModels;
 using QuabeRio;
 using System.Linq;
 using T4MVCExtensions;
-using QuabeRio.Extensions.Collections;
-using QuabeRio.Resources;
-using QuabeRio.Templates;
 using QuabeRio.AppData;
 
 namespace telvorio.Models

@@ -1,10 +1,8 @@
-using telvorio.Base;
 using telvorio.Classes;
 using System.Collections.Generic;
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Extensions;
 
 namespace telvorio.Models
 {

@@ -1,4 +1,4 @@
-using APInterface;
+using Woodpecker.APInterface;
 using telvorio.Classes;
 using telvorio.Controllers;
 using telvorio.Enums;

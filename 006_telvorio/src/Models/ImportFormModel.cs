@@ -3,17 +3,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using telvorio.Classes.Import;
 using System.Linq;
-using telvorio.Fortnox.API;
-using telvorio.Fortnox;
-using telvorio.Classes.Sugar;
-using QuabeRio.Services;
-using telvorio.LowLevel;
 using telvorio.Enums;
-using telvorio.Models.Fortnox;
-using telvorio.Classes.Classes;
 using CsvHelper;
 using Woodpecker.APInterface;
 

@@ -4,7 +4,6 @@ using QuabeRio;
 using QuabeRio.AppData;
 using System.Data.Entity;
 using System.Linq;
-using QuabeRio.UI;
 using static telvorio.Classes.Shared;
 
 namespace telvorio.Models {

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Data.Entity;
 using System.Globalization;
 using telvorio.Classes;
-using telvorio.Resources.Models;
 using QuabeRio;
 using QuabeRio.AppData;
 using static QuabeRio.AppData.Common;

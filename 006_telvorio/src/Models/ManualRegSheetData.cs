@@ -1,10 +1,9 @@
 using System.Linq;
 using System.Data.Entity;
 using telvorio.Enums;
-using telvorio.Resources;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Access;
+using static QuabeRio.Access;
 using static QuabeRio.AppData.Common;
 using static QuabeRio.Base;
 

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Attributes;
 
 namespace telvorio.Models {
 	/// <summary>

@@ -1,16 +1,12 @@
 using System.Linq;
 using System.Collections.Generic;
 using System.Data.Entity;
-using telvorio.Resources.Pdf;
 using telvorio.Enums;
 using telvorio.Classes;
 using QuabeRio.AppData;
-using QuabeRio.Access;
+using static QuabeRio.Access;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
-using telvorio.Helpers;
-using telvorio.Resources;
-using telvorio.Resources.Models;
 using QuabeRio;
 using static QuabeRio.AppData.Common;
 using static QuabeRio.Base;

@@ -1,12 +1,11 @@
 using telvorio.Classes;
-using telvorio.Classes.Shared;
+using static telvorio.Classes.Shared;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
-using static QuabeRio.WRenum;
 
 namespace telvorio.Models
 {

@@ -1,6 +1,5 @@
 using System.Web;
 using QuabeRio;
-using QuabeRio.Attributes;
 
 namespace telvorio.Models {
 	/// <summary>

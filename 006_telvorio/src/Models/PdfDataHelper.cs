@@ -7,10 +7,9 @@ using QuabeRio;
 using QuabeRio.AppData;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using QuabeRio.Group;
 using telvorio.Enums;
 using telvorio.Classes;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 
 namespace telvorio.Models
 {

@@ -1,5 +1,4 @@
 using telvorio.Classes;
-using telvorio.Classes.Web;
 using QuabeRio;
 using QuabeRio.AppData;
 

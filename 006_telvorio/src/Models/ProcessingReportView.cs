@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.WebBase;
 
 namespace telvorio.Models {
 	/// <summary>

@@ -2,10 +2,8 @@ using telvorio.Enums;
 using System.Collections.Generic;
 using System;
 using QuabeRio;
-using QuabeRio.Import;
 using System.Linq;
 using QuabeRio.AppData;
-using QuabeRio.Core.Extensions;
 
 namespace telvorio.Models
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using telvorio.Classes;
-using telvorio.Classes.Web;
 using telvorio.Enums;
 using CsvHelper;
 using QuabeRio;

@@ -6,7 +6,7 @@ using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
 using telvorio.Classes;
-using telvorio.Classes.Shared;
+using static telvorio.Classes.Shared;
 using telvorio.Enums;
 
 namespace telvorio.Models

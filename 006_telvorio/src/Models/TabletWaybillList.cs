@@ -1,4 +1,3 @@
-using Resources;
 using System.Collections.Generic;
 using System.Web;
 using QuabeRio.AppData;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Data.Entity;
 using QuabeRio;
 using telvorio.Classes;
-using telvorio.Classes.Shared;
+using static telvorio.Classes.Shared;
 using QuabeRio.AppData;
 
 namespace telvorio.Models

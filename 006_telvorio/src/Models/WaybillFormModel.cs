@@ -1,7 +1,5 @@
 using telvorio.Classes;
-using telvorio.Controllers.T4MVC;
 using telvorio.Enums;
-using Resources;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +7,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Web;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.WebBase;
 
 namespace telvorio.Models {
 	/// <summary>

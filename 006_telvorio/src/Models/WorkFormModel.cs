@@ -1,15 +1,12 @@
 using telvorio.Classes;
 using telvorio.Controllers;
-using telvorio.Controllers.T4MVC;
 using telvorio.Enums;
-using Resources;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.WebBase;
 
 namespace telvorio.Models {
 	public class WorkFormModel : FormModelFw, IProductRows, telvorio.Classes.IProcessingOutputs, IMeasurementValuesModel {

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Web.Utilities;
 
 namespace telvorio.Models {
 

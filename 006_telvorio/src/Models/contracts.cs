@@ -5,13 +5,8 @@ using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
 using QuabeRio.AppData;
-using Models.Entity;
 using telvorio.Models;
-using AppData.Utils;
 using T4MVCExtensions;
-using SL = Models.Entity.SuccessLevelEnumeration;
-using APCD = Models.Entity.AccountPaymentConditionsDescription;
-using BD = Models.Entity.BookingsDescription;
 
 namespace telvorio.Models
 {

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using QuabeRio;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using QuabeRio.AppData;
 
 namespace telvorio.Models

@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using System.Web; 
 using QuabeRio; 
 using QuabeRio.AppData; 
-using QuabeRio.Extensions; 
  
 namespace telvorio.Models { 
     // *** 
