@@ -1,6 +1,8 @@
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
+using telvorio.Enums;
+using static QuabeRio.Access;
 
 namespace telvorio.Models
 {
@@ -71,19 +73,19 @@ namespace telvorio.Models
                     }
 
                     // The row keeps the full number even when the title hides it.
-                    Rows.Add(new ft<PrintablePack, string, string, string, string, string, string, int, string, string, string, string>(
+                    Rows.Add(new {
                         item, 
                         booking.number_full, 
                         title,
                         telvorio.Classes.Shared.Settings.account.official_name, 
-                        Global.Display(Global.NowLocal), 
-                        wr_creator != null ? wr_creator.name : "", 
+                        date = Global.Display(Global.NowLocal), 
+                        creator = wr_creator != null ? wr_creator.name : "", 
                         booking.free_description, 
-                        (int)sizesSelection,
-                        Lb("Volume P. (m³)"),
-                        Lb("Volume S. (m³)"),
-                        Lb("Sizes P. (mm)"),
-                        Lb("Sizes S. (mm)")));
+                        sizes_selection = (int)sizesSelection,
+                        volume_purchase_label = Lb("Volume P. (m³)"),
+                        volume_sales_label = Lb("Volume S. (m³)"),
+                        sizes_purchase_label = Lb("Sizes P. (mm)"),
+                        sizes_sales_label = Lb("Sizes S. (mm)")});
                 }
 
                 #endregion

@@ -1,4 +1,5 @@
 using telvorio.Classes;
+using telvorio.Enums;
 using System.Collections.Generic;
 using System.Linq;
 using QuabeRio;
@@ -51,7 +52,7 @@ namespace telvorio.Models
             // added.
             var weight = onlyOneProductRow ? invoice.weight : CMRProductRow.weight_kg;
             var weightKg = weight != null ? weight.Display(2) + " kg" : "";
-            return new fu<string, string, string, string, string, string, string, string, int, string, string, string, string>(
+            return new {
                 //1
                 spec_header.account_supplier_full,
                 //2
@@ -73,12 +74,12 @@ namespace telvorio.Models
                 //10
                 CMRProductRow.intrastat,
                 //11
-                weightKg,
+                weight = weightKg,
                 //12
-                CMRProductRow.volume.Display(3) + " m³",
+                volume = CMRProductRow.volume.Display(3) + " m³",
                 //13
                 CMRProductRow.goods_type
-                );
+                };
         }
     }
     /// <summary>

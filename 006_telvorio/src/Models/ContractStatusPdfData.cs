@@ -26,7 +26,7 @@ namespace telvorio.Models
             {
                 Customer = db.account.Find(id);
                 SetLanguage(Customer.LanguageAuto());
-                var P = db.contract_goods_report_w_shipments.AsNoTracking();
+                var P = db.contract_goods_report_w_shipments.AsNoTracking().AsQueryable();
 
                 // A nonzero contract_id limits the report to that one contract and keeps its
                 // archived rows. Zero means all of the customer's contracts, with archived rows

@@ -223,7 +223,7 @@ namespace telvorio.Models
 						{   //If grid has account stock, we use this, othervise we use waybill account set above in IF
 							row.account_id_stock = m.account_id_stock; 	
 						}
-						DbTableMapper.MapAProductDesktop(db, row, m);
+						DbTableMapper.MapAProductDesktop(db, row, m, null);
 						/*Update product stock balance: Species, Method, Grade and Additional sorting*/
 						ProductStock.UpdateProductStock(db, row);
 
@@ -310,7 +310,7 @@ namespace telvorio.Models
             r.ComboLists.Add("partial_products.groups[].products[].species_id", speciesList);
             r.ComboLists.Add("partial_products.groups[].products[].glue_id", glueList);
             r.ComboLists.Add("partial_products.groups[].products[].sawing_pattern_id", sawingPatternList);
-            r.ComboLists.Add("partial_products.groups[].products[].hall_id_c", ComboFiller.GetHalls(db));
+            r.ComboLists.Add("partial_products.groups[].products[].hall_id_c", ComboFiller.GetHalls(db, null));
 			r.ComboLists.Add("partial_products.groups[].products[].delivery_id_temp", new List<IdPair>());
 			r.ComboLists.Add("partial_products.groups[].products[].packaging_id", ComboFiller.Packaging(db));
 			r.ComboLists.Add("partial_products.groups[].products[].length_mix_id", ComboFiller.GetLengthMix(), "id", "name_both", "..", false, false);

@@ -53,7 +53,7 @@ namespace telvorio.Models
                 // sales_sizes picks the invoiced sales sizes instead of the default customer
                 // sizes. Grouping, one row per product and count suffix follow the waybill's print
                 // settings.
-                var helper = new EVR.PackListData(
+                var helper = new PackListData(
                     db,
                     ids,
                     sales_sizes ? SizesSelectionE.Sales_Invoiced_Print : SizesSelectionE.Default_Customer

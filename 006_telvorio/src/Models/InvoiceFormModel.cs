@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using telvorio.Classes;
+using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
 using System.Data.Entity;
@@ -138,15 +139,15 @@ namespace telvorio.Models {
 			// The item's current shipment is always included, even when archived or outside the
 			// date window, so the saved value stays selectable.
 			shipmentList = db.shipment.Where(g => (!g.archived && DbFunctions.DiffDays(g.startdate, QuabeRio.Global.NowLocal) < -60) || g.id == item.shipment_id).OrderBy(g => g.name).ToList();
-			exportList = db.wr_enum_value.Where(g => (g.enum_id == (int)Enum.ImportExportCode && !g.archived) || g.id == item.export_id).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
+			exportList = db.wr_enum_value.Where(g => (g.enum_id == (int)EnumBase.Export && !g.archived) || g.id == item.export_id).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
 			paymentConditionList = ComboFiller.GetPaymentConditionBuyer(db, item.payment_condition_id);
-			expensesTypeList = db.wr_enum_value.Where(g => g.enum_id == (int)Enum.InvoiceExpensesCode && !g.archived).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
+			expensesTypeList = db.wr_enum_value.Where(g => g.enum_id == (int)EnumBase.ExpensesType && !g.archived).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
 			// The saved bank account stays listed even if archived or owned by another account.
 			// New choices are our company's active accounts.
 			bankAccountList = db.bank_account.Where(g => g.id == item.bank_account_id || (!g.archived && g.account_id == Settings.account_id_our_company)).OrderBy(m => m.name).ToList();
 			// Default types sort first, so the combo leads with the default type.
 			invoiceTypeList = db.invoice_type.Where(g => g.id == item.invoice_type_id || !g.archived).OrderByDescending(g => g.default_type).ThenBy(m => m.name).ToList();
-			certList = db.wr_enum_value.Where(m => !m.archived && m.enum_id == (int)Enum.Certificates).OrderBy(m => m.name).ToList();
+			certList = db.wr_enum_value.Where(m => !m.archived && m.enum_id == (int)EnumBase.CertificationProviders).OrderBy(m => m.name).ToList();
 			addShipment = new AddShipmentModel(ComboFiller.GetAccountPort(db), ComboFiller.GetAccountDestination(db), ComboFiller.GetAccountShipper(db));
 
 			// Only filled when the marginals setting is on. Otherwise it stays null.
@@ -173,7 +174,7 @@ namespace telvorio.Models {
 			ComboLists.Add("expenses[].expenses_basis_id", ComboFiller.GetExpensesBases());
 			ComboLists.Add("expenses[].expenses_type_id", expensesTypeList, false, true);
 			ComboLists.Add("invoiceRows[].cert_id", certList);
-			ComboLists.Add("invoiceRows[].department_id", db.wr_enum_value_user.Where(m => m.enum_id == (int)Enum.Departments).OrderBy(m => m.name).ToList());
+			ComboLists.Add("invoiceRows[].department_id", db.wr_enum_value_user.Where(m => m.enum_id == (int)EnumBase.Department).OrderBy(m => m.name).ToList());
 			ComboLists.Add("invoiceRows[].price_basis_id", ComboFiller.PriceBasisSalesUnit, null);
 			ComboLists.Add("invoiceRows[].custom_unit_id", ComboFiller.CustomUnits(db));
 			// Lists deliveries of the invoice's contract, including inactive ones.

@@ -378,7 +378,7 @@ namespace telvorio.Models
             }
 
             // A due date equal to the sent date is printed as "Prepayment" instead of a date.
-            string payment_condition = due_date != row1.sentdate ? QuabeRio.Extensions.Display(due_date, false, format_provider) : Lb("Prepayment");
+            string payment_condition = due_date != row1.sentdate ? due_date.Display(false, format_provider) : Lb("Prepayment");
 
             agent = row1.account_agent;
 
@@ -439,9 +439,9 @@ namespace telvorio.Models
 
             foreach (var r in iRows)
             {
-                record_u = record_u || r.cert_id.IsPefc();
-                record_v = record_v || r.cert_id.IsFscMain();
-                record_w = record_w || r.cert_id.IsFscCW();
+                record_u = record_u || CertHelper.IsPefc(r.cert_id);
+                record_v = record_v || CertHelper.IsFscMain(r.cert_id);
+                record_w = record_w || CertHelper.IsFscCW(r.cert_id);
                 record_vw = record_w || record_v;
 
                 // Quantity is measured in the printed basis, not in the row's own pricing basis.
@@ -599,10 +599,10 @@ namespace telvorio.Models
             }
 
             var total_pieces_print = GetTotalPieces(total_packs, total_ppp);
-            var delivery_term_full = DeliveryTermsFull(delivery_term.name, delivery_term.id.GetValue(), row1.account_to, row1.destination_spec);
+            var delivery_term_full = DeliveryTermsFull(delivery_term.name, EnumDecore.GetValue(delivery_term.id), row1.account_to, row1.destination_spec);
             // The cast drops the fraction, so 1234.56 is spelled out as 1234. Only Estonian and
             // English are produced.
-            var subtotal1towords = NumberToWord.Get((int)subtotal1, Culture.Name == "et-ee" ? NumberToWord.languageE.estonian : NumberToWord.languageE.english);
+            var subtotal1towords = NumberToWord.Get((int)subtotal1, Culture.Name == "et-ee" ? NumberToWord.languageE.est : NumberToWord.languageE.eng);
 
             var vatText = eu ? QuabeRio.Global.Label("The supply is subject to the reverse charge procedure") : eu_c ? "" : QuabeRio.Global.Label("Export, outside-Community supply of goods");
             var pefcText = QuabeRio.Global.Label("Only products identified as such on the invoice are PEFC™ or FSC® certified");
@@ -727,7 +727,7 @@ namespace telvorio.Models
                     inv_comment = C(additional),
                     inv_trans = trans_value,
                     inv_vat_percent = (inv?.vat?.tax_percent ?? 0) > 0 && customer_print_no_vat ? 0 : inv?.vat?.tax_percent_value ?? 0,
-                    inv_weight = invoice_weight_netto.HasValue ? QuabeRio.Extensions.Display(invoice_weight_netto, 0) + " kg" : "",
+                    inv_weight = invoice_weight_netto.HasValue ? invoice_weight_netto.Display(0) + " kg" : "",
                     inv_weight_netto = invoice_weight_netto,
                     inv_weight_brutto = invoice_weight_brutto,
                     inv_client = customer.name_print,
@@ -902,7 +902,7 @@ namespace telvorio.Models
             string uom;
             if (r.IsTimber)
             {
-                if (r.price_basis_id == 0) uom = ""; else uom = r.price_basis_id.Value.GetValue().name_short.Left(2);
+                if (r.price_basis_id == 0) uom = ""; else uom = EnumDecore.GetValue(r.price_basis_id.Value).name_short.Left(2);
             }
             else
             {

@@ -40,7 +40,7 @@ namespace telvorio.Models
 			var wood_class = p.article.title_fixed;
 			// Falls back to species and grade when the article has no fixed title.
 			if (string.IsNullOrEmpty(wood_class))
-				wood_class = MergeSpace(species, grade);
+				wood_class = Base.MergeSpace(species, grade);
 			var sizes = "";
 			var length = p.length ?? p.article.length;
 			var quantity = Coalesce(p.quantity);
@@ -128,7 +128,7 @@ namespace telvorio.Models
 			d.fsc_nr_fixed_main = Shared.Settings.account.fsc_number;
 			d.pefc_nr = pefc_certificate_no;
 			d.number = "";
-			d.article = Merge(p.article.name_fixed, p.article.stock_placement_fixed, "       ");
+			d.article = Base.Merge(p.article.name_fixed, p.article.stock_placement_fixed, "       ");
 			d.article_main = p.article.name_main;
 			d.article_title = p.article.title_fixed;
 			d.secondary_article_title = p.article.secondary_title;
@@ -141,7 +141,7 @@ namespace telvorio.Models
 			// it; otherwise just the move's own description is used.
 			d.order_nr = p.contract != null ? p.contract.order_number : null;
 			// only render contract description if option is set
-			d.description = MergeLnbr(p.description, p.invoice?.print_goods_desc == true ? p.contract_delivery?.contract_goods?.description : "");
+			d.description = Base.MergeLnbr(p.description, p.invoice?.print_goods_desc == true ? p.contract_delivery?.contract_goods?.description : "");
 			d.custom_unit = pm3;
 			d.article_stock_placement = p.article.stock_placement_fixed;
 			d.treatment_refinement = p.article.treatment_refinement;

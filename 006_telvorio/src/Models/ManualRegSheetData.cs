@@ -26,7 +26,7 @@ namespace telvorio.Models
 				// below first gives none.
 				for (int number = label.number_first; number <= label.number_last; number++)
 				{
-					Rows.Add(new gc<string, string>(label.number_prefix.GetFullNumber(number), label.processing_bench.name));
+					Rows.Add(new { number = GetFullNumber(label.number_prefix, number), bench_name = label.processing_bench.name });
 				}
 			}
 		}

@@ -53,7 +53,7 @@ namespace telvorio.Models
                 }
                 // The key uses the "[]" form so the combo applies to type_id on every rule row.
                 ComboLists.Add("MeasurementRules[].type_id",
-                    db.wr_enum_value.Where(m => m.enum_id == (int)wr.measurementType && !m.archived)
+                    db.wr_enum_value.Where(m => m.enum_id == (int)telvorio.Enums.EnumBase.MeasurementRuleType && !m.archived)
                     .Select(m => new IdPairSelect() { id = m.id, name = m.name })
                     .ToList());
 

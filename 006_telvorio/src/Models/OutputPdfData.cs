@@ -64,7 +64,7 @@ namespace telvorio.Models
 					{
 						// sort_nr runs on across every output, not per group.
 						sort_nr++;
-						var output_number = o.processing_output_group.number_prefix.GetFullNumber(count + 1);
+						var output_number = GetFullNumber(o.processing_output_group.number_prefix, count + 1);
 						if (labels) Rows.Add(LabelRow(db, o, count + 1));
 						else Rows.Add(SheetRow(o, output_number, count + 1, sort_nr));
 					}

@@ -73,10 +73,10 @@ namespace telvorio.Models
             // Whole euros are spelled out in words, and cents are written as digits cut down from
             // the fraction. Example: 123.45 gives 123 spelled out and 45 cents.
             var euros = (int)Math.Floor(total_w_vat);
-            if (Language.id == (int)eLanguage.Estonian)
-                total_words = euros.Get(NumberToWord.languageE.et) + " " + Lb("euros") + " " + Lb("and") + " " + ((int)(100 * (total_w_vat - euros))).ToString() + " " + Lb("cents");
+            if (Culture.TwoLetterISOLanguageName == "et")
+                total_words = NumberToWord.Get(euros, NumberToWord.languageE.est) + " " + Lb("euros") + " " + Lb("and") + " " + ((int)(100 * (total_w_vat - euros))).ToString() + " " + Lb("cents");
             else
-                total_words = euros.Get(NumberToWord.languageE.en) + " " + Lb("euros") + " " + Lb("and") + " " + ((int)(100 * (total_w_vat - euros))).ToString() + " " + Lb("cents");
+                total_words = NumberToWord.Get(euros, NumberToWord.languageE.eng) + " " + Lb("euros") + " " + Lb("and") + " " + ((int)(100 * (total_w_vat - euros))).ToString() + " " + Lb("cents");
             number_full = instr.number_our.ToString().Merge(instr.number_our_suffix, "-"); // "22-a" is what it looks like
         }
 
@@ -122,7 +122,7 @@ namespace telvorio.Models
                 // Each waybill's unrounded row sum is rounded on its own before adding, so the
                 // instrument total is a sum of rounded waybill totals, compared with instr.total
                 // within 0.01.
-                instrument_value += rows_value.RoundWaybillTotal();
+                instrument_value += QuantityBased.RoundWaybillTotal(rows_value);
             }
             if (!ranges_enabled)
             {
@@ -144,17 +144,8 @@ namespace telvorio.Models
             // Only assortments with positive summed volume are printed; null or zero volumes are
             // dropped.
             SubRows = wood_stat.Values.Where(m=>m.volume>0).Select(m =>
-                new gh<
-                int, 
-                string, 
-                decimal?, /*volume 3*/
-                decimal?, /*price 2*/ 
-                decimal?, /*total 2*/ 
-                decimal?, /*total_p 3*/ 
-                decimal?, /*total_r 2*/
-                bool /*rounding correction visible*/
-                >
-                (
+                new
+                {
                      m.article_id,
                      m.name,
                      m.volume,
@@ -163,7 +154,7 @@ namespace telvorio.Models
                      m.total_pure,
                      m.total_rounded,
                      rounding_correction_visible
-                 ))
+                 })
                 .ToList<object>();
         }
 
@@ -528,7 +519,7 @@ namespace telvorio.Models
 
             // CheckLoad runs after the article label is built but before any row is added, so a
             // failing load adds no rows.
-            l.CheckLoad(); //will throw exception if assortment is not set or has differencies with the quantitys
+            QuantityBased.CheckLoad(l); //will throw exception if assortment is not set or has differencies with the quantitys
 
             var wb = l.purchase_waybill;
             var row = new PurchaseInstrumentRow

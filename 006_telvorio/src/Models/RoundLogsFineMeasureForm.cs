@@ -53,7 +53,7 @@ namespace telvorio.Models
         /// Field order here is what the select's custom data receives. Reordering changes what the
         /// client reads.
         /// </summary>
-        public object select_custom_data => new go<int, int, int, string, int, bool>(length, article_id, location_id, balance_id, load_id, forwarded);
+        public object select_custom_data => new { length, article_id, location_id, balance_id, load_id, forwarded };
     }
 
     public class FineMeasureSpecViewModel

@@ -113,7 +113,7 @@ namespace telvorio.Models
             foreach (var lm in loads)
             {
                 SetBlockHeaderFields(quality_block, lm, is_outbound);
-                quality_block.quality_group = FineMeasurementBeatle.RangeGroupName("");
+                quality_block.quality_group = FineMeasurementBeatle.RangeGroupName("", false);
                 SetBlockHeaderFields(reject_block, lm, is_outbound);
                 reject_block.quality_group = FineMeasurementBeatle.RangeGroupName("", reject: true);
                 // Records the index of the reject block this load belongs to. DeductOddments later
@@ -122,7 +122,7 @@ namespace telvorio.Models
                 lm.separator = result.Count - 1;
 
                 var block = new CountBlockMeasurement();
-                QuantityBased.CountLogs(db, block, lm);
+                QuantityBased.CountLogs(db, block, lm, null);
                 // Max() throws if CountLogs added no diameters for this load.
                 int max_cm = block.logs.Keys.Max();
                 block.CopyTo(quality_block);

@@ -18,7 +18,7 @@ namespace telvorio.Models
 		}
 	}
 
-public sealed class ShipmentReportViewModelMap : CsvClassMap<invoice_shipment_report>
+public sealed class ShipmentReportViewModelMap : ClassMap<invoice_shipment_report>
 {
 	/// <summary>
 	/// Column names and positions for the shipment report CSV export.

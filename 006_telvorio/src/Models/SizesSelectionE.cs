@@ -10,7 +10,9 @@ namespace telvorio.Models
         Contract1 = 2,
         Contract2 = 3,
         Contract3 = 4,
-        Sales_And_Purchase = 5
+        Sales_And_Purchase = 5,
+        Sales_Invoiced_Print = Sales_Sending,
+        Default_Customer = Contract1
     }
 
 }

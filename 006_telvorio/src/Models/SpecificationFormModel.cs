@@ -88,8 +88,8 @@ namespace telvorio.Models
                 // Archived currencies are hidden unless the invoice already uses one, so a saved
                 // value stays selectable.
                 currencyList = c.currency.Where(g => !g.archived || g.id == item.currency_id).OrderBy(g => g.name).ToList();
-                iGorupList = c.wr_enum_value.Where(g => g.enum_id == (int)EnumValueList.INVOICE_GROUP && !g.archived).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
-                exportList = c.wr_enum_value.Where(g => g.enum_id == (int)EnumValueList.INVOICE_EXPORT_TYPE && (!g.archived || g.id == item.export_id)).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
+                iGorupList = c.wr_enum_value.Where(g => g.enum_id == (int)EnumBase.GroupInvoiceBy && !g.archived).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
+                exportList = c.wr_enum_value.Where(g => g.enum_id == (int)EnumBase.Export && (!g.archived || g.id == item.export_id)).OrderBy(g => g.sort_nr).ThenBy(g => g.name).ToList();
 
 
                 InvoiceMade = c.invoice_row.Any(m => m.invoice_id == id);

@@ -84,7 +84,7 @@ namespace telvorio.Models
                 .Include("processing_step.processing_team_c.wr_user1")
                 .Include("measurement_batch.measurement_rule.measurement_dimension")
                 .Single(m => m.id == work_id);
-            model.HasStepMeasurementRules = model.work.measurement_batch?.measurement_rule.Any(m => !m.archived && m.type_id == (int)Enums.MeasurementKind.Tally && m.measurement_dimension.Any(n => !n.archived)) == true;
+            model.HasStepMeasurementRules = model.work.measurement_batch?.measurement_rule.Any(m => !m.archived && m.type_id == (int)Enums.MeasurementRuleType.Step && m.measurement_dimension.Any(n => !n.archived)) == true;
             model.current_step = GetCurrentStep(step_id, model.work);
             model.step_feedback = Classes.ProcessingTools.StepFeedback(model.current_step?.feedback);
 
@@ -667,12 +667,12 @@ namespace telvorio.Models
             {
                 if (WorkMaterialCheck(work, result.Pack))
                 {
-                    searched.message = "OK".Label();
+                    searched.message = Global.Label("OK");
                     searched.status = UsedPackSearchStatus.OK;
                 }
                 else
                 {
-                    searched.message = WrongSizesWarningText.Label();
+                    searched.message = Global.Label(WrongSizesWarningText);
                     searched.status = UsedPackSearchStatus.FoundButWrongData;
                 }
             }
@@ -686,7 +686,7 @@ namespace telvorio.Models
                     if ((result.Pack.processing_work_id_in == work.id) || (result.Pack.processing_work_id_in == null && work.keep_pack))
                     {
                         searched.status = UsedPackSearchStatus.AlreadyUsed;
-                        searched.message = "Pack already used".Label();
+                        searched.message = Global.Label("Pack already used");
                         
                     }
                     else
@@ -697,17 +697,17 @@ namespace telvorio.Models
                 if (result.Status == Classes.PackSearchStatus.NotFound || result.Status == Classes.PackSearchStatus.InvalidNumber)
                 {
                     searched.status = UsedPackSearchStatus.NotFound;
-                    searched.message = "Pack not found!".Label();
+                    searched.message = Global.Label("Pack not found!");
                 }
                 if (result.Status == Classes.PackSearchStatus.Elsewhere)
                 {
                     searched.status = UsedPackSearchStatus.GoneElsewhere;
-                    searched.message = "Pack is used elsewhere".Label();
+                    searched.message = Global.Label("Pack is used elsewhere");
                 }
                 if (result.Status == Classes.PackSearchStatus.MultipleFound)
                 {
                     searched.status = UsedPackSearchStatus.MultipleFound;
-                    searched.message = "Multiple packs found, please use stock to refine search".Label();
+                    searched.message = Global.Label("Multiple packs found, please use stock to refine search");
                 }
             }
             searched.show_notifications = Classes.Shared.Settings.tablet_pack_use_show_notifications;

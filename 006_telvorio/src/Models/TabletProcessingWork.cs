@@ -416,7 +416,7 @@ namespace telvorio.Models
                 // Converts meters to pieces using the length in millimetres, so 120 m at 3000 mm
                 // gives 40 pieces. A length of zero or null gives null instead of dividing by
                 // zero.
-                return Length.ZeroIsNull()?.Pipe(m => MaterialMeters / (decimal?)m * 1000).Pipe(Base.Round).Pipe(m => (int?)m);
+                return Length.ZeroIsNull()?.Pipe(m => MaterialMeters / (decimal?)m * 1000).Pipe(m => Base.Round(m)).Pipe(m => (int?)m);
             }
         }
         public int? PiecesNeed
@@ -424,7 +424,7 @@ namespace telvorio.Models
             get
             {
                 // Same conversion as Pieces, applied to the meters still needed.
-                return Length.ZeroIsNull()?.Pipe(m => MaterialMetersNeed / (decimal?)m * 1000).Pipe(Base.Round).Pipe(m => (int?)m);
+                return Length.ZeroIsNull()?.Pipe(m => MaterialMetersNeed / (decimal?)m * 1000).Pipe(m => Base.Round(m)).Pipe(m => (int?)m);
             }
         }
         public int? PiecesUsed
@@ -432,7 +432,7 @@ namespace telvorio.Models
             get
             {
                 // Same conversion as Pieces, applied to the meters already used.
-                return Length.ZeroIsNull()?.Pipe(m => MaterialMetersUsed / (decimal?)m * 1000).Pipe(Base.Round).Pipe(m => (int?)m);
+                return Length.ZeroIsNull()?.Pipe(m => MaterialMetersUsed / (decimal?)m * 1000).Pipe(m => Base.Round(m)).Pipe(m => (int?)m);
             }
         }
         public string MaterialMetersDisplay
