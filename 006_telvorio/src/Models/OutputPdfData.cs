@@ -1,16 +1,12 @@
 using System.Linq;
 using System.Collections.Generic;
 using System.Data.Entity;
-using telvorio.Resources.Pdf;
 using telvorio.Enums;
 using telvorio.Classes;
 using QuabeRio.AppData;
-using QuabeRio.Access;
+using static QuabeRio.Access;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
-using telvorio.Helpers;
-using telvorio.Resources;
-using telvorio.Resources.Models;
 using QuabeRio;
 using static QuabeRio.AppData.Common;
 using static QuabeRio.Base;
@@ -68,7 +64,7 @@ namespace telvorio.Models
 					{
 						// sort_nr runs on across every output, not per group.
 						sort_nr++;
-						var output_number = o.processing_output_group.number_prefix.GetFullNumber(count + 1);
+						var output_number = GetFullNumber(o.processing_output_group.number_prefix, count + 1);
 						if (labels) Rows.Add(LabelRow(db, o, count + 1));
 						else Rows.Add(SheetRow(o, output_number, count + 1, sort_nr));
 					}
