@@ -318,13 +318,13 @@ elapsed_days = p.elapsed_days,
                     if (Contract_delivery_list_treatment_shape_idGridDelegate == null) Contract_delivery_list_treatment_shape_idGridDelegate = (db) => db.treatment_shape.OrderBy(m => m.name).ToList();
                     if (Contract_delivery_list_profile_idGridDelegate == null) Contract_delivery_list_profile_idGridDelegate = (db) => db.profile.OrderBy(m => m.name).ToList();
                     if (Contract_delivery_list_treatment_paint_group_idGridDelegate == null) Contract_delivery_list_treatment_paint_group_idGridDelegate = (db) => db.treatment_paint_group.OrderBy(m => m.name).ToList();
-                    viewModel.AddRelatedData<ac<string, int>>("trader_id", Contract_delivery_list_trader_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("treatment_impregnation_id", Contract_delivery_list_treatment_impregnation_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("profile_group_id", Contract_delivery_list_profile_group_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("treatment_paint_id", Contract_delivery_list_treatment_paint_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("treatment_shape_id", Contract_delivery_list_treatment_shape_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("profile_id", Contract_delivery_list_profile_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                    viewModel.AddRelatedData<ac<string, int>>("treatment_paint_group_id", Contract_delivery_list_treatment_paint_group_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                    viewModel.AddRelatedData("trader_id", Contract_delivery_list_trader_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("treatment_impregnation_id", Contract_delivery_list_treatment_impregnation_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("profile_group_id", Contract_delivery_list_profile_group_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("treatment_paint_id", Contract_delivery_list_treatment_paint_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("treatment_shape_id", Contract_delivery_list_treatment_shape_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("profile_id", Contract_delivery_list_profile_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
+                    viewModel.AddRelatedData("treatment_paint_group_id", Contract_delivery_list_treatment_paint_group_idGridDelegate.Invoke(dbo).Where(m => m.archived != true).Select(a => new { text = a.name, value = a.id }).ToList());
                 }
                 viewModel.ApplyUrlOptions();
                 ViewData.Model = viewModel;

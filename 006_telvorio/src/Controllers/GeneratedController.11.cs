@@ -2,7 +2,7 @@ using telvorio.Enums;
 using telvorio.Models;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -12,8 +12,6 @@ using System.Web.Mvc;
     namespace telvorio.Controllers
     {
         
-        [AccessLoggingAttribute]
-            [QuabeRioAuthorize]
         public partial class GeneratedController : Controller
         {
             
@@ -65,37 +63,37 @@ using System.Web.Mvc;
                 
                 grid.AddRelatedData("contract_type_id",
                     Contract_delivery_list_filled_contract_type_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("export_id",
                     EnumDecore.Get<Export>().Values.Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("trader_id",
                     Contract_delivery_list_filled_trader_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("country_id",
                     Contract_delivery_list_filled_country_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("currency_id",
                     Contract_delivery_list_filled_currency_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("treatment_impregnation_id",
                     Contract_delivery_list_filled_treatment_impregnation_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("profile_group_id",
                     Contract_delivery_list_filled_profile_group_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("treatment_paint_id",
                     Contract_delivery_list_filled_treatment_paint_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("treatment_shape_id",
                     Contract_delivery_list_filled_treatment_shape_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("status_id",
                     EnumDecore.Get<ProcessingOrderStatus>().Values.Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 grid.AddRelatedData("profile_id",
                     Contract_delivery_list_filled_profile_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 
                 grid.ApplyUrlOptions();
                 ViewData.Model = grid;
@@ -143,7 +141,7 @@ using System.Web.Mvc;
                 
                 grid.AddRelatedData("profile_id",
                     Contract_delivery_list_filled_purchase_profile_idGridDelegate(dbo).Where(
-                        m => !(m.archived)).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                        m => !(m.archived)).Select(a => new { text = a.name, value = a.id }).ToList());
                 
                 grid.ApplyUrlOptions();
                 ViewData.Model = grid;

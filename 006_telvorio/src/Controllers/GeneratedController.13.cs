@@ -11,8 +11,6 @@ using Telerik.Reporting.Processing;
 
 namespace telvorio.Controllers
 {
-    [QuabeRio.AccessLoggingAttribute]
-    [QuabeRio.QuabeRioAuthorize]
     public partial class GeneratedController : Controller
     {
         #region Contract_list.

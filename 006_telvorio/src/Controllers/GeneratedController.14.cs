@@ -37,12 +37,12 @@ namespace telvorio.Controllers
         {
           Country_language_idGridDelegate = (EntitiesB dbo) => dbo.wr_language.OrderBy(m => m.name).ToList();
         }
-        model.AddRelatedData<ac<string, int>>("language_id", Country_language_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        model.AddRelatedData("language_id", Country_language_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
         if (Country_default_currency_idGridDelegate == null)
         {
           Country_default_currency_idGridDelegate = (EntitiesB dbo) => dbo.currency.OrderBy(m => m.name).ToList();
         }
-        model.AddRelatedData<ac<string, int>>("default_currency_id", Country_default_currency_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        model.AddRelatedData("default_currency_id", Country_default_currency_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
         model.ApplyUrlOptions();
         ViewData.Model = model;
         Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -248,7 +248,7 @@ namespace telvorio.Controllers
         }
         if (Development_issue_wr_creatorFormDelegate == null)
         {
-          Development_issue_wr_creatorFormDelegate = (development_issueFormViewModel mdl, EntitiesB dbo) => dbo.wr_user.Where(m => !m.archived || m.id == mdl.item.wr_creator).OrderBy(m => m.name).ToList().Select(u => new af<int, string>(u.id, u.name_system));
+          Development_issue_wr_creatorFormDelegate = (development_issueFormViewModel mdl, EntitiesB dbo) => dbo.wr_user.Where(m => !m.archived || m.id == mdl.item.wr_creator).OrderBy(m => m.name).ToList().Select(u => new { id = u.id, name = u.name_system });
         }
         model.ComboLists.Add("item.wr_creator", Development_issue_wr_creatorFormDelegate(model, db) , "id", "name", "..", false, false);
         if (Development_issue_FormPreviewDelegate != null)
@@ -338,7 +338,7 @@ namespace telvorio.Controllers
         {
           Development_issue_wr_creatorGridDelegate = (EntitiesB dbo) => dbo.wr_user.OrderBy(m => m.name).ToList();
         }
-        model.AddRelatedData<ac<string, int>>("wr_creator", Development_issue_wr_creatorGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        model.AddRelatedData("wr_creator", Development_issue_wr_creatorGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
         model.ApplyUrlOptions();
         ViewData.Model = model;
         Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -428,12 +428,12 @@ namespace telvorio.Controllers
         {
           Development_issue_admin_wr_creatorGridDelegate = (EntitiesB dbo) => dbo.wr_user.OrderBy(m => m.name).ToList();
         }
-        model.AddRelatedData<ac<string, int>>("wr_creator", Development_issue_admin_wr_creatorGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        model.AddRelatedData("wr_creator", Development_issue_admin_wr_creatorGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
         if (Development_issue_admin_user_id_acceptedGridDelegate == null)
         {
           Development_issue_admin_user_id_acceptedGridDelegate = (EntitiesB dbo) => dbo.wr_user.OrderBy(m => m.name).ToList();
         }
-        model.AddRelatedData<ac<string, int>>("user_id_accepted", Development_issue_admin_user_id_acceptedGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        model.AddRelatedData("user_id_accepted", Development_issue_admin_user_id_acceptedGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
         model.ApplyUrlOptions();
         ViewData.Model = model;
         Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;

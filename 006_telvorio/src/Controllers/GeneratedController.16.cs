@@ -3,13 +3,11 @@ using System.ServiceModel;
 using System.Web.Mvc;
 
 using telvorio.Models;
-using telvorio.Controls;
 using telvorio.Enums;
 
 using QuabeRio; 
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using QuabeRio.AppData;
-using QuabeRio.Helper;
 using T4MVCExtensions;
 
 

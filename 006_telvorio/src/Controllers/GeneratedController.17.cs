@@ -7,7 +7,7 @@ using QuabeRio;
 using System.Data.Entity;
 using Newtonsoft.Json;
 using telvorio.Models;
-using APInterface;
+using Woodpecker.APInterface;
 using telvorio.Enums;
 using ArticleOwnerT = telvorio.Enums.ProcessingOutputPartition;
 using telvorio.Classes;

@@ -1,7 +1,6 @@
 using telvorio.Models;
 using telvorio.Enums;
-using System; using System.Collections; using System.Linq; using System.Collections.Generic; using System.Data.Entity; using System.Data.Entity.SqlServer; using System.Web.Mvc; using System.ComponentModel.DataAnnotations; using QuabeRio; using QuabeRio.AllRound; using QuabeRio.Models; using QuabeRio.AppData; using T4MVCExtensions; using QuabeRio.TimelineEvents;
-using twf = QuabeRio.Functions;using dal=QuabeRio.Functions;
+using System; using System.Collections; using System.Linq; using System.Collections.Generic; using System.Data.Entity; using System.Data.Entity.SqlServer; using System.Web.Mvc; using System.ComponentModel.DataAnnotations; using QuabeRio; using QuabeRio.AppData; using T4MVCExtensions;
 namespace telvorio.Controllers {
 		
 public partial class GeneratedController:Controller {
@@ -22,12 +21,12 @@ if(Invoice_list_currency_idGridDelegate==null) Invoice_list_currency_idGridDeleg
 if(Invoice_list_shipment_idGridDelegate==null) Invoice_list_shipment_idGridDelegate=(EntitiesB context)=>context.shipment.OrderBy(m=>m.name).ToList();
 if(Invoice_list_invoice_type_idGridDelegate==null) Invoice_list_invoice_type_idGridDelegate=(EntitiesB context)=>context.invoice_type.OrderBy(m=>m.name).ToList();
 if(Invoice_list_account_id_toGridDelegate==null) Invoice_list_account_id_toGridDelegate=(EntitiesB context)=>context.account.OrderBy(m=>m.name).ToList();
-			model.AddRelatedData<ac<string,int>>("currency_id",Invoice_list_currency_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList() );
-			model.AddRelatedData<ac<string,int>>("shipment_id",Invoice_list_shipment_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList() );
-			model.AddRelatedData<ac<string,int>>("invoice_type_id",Invoice_list_invoice_type_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList() );
-			model.AddRelatedData<ac<string,int>>("account_id_to",Invoice_list_account_id_toGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList() );
-			model.AddRelatedData<ac<string,int>>("export_id", EnumDecore.Get<Export>().Values.Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList());
-			model.AddRelatedData<ac<string,int>>("price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name_short,a.id)).ToList());
+			model.AddRelatedData("currency_id",Invoice_list_currency_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList() );
+			model.AddRelatedData("shipment_id",Invoice_list_shipment_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList() );
+			model.AddRelatedData("invoice_type_id",Invoice_list_invoice_type_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList() );
+			model.AddRelatedData("account_id_to",Invoice_list_account_id_toGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList() );
+			model.AddRelatedData("export_id", EnumDecore.Get<Export>().Values.Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList());
+			model.AddRelatedData("price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new { text = a.name_short, value = a.id }).ToList());
 				
 			model.ApplyUrlOptions();
 
@@ -112,7 +111,7 @@ if(Invoice_list_account_id_toGridDelegate==null) Invoice_list_account_id_toGridD
 
 			dbo.Configuration.LazyLoadingEnabled=false;
 if(Invoice_marginal_report_invoice_type_idGridDelegate==null) Invoice_marginal_report_invoice_type_idGridDelegate=(EntitiesB context)=>context.invoice_type.OrderBy(m=>m.name).ToList();
-			model.AddRelatedData<ac<string,int>>("invoice_type_id",Invoice_marginal_report_invoice_type_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name,a.id)).ToList() );
+			model.AddRelatedData("invoice_type_id",Invoice_marginal_report_invoice_type_idGridDelegate(dbo).Where(m=>m.archived==false).Select(a=>new { text = a.name, value = a.id }).ToList() );
 				
 			model.ApplyUrlOptions();
 
@@ -183,8 +182,8 @@ if(Invoice_marginal_report_invoice_type_idGridDelegate==null) Invoice_marginal_r
 			model.AddSorting( new GridSort { Field="row_id", Dir="desc" } );
 
 			dbo.Configuration.LazyLoadingEnabled=false;
-			model.AddRelatedData<ac<string,int>>("price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name_short,a.id)).ToList());
-			model.AddRelatedData<ac<string,int>>("row_price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new ac<string,int>(a.name_short,a.id)).ToList());
+			model.AddRelatedData("price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new { text = a.name_short, value = a.id }).ToList());
+			model.AddRelatedData("row_price_basis_id", EnumDecore.Get<PriceBasis>().Values.Where(m=>m.archived==false).Select(a=>new { text = a.name_short, value = a.id }).ToList());
 				
 			model.ApplyUrlOptions();
 

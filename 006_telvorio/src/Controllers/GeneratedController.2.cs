@@ -12,7 +12,6 @@ namespace telvorio.Controllers
     using System.Web.Mvc;
     using System.Web.UI;
     using System.Web.UI.WebControls;
-    using System.Web.UI.DataVisualization.Charting;
     using System.Web.Routing;
     using System.Xml.XPath;
     using System.Net.Mime;

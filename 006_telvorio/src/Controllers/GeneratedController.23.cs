@@ -11,8 +11,6 @@ using telvorio.Models;
 
 namespace telvorio.Controllers
 {
-[QuabeRio.AccessLoggingAttribute]
-[QuabeRio.QuabeRioAuthorize]
 public partial class GeneratedController : Controller
 {   
         [QuabeRio.MultiTenantAccess]

@@ -1,6 +1,3 @@
-using QuabeRio.AwsModels;
-using QuabeRio.Enums;
-using QuabeRio.SmsModels;
 using QuabeRio.AppData;
 
 namespace telvorio.Controllers
@@ -10,13 +7,9 @@ namespace telvorio.Controllers
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
-    using telvorio.Auxiliary;
-    using telvorio.Bll;
     using telvorio.Models;
     using telvorio.Enums;
     using QuabeRio;
-    using QuabeRio.Filters;
-    using ShipmentModels;
 
     public partial class GeneratedController : System.Web.Mvc.Controller
     {

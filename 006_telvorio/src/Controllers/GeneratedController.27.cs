@@ -16,12 +16,9 @@ using telvorio.Enums;
 using Telerik.Reporting.Processing;
 using Telerik.Reporting.XmlSerialization;
 using Environment = System.Environment;
-using Telerik.Reporting.Services;
 using Telerik.Reporting;
 using Telerik.Reporting.Drawing;
 using QuabeRio;
-using QuabeRio.QueryEngine;
-using Xero.Net.OAuth2.Token;
 using Xml = System.Xml.Linq;
 
 namespace telvorio.Controllers

@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.WRIFile;
 using telvorio.Models;
  
 namespace telvorio.Controllers

@@ -49,7 +49,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("species_id", 
 					(from a in Processing_output_list_species_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				// This follows the same rule as species: a preset delegate wins, and archived rows
@@ -60,7 +60,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("treatment_id", 
 					(from a in Processing_output_list_treatment_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 								// Certification choices come from the CertificationProviders enum,
@@ -69,7 +69,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("cert_id", 
 					(from a in EnumDecore.Get<CertificationProviders>().Values
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_grade_idGridDelegate == null) {
@@ -78,7 +78,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("grade_id", 
 					(from a in Processing_output_list_grade_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				// bench_id and processing_bench_id below both default to processing_bench. They
@@ -89,7 +89,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("bench_id", 
 					(from a in Processing_output_list_bench_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_article_idGridDelegate == null) {
@@ -98,7 +98,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("article_id", 
 					(from a in Processing_output_list_article_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 								// Price basis choices show name_short rather than name, and the
@@ -106,7 +106,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("timber_unit_id", 
 					(from a in EnumDecore.Get<PriceBasis>().Values
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name_short, value = a.id }
+					select new { text = a.name_short, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_location_idGridDelegate == null) {
@@ -115,7 +115,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("location_id", 
 					(from a in Processing_output_list_location_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				// account feeds both the executor choices here and the customer choices below,
@@ -126,13 +126,13 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("account_id_executor", 
 					(from a in Processing_output_list_account_id_executorGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 								VM.AddRelatedData("work_status_id", 
 					(from a in EnumDecore.Get<ProcessingWorkStatus>().Values
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_packaging_idGridDelegate == null) {
@@ -141,7 +141,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("packaging_id", 
 					(from a in Processing_output_list_packaging_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_profile_idGridDelegate == null) {
@@ -150,7 +150,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("profile_id", 
 					(from a in Processing_output_list_profile_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_glue_idGridDelegate == null) {
@@ -162,7 +162,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("glue_id", 
 					(from a in Processing_output_list_glue_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_sawing_pattern_idGridDelegate == null) {
@@ -171,7 +171,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("sawing_pattern_id", 
 					(from a in Processing_output_list_sawing_pattern_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_processing_bench_idGridDelegate == null) {
@@ -180,14 +180,14 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("processing_bench_id", 
 					(from a in Processing_output_list_processing_bench_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 								// Length mix and partition choices also display name_short.
 								VM.AddRelatedData("length_mix_id", 
 					(from a in EnumDecore.Get<PackLengthMix>().Values
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name_short, value = a.id }
+					select new { text = a.name_short, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_treatment_paint_idGridDelegate == null) {
@@ -196,7 +196,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("treatment_paint_id", 
 					(from a in Processing_output_list_treatment_paint_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				if (Processing_output_list_customer_idGridDelegate == null) {
@@ -205,13 +205,13 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("customer_id", 
 					(from a in Processing_output_list_customer_idGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 								VM.AddRelatedData("processing_partition_id", 
 					(from a in EnumDecore.Get<ProcessingOutputPartition>().Values
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name_short, value = a.id }
+					select new { text = a.name_short, value = a.id }
 						).ToList()
 				);
 				#endregion
@@ -318,7 +318,7 @@ namespace telvorio.Controllers {
 								VM.AddRelatedData("user_id_operator", 
 					(from a in Processing_product_in_user_id_operatorGridDelegate(dbo)
 						.Where(m => !m.archived)
-					select new ac<string, int> { name = a.name, value = a.id }
+					select new { text = a.name, value = a.id }
 						).ToList()
 				);
 				#endregion

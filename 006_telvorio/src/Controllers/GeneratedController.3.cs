@@ -58,13 +58,13 @@ namespace telvorio.Controllers
                 // Archived countries are filtered out only after the whole table is loaded and
                 // sorted by name, so the list keeps name order. Rows that still point at an
                 // archived country get no entry in the pick list.
-                model.AddRelatedData("country_id", Article_balance_account_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("country_id", Article_balance_account_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 // Article types come from the ArticleType enum rather than the database. Archived
                 // values are hidden the same way as table-based lists.
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_account_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_account_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 // URL options are applied after the default sort and pick lists are set, so values
                 // taken from the URL come last.
@@ -160,9 +160,9 @@ namespace telvorio.Controllers
                     };
                 }
 
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_both_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_both_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
@@ -259,11 +259,11 @@ namespace telvorio.Controllers
 
                 // Same rule as the account page: archived countries are removed after loading, and
                 // the list keeps name order.
-                model.AddRelatedData("country_id", Article_balance_location_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("country_id", Article_balance_location_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_location_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_location_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 model.ApplyUrlOptions();
                 ViewData.Model = model;

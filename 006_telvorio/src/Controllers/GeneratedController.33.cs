@@ -378,7 +378,7 @@ namespace telvorio.Controllers
 				// The archived filter runs in memory after the delegate's ToList, so every account
 				// is read from the database first. The pairs keep the name order the default
 				// delegate sorts by.
-				model.AddRelatedData("stock_id", Product_stock_no_booking_stock_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList() );
+				model.AddRelatedData("stock_id", Product_stock_no_booking_stock_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList() );
 				model.ApplyUrlOptions();
 				ViewData.Model = model;
 				Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -714,7 +714,7 @@ namespace telvorio.Controllers
 				// Only species that are not archived are offered in the pick list. Rows that
 				// reference an archived species still load, but that species cannot be picked in
 				// the filter.
-				model.AddRelatedData("species_id", Product_stock_no_waybill_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList() );
+				model.AddRelatedData("species_id", Product_stock_no_waybill_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList() );
 				model.ApplyUrlOptions();
 				ViewData.Model = model;
 				Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;

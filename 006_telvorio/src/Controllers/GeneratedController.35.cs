@@ -13,8 +13,6 @@ using telvorio.Enums;
 
 namespace telvorio.Controllers
 {
-  [AccessLogging]
-  [QuabeRioAuthorize]
   public partial class GeneratedController : Controller
   {
     #region Product_stock_work
@@ -79,15 +77,15 @@ namespace telvorio.Controllers
         // The delegate returns every row, archived ones included, and the archived filter runs in
         // memory afterwards, so an override only needs to shape or narrow the query; it does not
         // need to drop archived rows itself.
-        viewModel.AddRelatedData("species_id", Product_time_species_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("grade_id", Product_time_grade_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("treatment_id", Product_time_treatment_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("treatment_id_active", Product_time_treatment_id_activeGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("processing_bench_id", Product_time_processing_bench_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("profile_id", Product_time_profile_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        viewModel.AddRelatedData("species_id", Product_time_species_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("grade_id", Product_time_grade_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("treatment_id", Product_time_treatment_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("treatment_id_active", Product_time_treatment_id_activeGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("processing_bench_id", Product_time_processing_bench_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("profile_id", Product_time_profile_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
         // Enum-backed lookups use name_short here and skip archived values; ids are the enum ids,
         // so they must match what processing_partition_id stores in the view.
-        viewModel.AddRelatedData("processing_partition_id", EnumDecore.Get<ProcessingOutputPartition>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name_short, a.id)).ToList());
+        viewModel.AddRelatedData("processing_partition_id", EnumDecore.Get<ProcessingOutputPartition>().Values.Where(m => !m.archived).Select(a => new { text = a.name_short, value = a.id }).ToList());
         // URL options are applied after the default sort and related data are set, so a sort or
         // filter passed in the query string can replace the default number ascending.
         viewModel.ApplyUrlOptions();
@@ -140,14 +138,14 @@ namespace telvorio.Controllers
           Product_time_pro_treatment_idGridDelegate = db => db.treatment.OrderBy(m => m.name).ToList();
         if (Product_time_pro_profile_idGridDelegate == null)
           Product_time_pro_profile_idGridDelegate = db => db.profile.OrderBy(m => m.name).ToList();
-        viewModel.AddRelatedData("species_id", Product_time_pro_species_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("grade_id", Product_time_pro_grade_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("treatment_id", Product_time_pro_treatment_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        viewModel.AddRelatedData("species_id", Product_time_pro_species_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("grade_id", Product_time_pro_grade_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("treatment_id", Product_time_pro_treatment_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
         // Article types use the full name, unlike the processing partition list below, which uses
         // name_short.
-        viewModel.AddRelatedData("article_type_id", EnumDecore.Get<ArticleType>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-        viewModel.AddRelatedData("processing_partition_id", EnumDecore.Get<ProcessingOutputPartition>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name_short, a.id)).ToList());
-        viewModel.AddRelatedData("profile_id", Product_time_pro_profile_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+        viewModel.AddRelatedData("article_type_id", EnumDecore.Get<ArticleType>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+        viewModel.AddRelatedData("processing_partition_id", EnumDecore.Get<ProcessingOutputPartition>().Values.Where(m => !m.archived).Select(a => new { text = a.name_short, value = a.id }).ToList());
+        viewModel.AddRelatedData("profile_id", Product_time_pro_profile_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
         viewModel.ApplyUrlOptions();
         ViewData.Model = viewModel;
         Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;

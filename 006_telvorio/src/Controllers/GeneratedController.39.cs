@@ -40,14 +40,14 @@ namespace telvorio.Controllers
 				// archived rows are still read from the database. The dropdown gets name/id pairs
 				// with archived entries left out. Rows that already point at an archived range
 				// then have no matching option.
-				gridHandler.AddRelatedData("round_range_id", Round_range_movement_round_range_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("species_id", Round_range_movement_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+				gridHandler.AddRelatedData("round_range_id", Round_range_movement_round_range_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("species_id", Round_range_movement_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 				// Certification and record type lookups come from enums through EnumDecore rather
 				// than from the database, so they need no context. Entries flagged archived are
 				// still left out.
-				gridHandler.AddRelatedData("cert_id", EnumDecore.Get<telvorio.Enums.CertificationProviders>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("location_id", Round_range_movement_location_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("type_id", EnumDecore.Get<telvorio.Enums.GoodsRecordType>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+				gridHandler.AddRelatedData("cert_id", EnumDecore.Get<telvorio.Enums.CertificationProviders>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("location_id", Round_range_movement_location_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("type_id", EnumDecore.Get<telvorio.Enums.GoodsRecordType>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 				// URL options are applied after the default sort and lookups are set, so settings
 				// from the query string can override the defaults.
 				gridHandler.ApplyUrlOptions();
@@ -89,10 +89,10 @@ namespace telvorio.Controllers
 				if(Round_range_system_account_idGridDelegate == null) Round_range_system_account_idGridDelegate = context => context.account.OrderBy(m => m.name).ToList();
 				if(Round_range_system_article_idGridDelegate == null) Round_range_system_article_idGridDelegate = context => context.article.OrderBy(m => m.name).ToList();
 				if(Round_range_system_wr_creatorGridDelegate == null) Round_range_system_wr_creatorGridDelegate = context => context.wr_user.OrderBy(m => m.name).ToList();
-				gridHandler.AddRelatedData("account_id", Round_range_system_account_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("article_id", Round_range_system_article_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("wr_creator", Round_range_system_wr_creatorGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("limit_to_stock_vs_trade_id", EnumDecore.Get<telvorio.Enums.YesNo>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+				gridHandler.AddRelatedData("account_id", Round_range_system_account_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("article_id", Round_range_system_article_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("wr_creator", Round_range_system_wr_creatorGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("limit_to_stock_vs_trade_id", EnumDecore.Get<telvorio.Enums.YesNo>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 				gridHandler.ApplyUrlOptions();
 				ViewData.Model = gridHandler;
 				Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -141,13 +141,13 @@ namespace telvorio.Controllers
 				if(Round_stock_by_range_article_idGridDelegate == null) Round_stock_by_range_article_idGridDelegate = context => context.article.OrderBy(m => m.name).ToList();
 				if(Round_stock_by_range_round_range_idGridDelegate == null) Round_stock_by_range_round_range_idGridDelegate = context => context.round_range.OrderBy(m => m.name).ToList();
 				if(Round_stock_by_range_round_range_system_idGridDelegate == null) Round_stock_by_range_round_range_system_idGridDelegate = context => context.round_range_system.OrderBy(m => m.name).ToList();
-				gridHandler.AddRelatedData("location_id", Round_stock_by_range_location_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("article_id", Round_stock_by_range_article_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("round_range_id", Round_stock_by_range_round_range_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+				gridHandler.AddRelatedData("location_id", Round_stock_by_range_location_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("article_id", Round_stock_by_range_article_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("round_range_id", Round_stock_by_range_round_range_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 				// Only non-archived range systems appear in this dropdown, which matches the flag
 				// set by Archive_Round_range_system.
-				gridHandler.AddRelatedData("round_range_system_id", Round_stock_by_range_round_range_system_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-				gridHandler.AddRelatedData("cert_id", EnumDecore.Get<telvorio.Enums.CertificationProviders>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+				gridHandler.AddRelatedData("round_range_system_id", Round_stock_by_range_round_range_system_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+				gridHandler.AddRelatedData("cert_id", EnumDecore.Get<telvorio.Enums.CertificationProviders>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 				gridHandler.ApplyUrlOptions();
 				ViewData.Model = gridHandler;
 				Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;

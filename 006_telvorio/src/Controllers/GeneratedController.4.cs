@@ -16,8 +16,6 @@ using telvorio.Hubs;
 using telvorio.Classes;
 using telvorio.Models;
 using telvorio.Enums;
-using EntityState = QuabeRio.AppData.EntityState;
-using IdDoc;
 
 namespace telvorio.Controllers
 {

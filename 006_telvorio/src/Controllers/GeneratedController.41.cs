@@ -7,8 +7,6 @@ using QuabeRio.AppData;
 using QuabeRio;
 namespace telvorio.Controllers
 {
-    [AccessLogging]
-    [QuabeRioAuthorize]
     public partial class GeneratedController : Controller
     {
         [HttpPost]

@@ -8,8 +8,6 @@ using QuabeRio.AppData;
 
 namespace telvorio.Controllers
 {
-    [AccessLogging]
-    [QuabeRioAuthorize]
     public partial class GeneratedController : Controller
     {
 

@@ -4,8 +4,6 @@ using System.Linq;
 
 namespace telvorio.Controllers
 {
-    [QuabeRio.AccessLogging]
-    [QuabeRio.QuabeRioAuthorize]
     public partial class GeneratedController : System.Web.Mvc.Controller
     {
         /// <summary>

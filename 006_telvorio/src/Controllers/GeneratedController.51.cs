@@ -11,15 +11,11 @@ using System.Web.Security;
 using System.Web.Mvc;
 using QuabeRio.AppData;
 using QuabeRio;
-using QuabeRio.Caching;
-using QuabeRio.Security;
-using APInterface;
+using Woodpecker.APInterface;
 
 
 namespace telvorio.Controllers
 {
-    [QuabeRio.AccessLoggingAttribute]
-    [QuabeRio.QuabeRioAuthorize]
     public partial class GeneratedController : System.Web.Mvc.Controller
     {
         // Hook attached to the grid column delegate

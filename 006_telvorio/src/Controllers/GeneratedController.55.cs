@@ -1,7 +1,6 @@
 using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Utilities;
 
 
 

@@ -12,8 +12,6 @@ namespace telvorio.Controllers {
     using System.Web;
     using System.Web.Mvc;
 
-    [QuabeRio.AccessLogging]
-    [QuabeRio.QuabeRioAuthorize]
     public partial class GeneratedController : System.Web.Mvc.Controller {
         [GeneratedCode("T4MVC", "2.0")]
         [DebuggerNonUserCode]

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using telvorio.Models;
 using System.Collections.Generic;
 using telvorio.Enums;
@@ -61,67 +61,67 @@ namespace telvorio.Controllers
 				// rows are loaded and then dropped in memory. Each list pairs a display name with
 				// an id under the key of the grid column it decodes. The key has to match the
 				// field name in the JSON rows.
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"article_base_id",
-					Article_price_change_log_list_article_base_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_article_base_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"currency_id_old",
-					Article_price_change_log_list_currency_id_oldGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_currency_id_oldGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"currency_id_new",
-					Article_price_change_log_list_currency_id_newGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_currency_id_newGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"wr_creator",
-					Article_price_change_log_list_wr_creatorGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_wr_creatorGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"account_id",
-					Article_price_change_log_list_account_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_account_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
 				// Price bases come from an enum description, not from the database, and show their
 				// short name. The old and new columns share the same list.
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"price_basis_id_old",
-					EnumDecore.Get<PriceBasis>().Values.Where(m => !m.archived).Select(a => new ac<string,int>(a.name_short, a.id)).ToList()
+					EnumDecore.Get<PriceBasis>().Values.Where(m => !m.archived).Select(a => new { text = a.name_short, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"price_basis_id_new",
-					EnumDecore.Get<PriceBasis>().Values.Where(m => !m.archived).Select(a => new ac<string,int>(a.name_short, a.id)).ToList()
+					EnumDecore.Get<PriceBasis>().Values.Where(m => !m.archived).Select(a => new { text = a.name_short, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"type_id",
-					EnumDecore.Get<ArticleType>().Values.Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					EnumDecore.Get<ArticleType>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"article_group_id",
-					Article_price_change_log_list_article_group_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_article_group_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"species_id",
-					Article_price_change_log_list_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_species_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"grade_id",
-					Article_price_change_log_list_grade_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_grade_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"profile_id",
-					Article_price_change_log_list_profile_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_profile_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"profile_group_id",
-					Article_price_change_log_list_profile_group_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_profile_group_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"treatment_id",
-					Article_price_change_log_list_treatment_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_treatment_idGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
-				gridModel.AddRelatedData<ac<string,int>>(
+				gridModel.AddRelatedData(
 					"article_base_id_only",
-					Article_price_change_log_list_article_base_id_onlyGridDelegate(dbo).Where(m => !m.archived).Select(a => new ac<string,int>(a.name, a.id)).ToList()
+					Article_price_change_log_list_article_base_id_onlyGridDelegate(dbo).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList()
 				);
 				// This is called after sorting, filters and related data are set up, so options
 				// from the request URL are applied on top of them.

@@ -77,9 +77,9 @@ namespace telvorio.Controllers
                 if (Bom_article_idGridDelegate == null) { Bom_article_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).article.OrderBy(m => m.name).ToList(); }
                 if(Bom_processing_bench_idGridDelegate == null) { Bom_processing_bench_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).processing_bench.OrderBy(m => m.name).ToList(); }
                 if(Bom_processing_bench_group_idGridDelegate == null) { Bom_processing_bench_group_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).processing_bench_group.OrderBy(m => m.name).ToList(); }
-                model.AddRelatedData("article_id", Bom_article_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("processing_bench_id", Bom_processing_bench_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("processing_bench_group_id", Bom_processing_bench_group_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_id", Bom_article_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("processing_bench_id", Bom_processing_bench_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("processing_bench_group_id", Bom_processing_bench_group_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
                 Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -132,7 +132,7 @@ namespace telvorio.Controllers
                 model.AddSorting(new GridSort { Field = "ef_id", Dir = "desc" });
                 db.Configuration.LazyLoadingEnabled = false;
                 if (Booking_coverage_species_idGridDelegate == null) { Booking_coverage_species_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).species.OrderBy(m => m.name).ToList(); }
-                model.AddRelatedData("species_id", Booking_coverage_species_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("species_id", Booking_coverage_species_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
                 Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -171,8 +171,8 @@ namespace telvorio.Controllers
                 model.AddSorting(new GridSort { Field = "number", Dir = "desc" });
                 db.Configuration.LazyLoadingEnabled = false;
                 if (Booking_list_shipment_idGridDelegate == null) { Booking_list_shipment_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).shipment.OrderBy(m => m.name).ToList(); }
-                model.AddRelatedData("shipment_id", Booking_list_shipment_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("rule_matching_type_id", EnumDecore.Get<BookingRuleMatchingType>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("shipment_id", Booking_list_shipment_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("rule_matching_type_id", EnumDecore.Get<BookingRuleMatchingType>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
                 Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
@@ -234,12 +234,12 @@ namespace telvorio.Controllers
                 if(Booking_rule_species_idGridDelegate == null) { Booking_rule_species_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).species.OrderBy(m => m.name).ToList(); }
                 if(Booking_rule_treatment_idGridDelegate == null) { Booking_rule_treatment_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).treatment.OrderBy(m => m.name).ToList(); }
                 if(Booking_rule_account_idGridDelegate == null) { Booking_rule_account_idGridDelegate = (EntitiesB dbo) => ((Entities)dbo).account.OrderBy(m => m.name).ToList(); }
-                model.AddRelatedData("grade_id", Booking_rule_grade_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("profile_id", Booking_rule_profile_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("species_id", Booking_rule_species_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("treatment_id", Booking_rule_treatment_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("account_id", Booking_rule_account_idGridDelegate(db).Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-                model.AddRelatedData("cert_id", EnumDecore.Get<CertificationProviders>().Values.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("grade_id", Booking_rule_grade_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("profile_id", Booking_rule_profile_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("species_id", Booking_rule_species_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("treatment_id", Booking_rule_treatment_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("account_id", Booking_rule_account_idGridDelegate(db).Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("cert_id", EnumDecore.Get<CertificationProviders>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
                 Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;

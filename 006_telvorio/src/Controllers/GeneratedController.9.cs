@@ -20,7 +20,6 @@ using Telerik.Reporting.XmlSerialization;
 
 namespace telvorio.Controllers
 {
-    [QuabeRioAuthorize, AccessLogging]
     public partial class GeneratedController : Controller
     {
         #region booking_ruleList

@@ -11,9 +11,7 @@ using System.Data.Entity.Core.Objects;
 using System.Web.Http;
 using System.Transactions;
 using System.Data.Entity.Infrastructure;
-using FiKa.Schemas.Revision2_4;
-using APInterface;
-using Xero.Net.Api;
+using Woodpecker.APInterface;
 using Fortnox.SDK;
 using Fortnox.SDK.Search;
 

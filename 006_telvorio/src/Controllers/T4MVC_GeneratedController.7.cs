@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using Microsoft.AspNet.SignalR;
 using QuabeRio.AppData;
-using telvorio.Code;
 
 namespace telvorio.Controllers
 {

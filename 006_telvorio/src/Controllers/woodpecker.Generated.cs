@@ -136,8 +136,8 @@ namespace telvorio.Controllers
                 // Supplies the lookup for processing_partition_id so the grid can show the short
                 // name instead of the id; archived partitions are left out, so rows still pointing
                 // at one show no matching name.
-                grid_model.AddRelatedData<ac<string, int>>("processing_partition_id",
-                    QuabeRio.EnumDecore.Get<telvorio.Enums.ProcessingOutputPartition>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name_short, a.id)).ToList()
+                grid_model.AddRelatedData("processing_partition_id",
+                    QuabeRio.EnumDecore.Get<telvorio.Enums.ProcessingOutputPartition>().Values.Where(m => m.archived == false).Select(a => new { text = a.name_short, value = a.id }).ToList()
                     );
 
                 // Runs after the default sort and the lookup data are set, so options from the URL

@@ -1,4 +1,3 @@
-using telvorio.Controllers.API;
 using telvorio.Enums;
 using PROW;
 using System.Collections.Generic;
@@ -6,7 +5,7 @@ using System.Data.Entity;
 using System.Linq;
 using System.Web.Http;
 using QuabeRio;
-using telvorio.Classes.Api;
+using telvorio.Classes.API;
 using QuabeRio.AppData;
 using Woodpecker.PROW;
 using Treatment = Woodpecker.PROW.Treatment;

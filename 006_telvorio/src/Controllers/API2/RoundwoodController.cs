@@ -1,12 +1,10 @@
 using telvorio.Classes.API.Roundwood;
-using telvorio.Controllers.API;
 using System;
 using System.Linq;
 using System.Web.Http;
 using QuabeRio;
 using QuabeRio.AppData;
 using QuabeRio.Classes;
-using QuabeRio.Extensions;
 
 namespace telvorio.Controllers.API2
 {
