@@ -106,7 +106,7 @@ namespace telvorio.Controllers
 
 				//sale
 				var iSales = e.invoice.Where(m => m.account_id_from != null && (m.account_id == tenantId || m.account_id_agent == tenantId)).AsQueryable();
-				var resultProduct = KendoGridHelper.GetFilteredList<EntitiesB, invoice>(e, ref iSales, 0, int.MaxValue, 1, int.MaxValue, "id", ref aggregates, ref nCount, null, param.filter);
+				var resultProduct = KendoGridHelper.GetFilteredList<EntitiesB, invoice>(e, ref iSales, 0, int.MaxValue, 1, int.MaxValue, "id", out aggregates, out nCount, null, param.filter);
 				nTotal += nCount;
 
 				var xResult = new List<Woodpecker.APInterface.ImportWaybillModel>();
@@ -117,7 +117,7 @@ namespace telvorio.Controllers
 
 				//process
 				var iWaybills = e.waybill.Include("waybill_row.product").Where(m => m.account_id_to == tenantId).AsQueryable();
-				var resultWaybills = KendoGridHelper.GetFilteredList<EntitiesB, waybill>(e, ref iWaybills, 0, int.MaxValue, 1, int.MaxValue, "id", ref aggregates, ref nCount, null, param.filter);
+				var resultWaybills = KendoGridHelper.GetFilteredList<EntitiesB, waybill>(e, ref iWaybills, 0, int.MaxValue, 1, int.MaxValue, "id", out aggregates, out nCount, null, param.filter);
 				nTotal += nCount;
 
 				foreach (var item in resultWaybills)

@@ -144,10 +144,10 @@ namespace telvorio.Controllers
                     catch(Exception e)
                     {
                         Exceptions.LogError(e);
-                        return Content(JsonConvert.SerializeObject(new BaseRes<string>("Conflicting changes")), "application/json");
+                        return Content(JsonConvert.SerializeObject(new { Errors = "Conflicting changes" }), "application/json");
                     }
                 }
-                return Content(JsonConvert.SerializeObject(new BaseRes<List<telvorio.Models.contract_goods_reportGridViewModel>>(items)), "application/json");
+                return Content(JsonConvert.SerializeObject(new { Data = items }), "application/json");
             }
         }
 

@@ -146,13 +146,13 @@ namespace telvorio.Controllers
                     catch (Exception e)
                     {
                         QuabeRio.Exceptions.LogError(e);
-                        var response = new QuabeRio.Base.Response<string>("Conflicting changes");
+                        var response = new { Errors = "Conflicting changes" };
                         return Content(Newtonsoft.Json.JsonConvert.SerializeObject(response), "application/json");
                     }
                 }
             }
                         
-            var dataSourceResult = new QuabeRio.Base.Response<List<telvorio.Models.contract_row_containerGridViewModel>>(items);
+            var dataSourceResult = new { Data = items };
             return Content(Newtonsoft.Json.JsonConvert.SerializeObject(dataSourceResult), "application/json");
         }
         #endregion

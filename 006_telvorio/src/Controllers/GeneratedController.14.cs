@@ -149,14 +149,14 @@ namespace telvorio.Controllers
         currency row = CurrencyFormSaveHelper(db, model, Request);
         model.item = row;
 
-        if (Global.ViewModeMobile && action == (int)GridFormActionEnum.Save_And_Close)
+        if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
           return Redirect((string)Session["WR_LAST_GRID_URL"]);
 
-        if (action == (int)GridFormActionEnum.Save_And_Close)
+        if (action == (int)FormButtonValue.SaveAndClose)
           return RedirectToAction("Blank", "Home");
-        if (action == (int)GridFormActionEnum.Save_And_Add_New)
+        if (action == (int)FormButtonValue.SaveAndNew)
           return RedirectToAction("CurrencyForm", NameConst, new { id = 0, copy = true });
-        return RedirectToAction("CurrencyForm", NameConst, new { id = row.id, copy = action == (int)GridFormActionEnum.Save_And_Copy, saved = true });
+        return RedirectToAction("CurrencyForm", NameConst, new { id = row.id, copy = action == (int)FormButtonValue.Copy, saved = true });
       }
     }
 
@@ -274,14 +274,14 @@ namespace telvorio.Controllers
         development_issue row = Development_issueFormSaveHelper(db, model, Request);
         model.item = row;
 
-        if (Global.ViewModeMobile && action == (int)GridFormActionEnum.Save_And_Close)
+        if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
           return Redirect((string)Session["WR_LAST_GRID_URL"]);
 
-        if (action == (int)GridFormActionEnum.Save_And_Close)
+        if (action == (int)FormButtonValue.SaveAndClose)
           return RedirectToAction("Blank", "Home");
-        if (action == (int)GridFormActionEnum.Save_And_Add_New)
+        if (action == (int)FormButtonValue.SaveAndNew)
           return RedirectToAction("Development_issueForm", NameConst, new { id = 0, copy = true });
-        return RedirectToAction("Development_issueForm", NameConst, new { id = row.id, copy = action == (int)GridFormActionEnum.Save_And_Copy, saved = true });
+        return RedirectToAction("Development_issueForm", NameConst, new { id = row.id, copy = action == (int)FormButtonValue.Copy, saved = true });
       }
     }
 

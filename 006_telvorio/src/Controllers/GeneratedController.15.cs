@@ -133,22 +133,22 @@ namespace telvorio.Controllers
         var item = DiscountFormSaveHelper(db, model, Request);
         model.item = item;
         
-        if (Global.ViewModeMobile && action == (int)FormActionEnum.SaveAndClose) {
+        if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) {
           
           return Redirect((string)Session["WR_LAST_GRID_URL"]);
         }
-        else if (action == (int)FormActionEnum.SaveAndClose) 
+        else if (action == (int)FormButtonValue.SaveAndClose) 
         {
           
           return RedirectToAction("Blank", "Home");
         }
-        else if (action == (int)FormActionEnum.SaveAndNew) 
+        else if (action == (int)FormButtonValue.SaveAndNew) 
         { 
           return RedirectToAction("DiscountForm", NameConst, new { id = 0, saved = true });
         }
         else 
         {
-          return RedirectToAction("DiscountForm", NameConst, new { id = item.id, copy = action == (int)FormActionEnum.SaveAndCopy, saved = true });
+          return RedirectToAction("DiscountForm", NameConst, new { id = item.id, copy = action == (int)FormButtonValue.Copy, saved = true });
         }
       }
     }
@@ -415,22 +415,22 @@ namespace telvorio.Controllers
         var item = Discount_codeFormSaveHelper(db, model, Request);
         model.item = item;
         
-        if (Global.ViewModeMobile && action == (int)FormActionEnum.SaveAndClose) {
+        if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) {
           
           return Redirect((string)Session["WR_LAST_GRID_URL"]);
         }
-        else if (action == (int)FormActionEnum.SaveAndClose) 
+        else if (action == (int)FormButtonValue.SaveAndClose) 
         {
           
           return RedirectToAction("Blank", "Home");
         }
-        else if (action == (int)FormActionEnum.SaveAndNew) 
+        else if (action == (int)FormButtonValue.SaveAndNew) 
         { 
           return RedirectToAction("Discount_codeForm", NameConst, new { id = 0, saved = true });
         }
         else 
         {
-          return RedirectToAction("Discount_codeForm", NameConst, new { id = item.id, copy = action == (int)FormActionEnum.SaveAndCopy, saved = true });
+          return RedirectToAction("Discount_codeForm", NameConst, new { id = item.id, copy = action == (int)FormButtonValue.Copy, saved = true });
         }
       }
     }

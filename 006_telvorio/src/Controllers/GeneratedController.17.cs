@@ -272,9 +272,9 @@ namespace telvorio.Controllers
 				var fromDb = General_ruleFormSaveHelper(dbo, model, Request);
 				model.item = fromDb;
 				if (Global.ViewModeMobile  && action == 22) return Redirect((String)Session["WR_LAST_GRID_URL"]);
-				if (action == (int)QuabeRio.ControlHelpers.Buttons.Done) return RedirectToAction("Blank", "Home");
-				if (action == (int)QuabeRio.ControlHelpers.Buttons.SaveAndClose) return RedirectToAction("General_ruleForm", NameConst, new {id = 0, saved = true});
-				return RedirectToAction("General_ruleForm", NameConst, new {id = fromDb.id, copy = (action == (int)QuabeRio.ControlHelpers.Buttons.SaveAndAdd), saved = true});
+				if (action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");
+				if (action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("General_ruleForm", NameConst, new {id = 0, saved = true});
+				return RedirectToAction("General_ruleForm", NameConst, new {id = fromDb.id, copy = (action == (int)FormButtonValue.Copy), saved = true});
 			}
 		}
 		

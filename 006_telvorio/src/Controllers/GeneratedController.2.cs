@@ -52,12 +52,12 @@ namespace telvorio.Controllers
                     take,
                     page,
                     pageSize,
-                    sort_field: "id",
+                    defaultSortColumn: "id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    constructor: (p) => new act_listGridViewModel
+                    createObjectDelegate: (p) => new act_listGridViewModel
                     {
                         id = p.id,
                         number_full = p.number_full,
@@ -95,9 +95,9 @@ namespace telvorio.Controllers
                         quantity_estimate = p.quantity_estimate,
                         purchase_invoice_id = p.purchase_invoice_id
                     },
-                    custom_dlg: Act_list_GridCustomFilterDelegate,
-                    custom_strip_dlg: Act_list_GridStripFilterDelegate,
-                    use_object_handling: use_object_handling);
+                    customFilterHandler: Act_list_GridCustomFilterDelegate,
+                    stripFilterHandler: Act_list_GridStripFilterDelegate,
+                    useObjectHandling: use_object_handling);
 
                 return Content(dataItems, "application/json");
 
@@ -111,8 +111,7 @@ namespace telvorio.Controllers
             {
                 var viewModel = new GridViewModel(
                     title: Global.Label("Article Query"),
-                    pageSize: 20,
-                    editable: false
+                    pageSize: 20
                 )
                 {
                     AddLink = Global.Path + "Article/Form/0",
@@ -229,12 +228,12 @@ namespace telvorio.Controllers
                     take,
                     page,
                     pageSize,
-                    sort_field: "id",
+                    defaultSortColumn: "id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    constructor: (p) => new articleGridViewModel
+                    createObjectDelegate: (p) => new articleGridViewModel
                     {
                         id = p.id,
                         name = p.name,
@@ -282,9 +281,9 @@ namespace telvorio.Controllers
                         head_id = p.head_id,
                         account_id = p.account_id
                     },
-                    custom_dlg: Article_GridCustomFilterDelegate,
-                    custom_strip_dlg: Article_GridStripFilterDelegate,
-                    use_object_handling: use_object_handling);
+                    customFilterHandler: Article_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_GridStripFilterDelegate,
+                    useObjectHandling: use_object_handling);
 
                 return Content(dataItems, "application/json");
 
@@ -334,8 +333,7 @@ namespace telvorio.Controllers
             {
                 var viewModel = new GridViewModel(
                     title: Global.Label("Article Balance"),
-                    pageSize: 20,
-                    editable: false
+                    pageSize: 20
                 )
                 {AddLink = Global.Path + "Article/Form/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", CacheEnabled = false };
                 viewModel.AddSorting(new GridSort{Field = "name", Dir = "asc"});
@@ -374,12 +372,12 @@ namespace telvorio.Controllers
                     take,
                     page,
                     pageSize,
-                    sort_field: "id",
+                    defaultSortColumn: "id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    constructor: (p) => new article_balanceGridViewModel
+                    createObjectDelegate: (p) => new article_balanceGridViewModel
                     {
                         id = p.id,
                         name = p.name,
@@ -400,9 +398,9 @@ namespace telvorio.Controllers
                         round_total_reject = p.round_total_reject,
                         round_volume_not_measured = p.round_volume_not_measured
                     },
-                    custom_dlg: Article_balance_GridCustomFilterDelegate,
-                    custom_strip_dlg: Article_balance_GridStripFilterDelegate,
-                    use_object_handling: use_object_handling);
+                    customFilterHandler: Article_balance_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_GridStripFilterDelegate,
+                    useObjectHandling: use_object_handling);
 
                 return Content(dataItems, "application/json");
 

@@ -10,7 +10,7 @@ namespace telvorio.Controllers {
 		[QuabeRio.MultiTenantAccess]
 		public virtual System.Web.Mvc.ActionResult Invoice_row_listIndex() {
 			using (var db = new EntitiesB()) {
-				var grid = new GridViewModel(Global.Label("Invoice Row List"), MaxResults: 20, UrlBased: false);
+				var grid = new GridViewModel(Global.Label("Invoice Row List"), pageSize: 20, filterApply: false);
 				grid.AddLink = Global.Path + "Invoice/Form/0";
 				grid.AddTarget = (Global.ViewModeMobile ? "_self" : "main");
 				grid.Filter["archived"] = "0";
@@ -215,7 +215,7 @@ namespace telvorio.Controllers {
 		[QuabeRio.MultiTenantAccess]
 		public virtual System.Web.Mvc.ActionResult Invoice_shipment_reportIndex() {
 			using (var db = new EntitiesB()) {
-				var m = new GridViewModel(Global.Label("Invoice Shipment Report"), MaxResults: 20, UrlBased: false);
+				var m = new GridViewModel(Global.Label("Invoice Shipment Report"), pageSize: 20, filterApply: false);
 				m.AddLink = Global.Path + "Contract/Form/0";
 				m.AddTarget = (Global.ViewModeMobile ? "_self" : "_blank");
 				m.CacheEnabled = false;
@@ -313,7 +313,7 @@ namespace telvorio.Controllers {
 			if(telvorio.Controllers.GeneratedController.Invoice_type_FormPreSaveDelegate != null) {
 				m = telvorio.Controllers.GeneratedController.Invoice_type_FormPreSaveDelegate(db, model, m);
 			}
-			Global.EFSave(db, applyUpdates : true, useValidation : true);
+			Global.EFSave(db);
 			if(telvorio.Controllers.GeneratedController.Invoice_type_FormPostSaveDelegate != null) {
 				telvorio.Controllers.GeneratedController.Invoice_type_FormPostSaveDelegate(model, db);
 			}
@@ -323,7 +323,7 @@ namespace telvorio.Controllers {
 		[QuabeRio.MultiTenantAccess]
 		public virtual System.Web.Mvc.ActionResult Invoice_typeIndex() {
 			using (var db = new EntitiesB()) {
-				var grid = new GridViewModel(Global.Label("Invoice Type"), MaxResults: 20, UrlBased: false);
+				var grid = new GridViewModel(Global.Label("Invoice Type"), pageSize: 20, filterApply: false);
 				grid.AddLink = Global.Path + "Generated/invoice_typeform/0";
 				grid.AddTarget = (Global.ViewModeMobile ? "_self" : "main");
 				grid.Filter["archived"] = "0";
@@ -349,7 +349,7 @@ namespace telvorio.Controllers {
 				if ((invoice_type != null)) {
 					invoice_type.archived = true;
 				}
-				Global.EFSave(db, applyUpdates : true, useValidation : true);
+				Global.EFSave(db);
 			}
 			return new System.Web.Mvc.EmptyResult();
 		}

@@ -171,18 +171,18 @@ namespace telvorio.Controllers
 				db.Database.CommandTimeout=180;
 				string jsonData = KendoGridHelper.GetFilteredJsonData
 				(
-					dbo: db,
-					dboTable: db.load_move_list.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.load_move_list.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					keyField: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
-					aggregateList: aggregate,
-					convertToViewModel: p => new telvorio.Models.load_move_listGridViewModel
+					baseFilter: base_filter,
+					aggregate: aggregate,
+					createObjectDelegate: p => new telvorio.Models.load_move_listGridViewModel
 					{
 						id = p.id,
 						article_base = p.article_base,
@@ -249,9 +249,9 @@ namespace telvorio.Controllers
 						waybill_out_date = p.waybill_out_date,
 						outbound_waybill_id_forward = p.outbound_waybill_id_forward,
 					}, 
-					customFilter: Load_move_list_GridCustomFilterDelegate, 
-					stripFilter: Load_move_list_GridStripFilterDelegate, 
-					handleSessionVState: use_object_handling);
+					customFilterHandler: Load_move_list_GridCustomFilterDelegate, 
+					stripFilterHandler: Load_move_list_GridStripFilterDelegate, 
+					useObjectHandling: use_object_handling);
 				return Content(jsonData, "application/json");
 			}
 		}
@@ -426,18 +426,18 @@ namespace telvorio.Controllers
 				db.Database.CommandTimeout=180;
 				string jsonData = KendoGridHelper.GetFilteredJsonData
 				(
-					dbo: db,
-					dboTable: db.location.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.location.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					keyField: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
-					aggregateList: aggregate,
-					convertToViewModel: p => new telvorio.Models.locationGridViewModel
+					baseFilter: base_filter,
+					aggregate: aggregate,
+					createObjectDelegate: p => new telvorio.Models.locationGridViewModel
 					{
 						id = p.id,
 						name = p.name,
@@ -448,9 +448,9 @@ namespace telvorio.Controllers
 						beacon = p.beacon,
 						archived = p.archived,
 					}, 
-					customFilter: Location_GridCustomFilterDelegate, 
-					stripFilter: Location_GridStripFilterDelegate, 
-					handleSessionVState: use_object_handling);
+					customFilterHandler: Location_GridCustomFilterDelegate, 
+					stripFilterHandler: Location_GridStripFilterDelegate, 
+					useObjectHandling: use_object_handling);
 				return Content(jsonData, "application/json");
 			}
 		}

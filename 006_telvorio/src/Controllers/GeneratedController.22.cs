@@ -81,16 +81,16 @@ namespace telvorio.Controllers
 
                 db, db.location_article_type
 
-                ,skip, take, page, pageSize, "id", sort, filter, base_filter: base_filter
+                ,skip, take, page, pageSize, "id", sort, filter, baseFilter: base_filter
 
-                ,aggregates: aggregate,selector: p => new location_article_typeGridViewModel
+                ,aggregate: aggregate,createObjectDelegate: p => new location_article_typeGridViewModel
                 {
                     id = p.id
                     ,location_id = p.location_id  
                     ,article_type_id = p.article_type_id  
                     ,archived = p.archived  
                                          
-                }, customFilterer: Location_article_type_GridCustomFilterDelegate, stripManualFilters: Location_article_type_GridStripFilterDelegate, use_object_handling: use_object_handling), "application/json");
+                }, customFilterHandler: Location_article_type_GridCustomFilterDelegate, stripFilterHandler: Location_article_type_GridStripFilterDelegate, useObjectHandling: use_object_handling), "application/json");
             }
         }
 
@@ -181,9 +181,9 @@ namespace telvorio.Controllers
 
                 db, db.contract_delivery_list_filled
 
-                ,skip, take, page, pageSize, "id", sort, filter, base_filter: base_filter
+                ,skip, take, page, pageSize, "id", sort, filter, baseFilter: base_filter
 
-                ,aggregates: aggregate,selector: p => new marking_tableGridViewModel
+                ,aggregate: aggregate,createObjectDelegate: p => new marking_tableGridViewModel
                 {
                     id = p.id
                     ,port = p.port  
@@ -318,7 +318,7 @@ namespace telvorio.Controllers
                     ,trader = p.trader  
                     ,payment_condition = p.payment_condition  
                                          
-                }, customFilterer: Marking_table_GridCustomFilterDelegate, stripManualFilters: Marking_table_GridStripFilterDelegate, use_object_handling: use_object_handling), "application/json");
+                }, customFilterHandler: Marking_table_GridCustomFilterDelegate, stripFilterHandler: Marking_table_GridStripFilterDelegate, useObjectHandling: use_object_handling), "application/json");
             }
         }
         [HttpPost]
@@ -454,15 +454,15 @@ namespace telvorio.Controllers
 
                 db, db.measurement_batch
 
-                ,skip, take, page, pageSize, "id", sort, filter, base_filter: base_filter
+                ,skip, take, page, pageSize, "id", sort, filter, baseFilter: base_filter
 
-                ,aggregates: aggregate,selector: p => new measurement_batchGridViewModel
+                ,aggregate: aggregate,createObjectDelegate: p => new measurement_batchGridViewModel
                 {
                     id = p.id
                     ,name = p.name  
                     ,archived = p.archived  
                                          
-                }, customFilterer: Measurement_batch_GridCustomFilterDelegate, stripManualFilters: Measurement_batch_GridStripFilterDelegate, use_object_handling: use_object_handling), "application/json");
+                }, customFilterHandler: Measurement_batch_GridCustomFilterDelegate, stripFilterHandler: Measurement_batch_GridStripFilterDelegate, useObjectHandling: use_object_handling), "application/json");
             }
         }
     }

@@ -261,7 +261,7 @@ namespace telvorio.Controllers
 					Processing_bench_processing_roleFormDelegate = delegate (telvorio.Models.processing_benchFormViewModel mdl, bool modelCopy, QuabeRio.AppData.EntitiesB dbo)
 					{
 						
-							var mdls =  dbo.processing_role.Where(m => !m.archived || m.id == mdl.item.processing_role).OrderBy(m => m.name).Select(m => new telvorio.Models.processing_benchFormViewModel.related_processing_role() { processing_role = m }).ToList();
+							var mdls =  dbo.processing_role.OrderBy(m => m.name).Select(m => new telvorio.Models.processing_benchFormViewModel.related_processing_role() { processing_role = m }).ToList();
 							var rel = dbo.processing_bench_role.Where(f => f.processing_bench_id == mdl.item.id).ToList();	
 
 							foreach (var item in mdls)

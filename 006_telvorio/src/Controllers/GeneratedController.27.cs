@@ -107,20 +107,20 @@ namespace telvorio.Controllers
 			using (var dbo = new EntitiesB()) 
 			{
 				dbo.Database.CommandTimeout = 180;
-				var jsonData = KendoGridHelper.GetFilteredJsonData(dbo : dbo,
-					objectSet              : dbo.processing_bench.AsQueryable(),
+				var jsonData = KendoGridHelper.GetFilteredJsonData(dbContext : dbo,
+					queryableBase              : dbo.processing_bench.AsQueryable(),
 					skip                   : skip,
 					page                   : page,
 					pageSize               : pageSize,
 					take                   : take,
-					orderByField           :  "users",
-					sorts                  : sort,
+					defaultSortColumn           :  "users",
+					sort                  : sort,
 					filter                 : filter,
-					base_filter            : base_filter,
-					aggregates             : aggregate,
-					selector               : p => new processing_benchGridViewModel {id = p.id,name = p.name,location_id = p.location_id,treatment_id = p.treatment_id,processing_bench_group_id = p.processing_bench_group_id,archived = p.archived,keep_pack_default = p.keep_pack_default,no_processing_outputs_needed = p.no_processing_outputs_needed,keep_pack = p.keep_pack,abc_packs = p.abc_packs,enable_split = p.enable_split,keep_number_base = p.keep_number_base,keep_number_base_default = p.keep_number_base_default,ignore_booked_nrs = p.ignore_booked_nrs,speed = p.speed,setup_minutes = p.setup_minutes,virtual_stock_only = p.virtual_stock_only,volume_based_stock = p.volume_based_stock,fork_lift = p.fork_lift,saw_form = p.saw_form,grade_id_rejected = p.grade_id_rejected,generate_reject_after = p.generate_reject_after,rfid_antenna = p.rfid_antenna,printer_id = p.printer_id,comment = p.comment,function_profile = p.function_profile,function_paint = p.function_paint,function_impregnation = p.function_impregnation,function_shape = p.function_shape,function_kd = p.function_kd,kiln_floor_x = p.kiln_floor_x,kiln_floor_y = p.kiln_floor_y,function_sorting = p.function_sorting,function_other = p.function_other,open_movements_on_pack_creation = p.open_movements_on_pack_creation,api_key = p.api_key,planning_only = p.planning_only,measurement_batch_id = p.measurement_batch_id,packaging_id = p.packaging_id},
-					custom_filter          : Processing_bench_GridCustomFilterDelegate,
-					strip_filter           : Processing_bench_GridStripFilterDelegate,
+					baseFilter            : base_filter,
+					aggregate             : aggregate,
+					createObjectDelegate               : p => new processing_benchGridViewModel {id = p.id,name = p.name,location_id = p.location_id,treatment_id = p.treatment_id,processing_bench_group_id = p.processing_bench_group_id,archived = p.archived,keep_pack_default = p.keep_pack_default,no_processing_outputs_needed = p.no_processing_outputs_needed,keep_pack = p.keep_pack,abc_packs = p.abc_packs,enable_split = p.enable_split,keep_number_base = p.keep_number_base,keep_number_base_default = p.keep_number_base_default,ignore_booked_nrs = p.ignore_booked_nrs,speed = p.speed,setup_minutes = p.setup_minutes,virtual_stock_only = p.virtual_stock_only,volume_based_stock = p.volume_based_stock,fork_lift = p.fork_lift,saw_form = p.saw_form,grade_id_rejected = p.grade_id_rejected,generate_reject_after = p.generate_reject_after,rfid_antenna = p.rfid_antenna,printer_id = p.printer_id,comment = p.comment,function_profile = p.function_profile,function_paint = p.function_paint,function_impregnation = p.function_impregnation,function_shape = p.function_shape,function_kd = p.function_kd,kiln_floor_x = p.kiln_floor_x,kiln_floor_y = p.kiln_floor_y,function_sorting = p.function_sorting,function_other = p.function_other,open_movements_on_pack_creation = p.open_movements_on_pack_creation,api_key = p.api_key,planning_only = p.planning_only,measurement_batch_id = p.measurement_batch_id,packaging_id = p.packaging_id},
+					customFilterHandler          : Processing_bench_GridCustomFilterDelegate,
+					stripFilterHandler           : Processing_bench_GridStripFilterDelegate,
 					useObjectHandling      : use_object_handling
 				);
 			
@@ -173,11 +173,11 @@ namespace telvorio.Controllers
 				//Update model returned
 				model.item = obj;
 
-				if (Global.ViewModeMobile && action == (int)FormAction.CloseAndStay) return Redirect((string)Session["WR_LAST_GRID_URL"]);
-				if (action == (int)FormAction.CloseAndStay) return RedirectToAction("Blank", "Home");
-				if (action == (int)FormAction.NewAndStay) return RedirectToAction("Processing_bench_groupForm", NameConst, new { id = 0, saved = true });
+				if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
+				if (action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");
+				if (action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("Processing_bench_groupForm", NameConst, new { id = 0, saved = true });
 
-				return RedirectToAction("Processing_bench_groupForm", NameConst, new { id = obj.id, copy = (action == (int)FormAction.CopyAndStay), saved = true });
+				return RedirectToAction("Processing_bench_groupForm", NameConst, new { id = obj.id, copy = (action == (int)FormButtonValue.Copy), saved = true });
 			}
 		}
 
@@ -250,20 +250,20 @@ namespace telvorio.Controllers
 			using (var dbo = new EntitiesB()) 
 			{
 				dbo.Database.CommandTimeout = 180;
-				var jsonData = KendoGridHelper.GetFilteredJsonData(dbo : dbo,
-					objectSet              : dbo.processing_bench_group.AsQueryable(),
+				var jsonData = KendoGridHelper.GetFilteredJsonData(dbContext : dbo,
+					queryableBase              : dbo.processing_bench_group.AsQueryable(),
 					skip                   : skip,
 					page                   : page,
 					pageSize               : pageSize,
 					take                   : take,
-					orderByField           :  "id",
-					sorts                  : sort,
+					defaultSortColumn           :  "id",
+					sort                  : sort,
 					filter                 : filter,
-					base_filter            : base_filter,
-					aggregates             : aggregate,
-					selector               : p => new processing_bench_groupGridViewModel {id = p.id,name = p.name,archived = p.archived},
-					custom_filter          : Processing_bench_group_GridCustomFilterDelegate,
-					strip_filter           : Processing_bench_group_GridStripFilterDelegate,
+					baseFilter            : base_filter,
+					aggregate             : aggregate,
+					createObjectDelegate               : p => new processing_bench_groupGridViewModel {id = p.id,name = p.name,archived = p.archived},
+					customFilterHandler          : Processing_bench_group_GridCustomFilterDelegate,
+					stripFilterHandler           : Processing_bench_group_GridStripFilterDelegate,
 					useObjectHandling      : use_object_handling
 				);
 			
@@ -360,11 +360,11 @@ namespace telvorio.Controllers
 				//Update model returned
 				model.item = obj;
 
-				if (Global.ViewModeMobile && action == (int)FormAction.CloseAndStay) return Redirect((string)Session["WR_LAST_GRID_URL"]);
-				if (action == (int)FormAction.CloseAndStay) return RedirectToAction("Blank", "Home");
-				if (action == (int)FormAction.NewAndStay) return RedirectToAction("Processing_costForm", NameConst, new { id = 0, saved = true });
+				if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
+				if (action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");
+				if (action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("Processing_costForm", NameConst, new { id = 0, saved = true });
 
-				return RedirectToAction("Processing_costForm", NameConst, new { id = obj.id, copy = (action == (int)FormAction.CopyAndStay), saved = true });
+				return RedirectToAction("Processing_costForm", NameConst, new { id = obj.id, copy = (action == (int)FormButtonValue.Copy), saved = true });
 			}
 		}
 

@@ -50,7 +50,7 @@ namespace telvorio.Controllers
 			item.monthly = model.item.monthly;
 			item.input_rule = model.item.input_rule;			
 			if (model.item.number == 0)
-			    item.number = db.processing_cost.Max(g => g.number).Coalesce() + 1;
+			    item.number = db.processing_cost.Max(g => (int?)g.number).Coalesce() + 1;
 			else
 			    item.number = model.item.number;
 			if (Processing_cost_FormPreSaveDelegate != null)

@@ -94,18 +94,18 @@ namespace telvorio.Controllers
                 // article_balance_account shows in the grid only if it is also mapped here.
                 // "account" is the fallback sort when the client sends none.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_account, article_balance_accountGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_account.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_account.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "account",
+                    defaultSortColumn: "account",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_accountGridViewModel
+                    createObjectDelegate: p => new article_balance_accountGridViewModel
                     {
                         account = p.account,
                         country_id = p.country_id,
@@ -120,8 +120,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_account_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_account_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_account_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_account_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 
@@ -185,18 +185,18 @@ namespace telvorio.Controllers
                 dbo.Database.CommandTimeout = 180; // Setting the sql command timeout to 180 in order to have longer timeout
                 // "article" is the fallback sort. It must stay a column of article_balance_both.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_both, article_balance_bothGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_both.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_both.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "article",
+                    defaultSortColumn: "article",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_bothGridViewModel
+                    createObjectDelegate: p => new article_balance_bothGridViewModel
                     {
                         article = p.article,
                         article_id = p.article_id,
@@ -210,8 +210,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_both_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_both_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_both_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_both_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 
@@ -287,18 +287,18 @@ namespace telvorio.Controllers
                 // The 180-second timeout set above covers this query and any count or aggregate
                 // queries run by KendoGridHelper on the same context.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_location, article_balance_locationGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_location.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_location.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "account",
+                    defaultSortColumn: "account",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_locationGridViewModel
+                    createObjectDelegate: p => new article_balance_locationGridViewModel
                     {
                         account = p.account,
                         country_id = p.country_id,
@@ -315,8 +315,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_location_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_location_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_location_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_location_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 

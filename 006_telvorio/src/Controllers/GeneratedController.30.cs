@@ -135,7 +135,7 @@ namespace telvorio.Controllers {
             item.sort_nr = model.item.sort_nr;
             item.administrator = model.item.administrator;
             if (Processing_role_FormPreSaveDelegate != null) { item = Processing_role_FormPreSaveDelegate(db, model, item); }
-            QuabeRio.Global.EFSave(db, reset_cache: true, commit: true);
+            QuabeRio.Global.EFSave(db);
             if (Processing_role_FormPostSaveDelegate != null) { Processing_role_FormPostSaveDelegate(model, db); }
             return item;
         }
@@ -168,7 +168,7 @@ namespace telvorio.Controllers {
                 {
                     item.archived = true;
                 }
-                QuabeRio.Global.EFSave(db, reset_cache: true, commit: true);
+                QuabeRio.Global.EFSave(db);
                 return new EmptyResult();
             }
         }

@@ -172,8 +172,8 @@ namespace telvorio.Controllers
 						waybill_nr = p.waybill_nr,
 						archived = p.archived,
 					},
-					this.Processing_work_list_GridCustomFilterDelegate,
-					this.Processing_work_list_GridStripFilterDelegate, use_object_handling);
+					Processing_work_list_GridCustomFilterDelegate,
+					Processing_work_list_GridStripFilterDelegate, use_object_handling);
 				return Content(jsonData, "application/json");
 			}
 		}
@@ -319,8 +319,8 @@ namespace telvorio.Controllers
 						waybill_nr = p.waybill_nr,
 						archived = p.archived,
 					},
-					this.Processing_work_list_simple_GridCustomFilterDelegate,
-					this.Processing_work_list_simple_GridStripFilterDelegate, use_object_handling);
+					Processing_work_list_simple_GridCustomFilterDelegate,
+					Processing_work_list_simple_GridStripFilterDelegate, use_object_handling);
 				return Content(jsonData, "application/json");
 			}
 		}
@@ -468,8 +468,8 @@ namespace telvorio.Controllers
 						isactive = p.isactive,
 						archived = p.archived,
 					},
-					this.Product_group_GridCustomFilterDelegate,
-					this.Product_group_GridStripFilterDelegate, use_object_handling);
+					Product_group_GridCustomFilterDelegate,
+					Product_group_GridStripFilterDelegate, use_object_handling);
 				return Content(jsonData, "application/json");
 			}
 		}

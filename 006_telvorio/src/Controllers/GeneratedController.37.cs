@@ -47,7 +47,7 @@ namespace telvorio.Controllers
 				{
 					item.archived = true;
 				}
-				Global.EFSave(db, refreshOnConcurrency:true);
+				Global.EFSave(db);
 				return new EmptyResult();
 			}
 		}
@@ -117,7 +117,7 @@ namespace telvorio.Controllers
 				{
 					item.archived = true;
 				}
-				Global.EFSave(db, refreshOnConcurrency:true);
+				Global.EFSave(db);
 				return new EmptyResult();
 			}
 		}
@@ -191,10 +191,10 @@ namespace telvorio.Controllers
 				round_grade item = Round_gradeFormSaveHelper(db, model, Request);
 				
 				model.item = item;			
-				if (Global.ViewModeMobile && action == (int)QuabeRioDefaultButton.SaveAndGoToList)
+				if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
 					return Redirect((string)Session["WR_LAST_GRID_URL"]);
-				if (action == (int)QuabeRioDefaultButton.SaveAndGoToList) return RedirectToAction("Blank", "Home");			if (action == (int)QuabeRioDefaultButton.SaveAndAddNew) return RedirectToAction("Round_gradeForm", NameConst, new { id = 0, saved = true});
-				return RedirectToAction("Round_gradeForm", NameConst, new { id = item.id, copy = action == (int)QuabeRioDefaultButton.SaveAndCopy, saved = true});
+				if (action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");			if (action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("Round_gradeForm", NameConst, new { id = 0, saved = true});
+				return RedirectToAction("Round_gradeForm", NameConst, new { id = item.id, copy = action == (int)FormButtonValue.Copy, saved = true});
 			}
 		}
 		public static round_grade Round_gradeFormSaveHelper(EntitiesB db, round_gradeFormViewModel model, HttpRequestBase request)
@@ -207,7 +207,7 @@ namespace telvorio.Controllers
 			
 			if (Round_grade_FormPreSaveDelegate != null) item = Round_grade_FormPreSaveDelegate(db, model, item);
 			
-			Global.EFSave(db, refreshOnConcurrency:true);
+			Global.EFSave(db);
 			
 			if (Round_grade_FormPostSaveDelegate != null) Round_grade_FormPostSaveDelegate(model, db);
 			
@@ -242,7 +242,7 @@ namespace telvorio.Controllers
 				{
 					item.archived = true;
 				}
-				Global.EFSave(db, refreshOnConcurrency:true);
+				Global.EFSave(db);
 				return new EmptyResult();
 			}
 		}

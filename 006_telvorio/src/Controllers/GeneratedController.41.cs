@@ -154,7 +154,7 @@ namespace telvorio.Controllers
                 }
                 
                 model.ComboLists.Add("item.bole_shape_id", EnumDecore.Get<telvorio.Enums.BoleShapeNilson>().Values);
-                if (Species_species_baseFormDelegate == null) Species_species_baseFormDelegate = GeneratedController.Species_species_baseDefaultFormDelegate;
+                if (Species_species_baseFormDelegate == null) Species_species_baseFormDelegate = speciesListWrapper;
                 model.species_base = Species_species_baseFormDelegate(model, copy, db);
                 model.new_species_base = new species_base();
                 if (Species_FormPreviewDelegate != null)

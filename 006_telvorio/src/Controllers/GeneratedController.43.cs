@@ -23,18 +23,18 @@ namespace telvorio.Controllers
 			{
 				db.Database.CommandTimeout = 3 * 60;
 				string resp = QuabeRio.KendoGridHelper.GetFilteredJsonData<EntitiesB, QuabeRio.AppData.treatment_impregnation, telvorio.Models.treatment_impregnationGridViewModel>(
-					db: db,
-					linq: db.treatment_impregnation.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.treatment_impregnation.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					default_sort: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
+					baseFilter: base_filter,
 					aggregate: aggregate,
-					map: p => new telvorio.Models.treatment_impregnationGridViewModel
+					createObjectDelegate: p => new telvorio.Models.treatment_impregnationGridViewModel
 					{
 						id = p.id,
 						name = p.name,
@@ -46,9 +46,9 @@ namespace telvorio.Controllers
 						description = p.description,
 						comment = p.comment,
 					},
-					use_object_handling: use_object_handling,
-					custom_filter: Treatment_impregnation_GridCustomFilterDelegate,
-					strip_filter: Treatment_impregnation_GridStripFilterDelegate
+					useObjectHandling: use_object_handling,
+					customFilterHandler: Treatment_impregnation_GridCustomFilterDelegate,
+					stripFilterHandler: Treatment_impregnation_GridStripFilterDelegate
 				);
 				return Content(resp, "application/json");
 			}
@@ -177,18 +177,18 @@ namespace telvorio.Controllers
 			{
 				db.Database.CommandTimeout = 3 * 60;
 				string resp = QuabeRio.KendoGridHelper.GetFilteredJsonData<EntitiesB, QuabeRio.AppData.treatment_paint, telvorio.Models.treatment_paintGridViewModel>(
-					db: db,
-					linq: db.treatment_paint.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.treatment_paint.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					default_sort: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
+					baseFilter: base_filter,
 					aggregate: aggregate,
-					map: p => new telvorio.Models.treatment_paintGridViewModel
+					createObjectDelegate: p => new telvorio.Models.treatment_paintGridViewModel
 					{
 						id = p.id,
 						name = p.name,
@@ -204,9 +204,9 @@ namespace telvorio.Controllers
 						treatment_refinement_mandatory = p.treatment_refinement_mandatory,
 						archived = p.archived,
 					},
-					use_object_handling: use_object_handling,
-					custom_filter: Treatment_paint_GridCustomFilterDelegate,
-					strip_filter: Treatment_paint_GridStripFilterDelegate
+					useObjectHandling: use_object_handling,
+					customFilterHandler: Treatment_paint_GridCustomFilterDelegate,
+					stripFilterHandler: Treatment_paint_GridStripFilterDelegate
 				);
 				return Content(resp, "application/json");
 			}
@@ -314,18 +314,18 @@ namespace telvorio.Controllers
 			{
 				db.Database.CommandTimeout = 3 * 60;
 				string resp = QuabeRio.KendoGridHelper.GetFilteredJsonData<EntitiesB, QuabeRio.AppData.treatment_paint_group, telvorio.Models.treatment_paint_groupGridViewModel>(
-					db: db,
-					linq: db.treatment_paint_group.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.treatment_paint_group.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					default_sort: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
+					baseFilter: base_filter,
 					aggregate: aggregate,
-					map: p => new telvorio.Models.treatment_paint_groupGridViewModel
+					createObjectDelegate: p => new telvorio.Models.treatment_paint_groupGridViewModel
 					{
 						id = p.id,
 						name = p.name,
@@ -333,9 +333,9 @@ namespace telvorio.Controllers
 						transparent = p.transparent,
 						archived = p.archived,
 					},
-					use_object_handling: use_object_handling,
-					custom_filter: Treatment_paint_group_GridCustomFilterDelegate,
-					strip_filter: Treatment_paint_group_GridStripFilterDelegate
+					useObjectHandling: use_object_handling,
+					customFilterHandler: Treatment_paint_group_GridCustomFilterDelegate,
+					stripFilterHandler: Treatment_paint_group_GridStripFilterDelegate
 				);
 				return Content(resp, "application/json");
 			}
@@ -457,18 +457,18 @@ namespace telvorio.Controllers
 			{
 				db.Database.CommandTimeout = 3 * 60;
 				string resp = QuabeRio.KendoGridHelper.GetFilteredJsonData<EntitiesB, QuabeRio.AppData.treatment_shape, telvorio.Models.treatment_shapeGridViewModel>(
-					db: db,
-					linq: db.treatment_shape.AsQueryable(),
+					dbContext: db,
+					queryableBase: db.treatment_shape.AsQueryable(),
 					skip: skip,
 					take: take,
 					page: page,
 					pageSize: pageSize,
-					default_sort: "id",
+					defaultSortColumn: "id",
 					sort: sort,
 					filter: filter,
-					base_filter: base_filter,
+					baseFilter: base_filter,
 					aggregate: aggregate,
-					map: p => new telvorio.Models.treatment_shapeGridViewModel
+					createObjectDelegate: p => new telvorio.Models.treatment_shapeGridViewModel
 					{
 						id = p.id,
 						name = p.name,
@@ -479,9 +479,9 @@ namespace telvorio.Controllers
 						description = p.description,
 						comment = p.comment,
 					},
-					use_object_handling: use_object_handling,
-					custom_filter: Treatment_shape_GridCustomFilterDelegate,
-					strip_filter: Treatment_shape_GridStripFilterDelegate
+					useObjectHandling: use_object_handling,
+					customFilterHandler: Treatment_shape_GridCustomFilterDelegate,
+					stripFilterHandler: Treatment_shape_GridStripFilterDelegate
 				);
 				return Content(resp, "application/json");
 			}

@@ -68,8 +68,8 @@ namespace telvorio.Controllers
         {
             using (QuabeRio.AppData.EntitiesB db = new QuabeRio.AppData.EntitiesB())
             {
-                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Printers"), pageSize: 20, selectable: false)
-                {
+                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Printers"), pageSize: 20)
+                { Selectable = "false",
                     AddLink = QuabeRio.Global.Path + "Generated/Wr_printerForm/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
                     Filter = { { "archived", "0" } },
@@ -146,8 +146,8 @@ namespace telvorio.Controllers
         {
             using (QuabeRio.AppData.EntitiesB db = new QuabeRio.AppData.EntitiesB())
             {
-                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Users"), pageSize: 20, selectable: false)
-                {
+                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Users"), pageSize: 20)
+                { Selectable = "false",
                     AddLink = QuabeRio.Global.Path + "UserWP/Form/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
                     Filter = { { "archived", "0" } },
@@ -247,8 +247,8 @@ namespace telvorio.Controllers
         {
             using (QuabeRio.AppData.EntitiesB db = new QuabeRio.AppData.EntitiesB())
             {
-                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Wr User Profile"), pageSize: 20, selectable: false)
-                {
+                QuabeRio.GridViewModel model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Wr User Profile"), pageSize: 20)
+                { Selectable = "false",
                     AddLink = QuabeRio.Global.Path + "Home/UserOptionsForm/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
                     Filter = { { "archived", "0" } },

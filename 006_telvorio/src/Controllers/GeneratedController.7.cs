@@ -108,10 +108,10 @@ namespace telvorio.Controllers
                 using (EntitiesB dbo = new EntitiesB())    {
                     bank_account item = Bank_accountFormSaveHelper(dbo, model, Request);
                     model.item = item;
-                    if(Global.ViewModeMobile && action == (int)FormAction.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
-                    else if(action == (int)FormAction.SaveAndClose) return RedirectToAction("Blank", "Home");
-                    else if(action == (int)FormAction.SaveAndNew) return RedirectToAction("Bank_accountForm", NameConst, new{id=0, saved=true});
-                    else return RedirectToAction("Bank_accountForm", NameConst, new{id=item.id, copy=(action == (int)FormAction.Copy), saved=true});
+                    if(Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
+                    else if(action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");
+                    else if(action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("Bank_accountForm", NameConst, new{id=0, saved=true});
+                    else return RedirectToAction("Bank_accountForm", NameConst, new{id=item.id, copy=(action == (int)FormButtonValue.Copy), saved=true});
                 }
             }
             
@@ -231,7 +231,7 @@ namespace telvorio.Controllers
             model.ComboLists.Add("item.processing_bench_group_id", Bom_processing_bench_group_idFormDelegate(model, db), "id", "name", "..", false, false);
             
             if(Bom_partial_bom_componentFormDelegate == null) {
-                Bom_partial_bom_componentFormDelegate = (mdl, copyItems, dbo) => dbo.bom_component.Where(n=> n.bom_id == mdl.item.id).OrderBy(n=> n.processing_type).ToList().Select(n => new telvorio.Models.bomFormViewModel.partial_bom_componentSubFormViewModel { item = copyItems ? new bom_component {id = 0,raw_quantity = n.raw_quantity,net_quantity = n.net_quantity,article_id = n.article_id,bom_id = 0,processing_type = n.processing_type} : n}).ToList();
+                Bom_partial_bom_componentFormDelegate = (mdl, copyItems, dbo) => dbo.bom_component.Where(n=> n.bom_id == mdl.item.id).OrderBy(n=> n.id).ToList().Select(n => new telvorio.Models.bomFormViewModel.partial_bom_componentSubFormViewModel { item = copyItems ? new bom_component {id = 0,article_id = n.article_id,notes = n.notes,quantity = n.quantity,archived = n.archived,bom_id = 0} : n}).ToList();
             }
             model.partial_bom_component = Bom_partial_bom_componentFormDelegate(model, copy, db);
             model.ComboLists.Add("partial_bom_component[].item.article_id", db.article.Where(m=> !m.archived).OrderBy(m=> m.name).ToList(), "id", "name", "..", false, false);
@@ -257,10 +257,10 @@ namespace telvorio.Controllers
                 using (EntitiesB dbo = new EntitiesB())    {
                     bom item = BomFormSaveHelper(dbo, model, Request);
                     model.item = item;
-                    if(Global.ViewModeMobile && action == (int)FormAction.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
-                    else if(action == (int)FormAction.SaveAndClose) return RedirectToAction("Blank", "Home");
-                    else if(action == (int)FormAction.SaveAndNew) return RedirectToAction("BomForm", NameConst, new{id=0, saved=true});
-                    else return RedirectToAction("BomForm", NameConst, new{id=item.id, copy=(action == (int)FormAction.Copy), saved=true});
+                    if(Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose) return Redirect((string)Session["WR_LAST_GRID_URL"]);
+                    else if(action == (int)FormButtonValue.SaveAndClose) return RedirectToAction("Blank", "Home");
+                    else if(action == (int)FormButtonValue.SaveAndNew) return RedirectToAction("BomForm", NameConst, new{id=0, saved=true});
+                    else return RedirectToAction("BomForm", NameConst, new{id=item.id, copy=(action == (int)FormButtonValue.Copy), saved=true});
                 }
             }
             

@@ -341,6 +341,18 @@ namespace telvorio.Controllers
             /// cannot reach it through this field.
             /// </summary>
             private static readonly _ViewNamesClass s_ViewNames = new _ViewNamesClass();
+            static readonly _ManualClass s_Manual = new _ManualClass();
+            public _ManualClass Manual { get { return s_Manual; } }
+            /// <summary>
+            /// Views kept under Views/Manual, named relative to the application path.
+            /// </summary>
+            public partial class _ManualClass
+            {
+                public readonly string Product_stock_bookingIndex = "Views/Manual/Product_stock_bookingIndex.cshtml";
+                public readonly string Product_stock_no_bookingIndex = "Views/Manual/Product_stock_no_bookingIndex.cshtml";
+                public readonly string Product_stock_no_treatmentIndex = "Views/Manual/Product_stock_no_treatmentIndex.cshtml";
+                public readonly string Product_stock_no_waybillIndex = "Views/Manual/Product_stock_no_waybillIndex.cshtml";
+            }
         }
     }
 }

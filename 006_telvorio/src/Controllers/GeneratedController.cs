@@ -24,7 +24,7 @@ namespace telvorio.Controllers
         {
             using (EntitiesB dbx = new EntitiesB())
             {
-                GridViewModel viewModel = new GridViewModel(Global.Label("Active Account List"), pagesize: 20, grouping: false) {AddLink = Global.Path + "Account/Form/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
+                GridViewModel viewModel = new GridViewModel(Global.Label("Active Account List"), pageSize: 20) {AddLink = Global.Path + "Account/Form/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
 
                 viewModel.AddSorting(new GridSort { Field = "name", Dir = "asc"  });
 
@@ -57,7 +57,7 @@ namespace telvorio.Controllers
                 {
                     itemtoDelete.archived = true;
                 }
-                Global.EFSave(dbx, applyAudit: true, saveuser: true);
+                Global.EFSave(dbx, enableLogging: true, fillWrFields: true);
                 return new EmptyResult();
             }
         }
@@ -78,7 +78,7 @@ namespace telvorio.Controllers
                         id = p.id,name = p.name,trader_id = p.trader_id,contracts = p.contracts,volume = p.volume,volume_stock_purchase = p.volume_stock_purchase,volume_stock_sales = p.volume_stock_sales,stock_value_purchase = p.stock_value_purchase,stock_value_sales = p.stock_value_sales,credit_limit = p.credit_limit,credit_balance = p.credit_balance,invoices_out = p.invoices_out,invoices_out_sum_vat = p.invoices_out_sum_vat,invoices_overdue = p.invoices_overdue,invoices_overdue_sum_vat = p.invoices_overdue_sum_vat,recent = p.recent,archived = p.archived
                     };
 
-                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, qr: data, skip: skip, take: take, page: page, pagesize: pageSize, defaultSortField: "id", sort: sort, filter: filter, basefilter: base_filter, aggregates: aggregate, proj: proj, customFilter: Account_active_GridCustomFilterDelegate, stripFilter: Account_active_GridStripFilterDelegate, dalayLoadingHandling: use_object_handling);
+                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, queryableBase: data, skip: skip, take: take, page: page, pageSize: pageSize, defaultSortColumn: "id", sort: sort, filter: filter, baseFilter: base_filter, aggregate: aggregate, createObjectDelegate: proj, customFilterHandler: Account_active_GridCustomFilterDelegate, stripFilterHandler: Account_active_GridStripFilterDelegate, useObjectHandling: use_object_handling);
 
                 return Content(result, "application/json");
             }
@@ -89,7 +89,7 @@ namespace telvorio.Controllers
         {
             using (EntitiesB dbx = new EntitiesB())
             {
-                GridViewModel viewModel = new GridViewModel(Global.Label("Accounts"), pagesize: 20, grouping: false) {AddLink = Global.Path + "Account/Form/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
+                GridViewModel viewModel = new GridViewModel(Global.Label("Accounts"), pageSize: 20) {AddLink = Global.Path + "Account/Form/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
 
                 viewModel.AddSorting(new GridSort { Field = "id", Dir = "desc"  });
 
@@ -153,7 +153,7 @@ namespace telvorio.Controllers
                 {
                     itemtoDelete.archived = true;
                 }
-                Global.EFSave(dbx, applyAudit: true, saveuser: true);
+                Global.EFSave(dbx, enableLogging: true, fillWrFields: true);
                 return new EmptyResult();
             }
         }
@@ -174,7 +174,7 @@ namespace telvorio.Controllers
                         name = p.name,country_id = p.country_id,official_name = p.official_name,country = p.country,manager_id = p.manager_id,manager = p.manager,type_id = p.type_id,type = p.type,isactive = p.isactive,customer = p.customer,agent = p.agent,supplier = p.supplier,shipper = p.shipper,port = p.port,destination = p.destination,transporter = p.transporter,processing_orderer = p.processing_orderer,processing_executor = p.processing_executor,label_filename = p.label_filename,pack_nr = p.pack_nr,contact = p.contact,archived = p.archived,reg_nr = p.reg_nr,no_vat = p.no_vat,vat_nr = p.vat_nr,external_ids = p.external_ids,external_code = p.external_code,credit_limit = p.credit_limit,address = p.address,zip = p.zip,city = p.city,credit_term = p.credit_term,account_id_destination = p.account_id_destination,payment_condition_id = p.payment_condition_id,payment_condition_spec = p.payment_condition_spec,currency_id = p.currency_id,language_id = p.language_id,bank_account_id = p.bank_account_id,export_id = p.export_id,pack_number_prefix_virtual = p.pack_number_prefix_virtual,comments = p.comments,our_company_c = p.our_company_c,id = p.id
                     };
 
-                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, qr: data, skip: skip, take: take, page: page, pagesize: pageSize, defaultSortField: "name", sort: sort, filter: filter, basefilter: base_filter, aggregates: aggregate, proj: proj, customFilter: Account_list_GridCustomFilterDelegate, stripFilter: Account_list_GridStripFilterDelegate, dalayLoadingHandling: use_object_handling);
+                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, queryableBase: data, skip: skip, take: take, page: page, pageSize: pageSize, defaultSortColumn: "name", sort: sort, filter: filter, baseFilter: base_filter, aggregate: aggregate, createObjectDelegate: proj, customFilterHandler: Account_list_GridCustomFilterDelegate, stripFilterHandler: Account_list_GridStripFilterDelegate, useObjectHandling: use_object_handling);
 
                 return Content(result, "application/json");
             }
@@ -257,7 +257,7 @@ namespace telvorio.Controllers
                 itemToSave = Account_tag_FormPreSaveDelegate(db, model, itemToSave);
             }
 
-            Global.EFSave(db, applyAudit: true, saveuser: true);
+            Global.EFSave(db, enableLogging: true, fillWrFields: true);
 
             if (Account_tag_FormPostSaveDelegate != null)
             {
@@ -272,7 +272,7 @@ namespace telvorio.Controllers
         {
             using (EntitiesB dbx = new EntitiesB())
             {
-                GridViewModel viewModel = new GridViewModel(Global.Label("Account Tags"), pagesize: 20, grouping: false) {AddLink = Global.Path + "Generated/Account_tagForm/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
+                GridViewModel viewModel = new GridViewModel(Global.Label("Account Tags"), pageSize: 20) {AddLink = Global.Path + "Generated/Account_tagForm/0", AddTarget = Global.ViewModeMobile ? "_self" : "main", Filter = {{"archived", "0"}}, CacheEnabled = false};
 
                 viewModel.AddSorting(new GridSort { Field = "name", Dir = "asc"  });
 
@@ -298,7 +298,7 @@ namespace telvorio.Controllers
                 {
                     itemtoDelete.archived = true;
                 }
-                Global.EFSave(dbx, applyAudit: true, saveuser: true);
+                Global.EFSave(dbx, enableLogging: true, fillWrFields: true);
                 return new EmptyResult();
             }
         }
@@ -319,7 +319,7 @@ namespace telvorio.Controllers
                         id = p.id,name = p.name,archived = p.archived,comment = p.comment,common_tag = p.common_tag
                     };
 
-                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, qr: data, skip: skip, take: take, page: page, pagesize: pageSize, defaultSortField: "id", sort: sort, filter: filter, basefilter: base_filter, aggregates: aggregate, proj: proj, customFilter: Account_tag_GridCustomFilterDelegate, stripFilter: Account_tag_GridStripFilterDelegate, dalayLoadingHandling: use_object_handling);
+                string result = KendoGridHelper.GetFilteredJsonData(dbContext: dbx, queryableBase: data, skip: skip, take: take, page: page, pageSize: pageSize, defaultSortColumn: "id", sort: sort, filter: filter, baseFilter: base_filter, aggregate: aggregate, createObjectDelegate: proj, customFilterHandler: Account_tag_GridCustomFilterDelegate, stripFilterHandler: Account_tag_GridStripFilterDelegate, useObjectHandling: use_object_handling);
 
                 return Content(result, "application/json");
             }

@@ -23,7 +23,7 @@ namespace telvorio.Controllers
             {
                 // The Add link always opens an empty product form; on mobile it opens in the same
                 // window, otherwise in the "main" frame.
-                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Booking"), 20, build_header: false)
+                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Booking"), 20)
                 {
                     AddLink = QuabeRio.Global.Path + "Product/Form/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
@@ -122,7 +122,7 @@ namespace telvorio.Controllers
         {
             using (var db = new QuabeRio.AppData.EntitiesB())
             {
-                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Spec"), 20, build_header: false)
+                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Spec"), 20)
                 {
                     AddLink = QuabeRio.Global.Path + "Product/Form/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
@@ -228,7 +228,7 @@ namespace telvorio.Controllers
             {
                 // Page size is 100 here against 20 on the other two grids, so a waybill's products
                 // usually fit on one page.
-                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Waybill"), 100, build_header: false)
+                var grid_model = new GridViewModel(QuabeRio.Global.Label("Product On Waybill"), 100)
                 {
                     AddLink = QuabeRio.Global.Path + "Product/Form/0",
                     AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "main",
