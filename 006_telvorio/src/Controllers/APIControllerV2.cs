@@ -7,14 +7,10 @@ using System.Web.Http;
 using System.Web.Mvc;
 using telvorio.Enums;
 using telvorio.Models;
-using Kendoui;
 using QuabeRio;
-using AccessKind = telvorio.Enums.AccessKind;
 using telvorio.Classes.API;
 using System.Web;
-using telvorio.Models.Sales;
 using Woodpecker.APInterface;
-using telvorio.Models.DataAccess;
 using Newtonsoft.Json;
 using QuabeRio.AppData;
 using System.Data.Entity;
@@ -110,7 +106,7 @@ namespace telvorio.Controllers
 
 				//sale
 				var iSales = e.invoice.Where(m => m.account_id_from != null && (m.account_id == tenantId || m.account_id_agent == tenantId)).AsQueryable();
-				var resultProduct = KendoGridHelper.GetFilteredList<EntitiesB, invoice>(e, ref iSales, 0, int.MaxValue, 1, int.MaxValue, "id", ref aggregates, ref nCount, null, param.filter);
+				var resultProduct = KendoGridHelper.GetFilteredList<EntitiesB, invoice>(e, ref iSales, 0, int.MaxValue, 1, int.MaxValue, "id", out aggregates, out nCount, null, param.filter);
 				nTotal += nCount;
 
 				var xResult = new List<Woodpecker.APInterface.ImportWaybillModel>();
@@ -121,7 +117,7 @@ namespace telvorio.Controllers
 
 				//process
 				var iWaybills = e.waybill.Include("waybill_row.product").Where(m => m.account_id_to == tenantId).AsQueryable();
-				var resultWaybills = KendoGridHelper.GetFilteredList<EntitiesB, waybill>(e, ref iWaybills, 0, int.MaxValue, 1, int.MaxValue, "id", ref aggregates, ref nCount, null, param.filter);
+				var resultWaybills = KendoGridHelper.GetFilteredList<EntitiesB, waybill>(e, ref iWaybills, 0, int.MaxValue, 1, int.MaxValue, "id", out aggregates, out nCount, null, param.filter);
 				nTotal += nCount;
 
 				foreach (var item in resultWaybills)

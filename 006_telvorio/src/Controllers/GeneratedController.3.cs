@@ -58,13 +58,13 @@ namespace telvorio.Controllers
                 // Archived countries are filtered out only after the whole table is loaded and
                 // sorted by name, so the list keeps name order. Rows that still point at an
                 // archived country get no entry in the pick list.
-                model.AddRelatedData("country_id", Article_balance_account_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("country_id", Article_balance_account_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 // Article types come from the ArticleType enum rather than the database. Archived
                 // values are hidden the same way as table-based lists.
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_account_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_account_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 // URL options are applied after the default sort and pick lists are set, so values
                 // taken from the URL come last.
@@ -94,18 +94,18 @@ namespace telvorio.Controllers
                 // article_balance_account shows in the grid only if it is also mapped here.
                 // "account" is the fallback sort when the client sends none.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_account, article_balance_accountGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_account.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_account.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "account",
+                    defaultSortColumn: "account",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_accountGridViewModel
+                    createObjectDelegate: p => new article_balance_accountGridViewModel
                     {
                         account = p.account,
                         country_id = p.country_id,
@@ -120,8 +120,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_account_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_account_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_account_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_account_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 
@@ -160,9 +160,9 @@ namespace telvorio.Controllers
                     };
                 }
 
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_both_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_both_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
@@ -185,18 +185,18 @@ namespace telvorio.Controllers
                 dbo.Database.CommandTimeout = 180; // Setting the sql command timeout to 180 in order to have longer timeout
                 // "article" is the fallback sort. It must stay a column of article_balance_both.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_both, article_balance_bothGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_both.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_both.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "article",
+                    defaultSortColumn: "article",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_bothGridViewModel
+                    createObjectDelegate: p => new article_balance_bothGridViewModel
                     {
                         article = p.article,
                         article_id = p.article_id,
@@ -210,8 +210,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_both_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_both_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_both_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_both_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 
@@ -259,11 +259,11 @@ namespace telvorio.Controllers
 
                 // Same rule as the account page: archived countries are removed after loading, and
                 // the list keeps name order.
-                model.AddRelatedData("country_id", Article_balance_location_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("country_id", Article_balance_location_country_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("type_id", EnumDecore.Get<ArticleType>().Values.Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
-                model.AddRelatedData("article_group_id", Article_balance_location_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+                model.AddRelatedData("article_group_id", Article_balance_location_article_group_idGridDelegate(dbo).Where(m => m.archived == false).Select(a => new { text = a.name, value = a.id }).ToList());
 
                 model.ApplyUrlOptions();
                 ViewData.Model = model;
@@ -287,18 +287,18 @@ namespace telvorio.Controllers
                 // The 180-second timeout set above covers this query and any count or aggregate
                 // queries run by KendoGridHelper on the same context.
                 string jsonData = KendoGridHelper.GetFilteredJsonData<EntitiesB, article_balance_location, article_balance_locationGridViewModel>(
-                    dbo: dbo,
-                    source: dbo.article_balance_location.AsQueryable(),
+                    dbContext: dbo,
+                    queryableBase: dbo.article_balance_location.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sortOrder: "account",
+                    defaultSortColumn: "account",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    dataManipulatorMethod: p => new article_balance_locationGridViewModel
+                    createObjectDelegate: p => new article_balance_locationGridViewModel
                     {
                         account = p.account,
                         country_id = p.country_id,
@@ -315,8 +315,8 @@ namespace telvorio.Controllers
                         value_shelves = p.value_shelves,
                         cost = p.cost,
                     },
-                    customFilterDataCollector: Article_balance_location_GridCustomFilterDelegate,
-                    stripFilter: Article_balance_location_GridStripFilterDelegate,
+                    customFilterHandler: Article_balance_location_GridCustomFilterDelegate,
+                    stripFilterHandler: Article_balance_location_GridStripFilterDelegate,
                     useObjectHandling: use_object_handling
                     );
 
