@@ -59,7 +59,7 @@ namespace telvorio.Controllers
             return Json("done", JsonRequestBehavior.AllowGet);
         }
 
-        public virtual ActionResult Blank(bool last_grid) {
+        public virtual ActionResult Blank(bool last_grid = false) {
             return View(Constants.BLANK_PAGE, model: TelvorioHelper.PageTitle(Constants.BLANK_PAGE, null, null));
         }
 

@@ -18,6 +18,11 @@ namespace telvorio.Controllers
         [GeneratedCode("T4MVC", "2.0"), DebuggerNonUserCode]
         protected HomeController(T4MVC.Dummy d) { }
 
+        [System.Web.Mvc.NonAction, GeneratedCode("T4MVC", "2.0"), DebuggerNonUserCode]
+        public virtual System.Web.Mvc.ActionResult Blank() { return new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.Blank); }
+        [System.Web.Mvc.NonAction, GeneratedCode("T4MVC", "2.0"), DebuggerNonUserCode]
+        public virtual System.Web.Mvc.ActionResult UserOptionsSave() { return new T4MVC_System_Web_Mvc_ActionResult(Area, Name, ActionNames.UserOptionsSave); }
+
         [GeneratedCode("T4MVC", "2.0")]
         static readonly ActionNamesClass s_actions = new ActionNamesClass();
         [GeneratedCode("T4MVC", "2.0"), DebuggerNonUserCode]
