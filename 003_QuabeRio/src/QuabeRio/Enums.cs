@@ -27,6 +27,7 @@ namespace QuabeRio
         DesktopForm = 0,
         MobileForm = 1,
         Report = 2,
+        Wide, HTML5, Mobile, Tablet, TabletProcessingMenu, Clean, ProductionNoMenu, Popup,
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Reporting;
 using System;
 using System.Linq;
 using System.Web.Mvc;

@@ -1,18 +1,12 @@
 using QuabeRio.AppData;
 using QuabeRio;
-using QuabeRio.Tools;
-using QuabeRio.Tools.ShortCircuit;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using APControllers;
 using Et = QuabeRio.AppData.Entities;
-using Wtm = QuabeRio.Templates.WebTable.Models;
-using Wt = QuabeRio.Templates.WebTable;
 using System.Linq.Expressions;
-using Templates.Entities;
 
 namespace telvorio.Controllers
 {

@@ -5,21 +5,14 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
 using System.Web.Mvc;
-using telvorio.getStream;
 using CsvHelper;
 using CsvHelper.Configuration;
-using NSwag;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Styles;
-using Xero.Api.Core.Model;
 using telvorio.Classes;
 using telvorio.Enums;
 using telvorio.Models;
-using telvorio.Models.JModels;
 using Telerik.Reporting.Processing;
-using Control = telvorio.Models.Control;
-using devMap = telvorio.getStream.devMap;
 
 namespace telvorio.Controllers
 {

@@ -7,11 +7,9 @@ using System.Linq.Expressions;
 using System.Text;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Attributes;
 using telvorio.Models;
 using QuabeRio.AppData;
 using telvorio.Classes;
-using static QuabeRio.Enumerations;
 
 namespace telvorio.Controllers
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using QuabeRio;
 using telvorio.Enums;
 using telvorio.Classes;
-using telvorio.Classes.Shared;
+using static telvorio.Classes.Shared;
 using QuabeRio.AppData;
 using System.Web.Mvc;
 

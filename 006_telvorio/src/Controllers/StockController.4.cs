@@ -2,14 +2,8 @@ using Newtonsoft.Json;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
-using telvorio.Classes.Data;
 using QuabeRio;
-using QuabeRio.Extensions;
-using telvorio.Queries;
 using telvorio.Models;
-using QuabeRio.Classes.Base;
-using Settings = telvorio.Classes.Shared.Settings;
-using telvorio.Classes.Helpers;
 
 
 using QuabeRio.AppData;

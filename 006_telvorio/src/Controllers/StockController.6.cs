@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.AppData.Common;
+using static QuabeRio.AppData.Common;
 using WrGlobal = QuabeRio.Global;
 using WrAccess = QuabeRio.Access;
 

@@ -10,12 +10,9 @@ using telvorio.Classes;
 using telvorio.Models;
 using QuabeRio;
 using QuabeRio.AppData;
-using HtmlHelper = QuabeRio.HtmlHelper;
 
 namespace telvorio.Controllers
 {
-    [PageLayout(PageLayoutType.TabletProcessingMenu)]
-    [BenchCheck]
     public partial class TabletProcessingController : DbController
     {
         public virtual ActionResult ProductionPlanning(int days = 2, int? bench_id = null)

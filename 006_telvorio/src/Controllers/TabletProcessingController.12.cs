@@ -9,26 +9,10 @@ using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
 using System.Web.UI;
-using telvorio.Data;
-using telvorio.Logic;
 using telvorio.Models;
-using Fortnox.NET;
-using Fortnox.NET.Exception;
-using Fortnox.NET.Filter;
-using Fortnox.NET.Model;
 using Microsoft.AspNet.SignalR;
-using NSwag.Generation.WebApi;
 using T4MVCExtensions;
 using QuabeRio;
-using QuabeRio.ExceptionHandling;
-using QuabeRio.JavaScript;
-using QuabeRio.Linq;
-using QuabeRio.Logging;
-using QuabeRio.Uploader;
-using QuabeRio.Utility;
-using Xero.NetStandard.OAuth2.Api;
-using Xero.NetStandard.OAuth2.Model.Accounting;
-using Xero.NetStandard.OAuth2.Token;
 
 namespace telvorio.Controllers
 {

@@ -3,21 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using telvorio.Models;
 using QuabeRio.AppData;
-using telvorio.Save;
 using QuabeRio;
 using static QuabeRio.Global;
 using telvorio.Classes;
 using telvorio.Models;
-using static telvorio.Models.BinGrading;
 using System.Data.Entity;
 using Newtonsoft.Json;
 using static QuabeRio.AppData.Common;
 using Microsoft.AspNet.SignalR;
-using telvorio.Controllers.TabletProcessingHub;
-using static telvorio.Enums;
-using static telvorio.Classes.Method;
+using telvorio.Enums;
 using System.Runtime.Caching;
-using telvorio.Models.ProductComments;
 
 namespace telvorio.Controllers
 {

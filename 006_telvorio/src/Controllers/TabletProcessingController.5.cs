@@ -8,16 +8,13 @@ using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using system = System;
 using static telvorio.Classes.ProcessingTools;
-using static telvorio.Classes.WoodpeckerGlobal;
 using telvorio.Classes;
-using static telvorio.Classes.WoodpeckerDataMapper;
 
 namespace telvorio.Controllers
 {
-    [QuabeRio.BenchCheck, QuabeRio.PageLayout(PageLayoutType.Clean)]
     public partial class TabletProcessingController : QuabeRio.DbController
     {
 

@@ -13,7 +13,6 @@ using Newtonsoft.Json;
 
 namespace telvorio.Controllers
 {
-    [PageLayout(PageLayoutType.ProductionNoMenu), BenchCheck]
     public partial class TabletProcessingController : QuabeRio.DbController
     {
         public virtual JsonResult AddPiecesToPack(int productID, int processingOutputID, int workID, int stepID, int? piecesCount, int speciesID, int? gradeID, int piecesLength, bool isBuffer = false, int? bufferID = null)

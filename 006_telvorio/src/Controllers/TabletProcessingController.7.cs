@@ -8,12 +8,9 @@ using System.Data.Entity;
 using telvorio.Models;
 using telvorio.Classes;
 using telvorio.Enums;
-using telvorio.Tools;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using QuabeRio.Classes;
-using QuabeRio.Extensions;
-using QuabeRio.Tools;
 
 namespace telvorio.Controllers
 {

@@ -7,14 +7,12 @@ using QuabeRio.AppData;
 using QuabeRio;
 using QuabeRio.Classes;
 using telvorio.Classes;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using T4MVCExtensions;
 using System.Data.Entity;
 using System.Data.Entity.Migrations.Model;
 using telvorio.Models;
 using System.ComponentModel.DataAnnotations;
-using NJsonSchema;
-using telvorioService;
 using System.Data.Entity.Infrastructure;
 
 namespace telvorio.Controllers

@@ -9,7 +9,6 @@ using telvorio.Classes;
 using telvorio.Hubs;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base.Utils;
 
 namespace telvorio.Controllers
 {

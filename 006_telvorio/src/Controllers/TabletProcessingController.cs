@@ -13,8 +13,6 @@ using QuabeRio;
 using QuabeRio.AppData;
 
 namespace telvorio.Controllers {
-    [PageLayout(PageLayoutType.HTML5)]
-    [BenchCheck]
     public partial class TabletProcessingController : DbController {
         [GeneratedCode("T4MVC", "2.0")]
         public const string NameConst = "TabletProcessing";

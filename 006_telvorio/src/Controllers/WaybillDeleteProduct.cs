@@ -1,12 +1,9 @@
 using System.Data.Entity;
 using Microsoft.AspNet.SignalR;
 using System.Web.Http;
-using QuabeRio.Web.Security;
 using System.Web;
-using WoodpeckerOffice;
 using EVR;
 using System.Data.SqlClient;
-using QuabeRio.Core.Framework.WebAPI;
 #region QuabeRio using statments
 
 #endregion

@@ -5,15 +5,10 @@ using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using telvorio.Classes;
-using telvorio.Classes.Employee;
 using telvorio.Models;
-using telvorio.Models.App;
-using telvorio.Views.Work;
-using EVRConnect;
 using Telerik.Reporting;
 using QuabeRio;
 using QuabeRio.AppData;
-using Instruction = telvorio.Models.Classes.Qualities.Instruction;
 #pragma warning disable CS0618 // Type or member is obsolete
 
 namespace telvorio.Controllers

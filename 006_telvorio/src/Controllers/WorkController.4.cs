@@ -9,22 +9,16 @@ using telvorio.Classes;
 using QuabeRio;
 using static QuabeRio.Global;
 using static QuabeRio.Base;
-using static QuabeRio.JsonResultUtils;
-using static QuabeRio.HandlerVars;
 using System.Data;
 using System.Data.Entity;
 using System.Web;
-using telvorio.Classes.Reports;
-using telvorio.Classes.TreeView;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Dispo = System.Collections.Generic.IEnumerable<QuabeRio.IdPair>;
-using telvorio.Classes.BusinessServices;
-using telvorio.Classes.ExportDocuments;
 
 namespace telvorio.Controllers
 {
-    public class WorkController : DbController
+    public partial class WorkController : DbController
     {
         /// <summary>
         /// Builds the full edit form model for one processing work. When copy is true the order

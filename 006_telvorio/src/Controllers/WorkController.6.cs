@@ -17,9 +17,8 @@ using Microsoft.AspNet.SignalR;
 using System.Data.SqlClient;
 using System.Data;
 
-using Rectangle = QuabeRio.AppData.Rectangle;
 using DataExtensionMethods = telvorio.Classes.DataExtensionMethods;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 
 #endregion
 

@@ -2,9 +2,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Web;
 using System.Web.Mvc;
-using telvorio.Data;
 using QuabeRio;
-using telvorio.ControllerHelpers;
 
 // T4MVC generated helper classes
 #pragma warning disable 1591

@@ -5,37 +5,12 @@ using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Access;
-using QuabeRio.Data;
+using static QuabeRio.Access;
 using telvorio.Models;
 using telvorio.Classes;
 using System.Data.Entity;
-using telvorio.Classes.Statistics;
-using telvorio.Classes.Parsings.Tellus;
 using System.ServiceModel.Security.Tokens;
-using SaftExport;
-using telvorio.Models.BookingsList;
-using telvorio.Classes.Finance.SruCodes;
-using telvorio.Classes.EVR;
-using telvorio.Models.MultyStatementList;
-using telvorio.Classes.Terra;
-using telvorio.Classes.Finance.Reports.Intrastat.EU;
-using WsRecepies;
-using telvorio.Classes.Vismapa;
-using telvorio.Classes.Finance;
-using telvorio.Models.Terra;
-using telvorio.Classes.Miros2;
-using telvorio.Interfaces;
-using telvorio.Models.OnlineSalesAssort;
-using AppDataModuleAPIClient;
 using telvorio.Enums;
-using QuabeRio.ClassesAndInterfaces.Scandisk;
-using telvorio.Classes.Designs;
-using telvorio.Classes.Exports.ExeclStatementReport;
-using telvorio.Classes.ReportProvider;
-using telvorio.Models.Exports;
-using telvorio.Classes.Finance.GoldFinger;
-using telvorio.Classes.BookingHooks;
 
 namespace telvorio.Controllers
 {
