@@ -7,6 +7,7 @@ using System.Data.Entity;
 using System.Linq;
 using System.Web.Mvc;
 using QuabeRio;
+using QuabeRio.AppData;
 using static telvorio.Classes.ProcessingTools;
 
 namespace telvorio.Controllers

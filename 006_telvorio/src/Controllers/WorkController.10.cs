@@ -20,19 +20,15 @@ namespace telvorio.Controllers
 
 
 
-        private fp<int, int, int?, decimal?, decimal?, decimal?, decimal?, int?, int?, int?, species, int?, grade, int?, int?, int?, profile, int?,
-                   treatment, string, int?, int?, int?, string, DateTime?, ITimberData, decimal?, int?, ICollection<contract_goods_length>, ICollection<contract_delivery_length>,
-                   bool, int?> dkr(contract_delivery m) =>
-            new fp<int, int, int?, decimal?, decimal?, decimal?, decimal?, int?, int?, int?, species, int?, grade, int?, int?, int?, profile, int?, treatment, string, int?, int?, int?, string,
-                     DateTime?, ITimberData, decimal?,
-                     int?, ICollection<contract_goods_length>, ICollection<contract_delivery_length>, bool, int?>(
+        private object dkr(contract_delivery m) =>
+            new {
                 m.id,
                 m.contract_goods_id,
                 m.contract_goods.article_id,
-                m.contract_goods.PurchaseSizes().height,
-                m.contract_goods.PurchaseSizes().width,
-                m.contract_goods.SalesSizes().height,
-                m.contract_goods.SalesSizes().width,
+                height_nominal = m.contract_goods.PurchaseSizes().height,
+                width_nominal = m.contract_goods.PurchaseSizes().width,
+                height_sales = m.contract_goods.SalesSizes().height,
+                width_sales = m.contract_goods.SalesSizes().width,
                 m.contract_goods.length,
                 m.contract_goods.length_min,
                 m.contract_goods.species_id,
@@ -51,13 +47,13 @@ namespace telvorio.Controllers
                 m.packs,
                 m.mark,
                 m.due,
-                m,
+                timberdata = m,
                 m.Quantity().meters,
                 m.contract_goods.price_basis_id,
                 m.contract_goods.contract_goods_length,
                 m.contract_delivery_length,
-                m.contract_goods.IsTimber(Db),
-                m.contract_goods.packaging_id);
+                is_timber = m.contract_goods.IsTimber(Db),
+                m.contract_goods.packaging_id };
 
         [System.CodeDom.Compiler.GeneratedCode("T4MVC", "2.0")]
         [System.Diagnostics.DebuggerNonUserCode]

@@ -34,47 +34,14 @@ namespace telvorio.Controllers {
             // deliveries share a due date. The projection runs after ToList, in memory, so the
             // helper methods such as PurchaseSizes, Quantity and IsTimber need no SQL translation.
             var rows = options_q.OrderByDescending(m=>m.due).ThenByDescending(m=>m.id).Take(100).ToList().Select(
-                m => new fp<
-                    int,
-                    int,
-                    int?,
-                    decimal?, //PurchaseSize().height,
-                    decimal?, //PurchaseSize().width,
-                    decimal?, //SalesSize().height,
-                    decimal?, //SalesSize().width,
-                    int?, // length
-                    int?, // length_min
-                    int?, //contract_goods.species_id,
-                    species, // contract_goods.species,
-                    int?, //contract_goods.grade_id,
-                    grade, //contract_goods.grade,
-                    int?, //contract_goods.glue_id
-                    int?, //contract_goods.sawing_pattern_id
-                    int?, // profile_id
-                    profile, //contract_goods.profile,
-                    int?, // treatment_id
-                    treatment,
-                    string,
-                    int?, // cert_id
-                    int?, // ppp
-                    int?, // packs
-                    string, // mark
-                    DateTime?, //m.due,
-                    ITimberData, // child
-                    decimal?, // meters
-                    int?, // price_basis
-                    ICollection<contract_goods_length>,
-                    ICollection<contract_delivery_length>,
-                    bool,
-                    int? // packaging_id
-                >(
+                m => new {
                     m.id,
                     m.contract_goods_id,
                     m.contract_goods.article_id,
-                    m.contract_goods.PurchaseSizes().height,
-                    m.contract_goods.PurchaseSizes().width,
-                    m.contract_goods.SalesSizes().height,
-                    m.contract_goods.SalesSizes().width,
+                    height_nominal = m.contract_goods.PurchaseSizes().height,
+                    width_nominal = m.contract_goods.PurchaseSizes().width,
+                    height_sales = m.contract_goods.SalesSizes().height,
+                    width_sales = m.contract_goods.SalesSizes().width,
                     m.contract_goods.length,
                     m.contract_goods.length_min,
                     m.contract_goods.species_id,
@@ -93,14 +60,14 @@ namespace telvorio.Controllers {
                     m.packs,
                     m.mark,
                     m.due,
-                    m,
+                    timberdata = m,
                     m.Quantity().meters,
                     m.contract_goods.price_basis_id,
                     m.contract_goods.contract_goods_length,
                     m.contract_delivery_length,
-                    m.contract_goods.IsTimber(Db),
+                    is_timber = m.contract_goods.IsTimber(Db),
                     m.contract_goods.packaging_id
-                )
+                }
             ).ToList()
                 ;
 
