@@ -200,6 +200,37 @@ namespace telvorio.Controllers
         return Content(rtn.Serialize());
     }
 
+        public virtual ActionResult ComboAjaxSearch(int account_id = 0, int original_id = 0, bool show_more = false, int? reset_id = null, bool hideBaseIfDerivativeExists = false)
+        {
+            var src = Base.Coalesce(Request.QueryString["filter[filters][0][value]"]);
+
+            // Text search finds the heads and the derivatives made for this account; original_id
+            // finds its one record even if it is archived, so a saved value can still be shown.
+            var data = Db.article.AsQueryable();
+            if (original_id != 0)
+            {
+                data = data.Where(m => m.id == original_id);
+            }
+            else
+            {
+                data = data.Where(m => !m.archived && (m.account_id == null || m.account_id == account_id) && m.name.StartsWith(src));
+                if (hideBaseIfDerivativeExists)
+                    data = data.Where(m => !Db.article.Any(d => d.head_id == m.id && d.account_id == account_id && !d.archived));
+            }
+
+            var var = (from m in data
+                        select new
+                        {
+                            id = m.id,
+                            name = m.name,
+                            title = m.title,
+                            head_id = m.head_id,
+                            account_id = m.account_id
+                        }).OrderByDescending(m => m.id == reset_id).ThenBy(m => m.name).Take(Global.ComboLimit(show_more)).ToList();
+
+            return Content(new { data = var }.Serialize(), "application/json");
+        }
+
         public virtual ActionResult ComboAjaxSearchProfile(int original_id = 0, bool show_more = false, int? reset_id = null)
         {
             // The search text comes from the combo's first filter value. Coalesce stops a missing

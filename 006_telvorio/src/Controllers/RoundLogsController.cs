@@ -679,6 +679,103 @@ namespace telvorio.Controllers
         }
 
 
+        [HttpPost]
+        public virtual ActionResult FineMeasureByRangeSave(List<round_range_log> log_data, load_move mload, List<RoundRangeData> stock_ranges, List<RoundRangeData> trade_ranges, string log_changes_reason, bool confirmed = false)
+        {
+            try
+            {
+                var load = FineMeasureHeaderLoad(Db, mload.id);
+                FineMeasurementBeatle.RequireIsOpen(Db, load);
+
+                // The load as it was, read apart from this context, for the change log.
+                load_move oldLoad;
+                using (var db = new EntitiesB())
+                    oldLoad = db.load_move.AsNoTracking().Include(m => m.round_range_log).Include(m => m.round_range_load_trade).Single(m => m.id == load.id);
+
+                // A measured load is changed only after the user confirms it.
+                if (oldLoad.measured_time != null && !confirmed)
+                    return new JsonResponse(Global.Label("The load is already measured. Save the changes?"), false, new { confirm = true }).ToJson();
+
+                load.price_autocalc = mload.price_autocalc;
+                if (load.round_range_system_id_stock != mload.round_range_system_id_stock)
+                    QuantityBased.ChangeStockRangeSystem(Db, load, mload.round_range_system_id_stock);
+                if (load.round_range_system_id_trade != mload.round_range_system_id_trade)
+                    QuantityBased.RoundwoodChangeTradeRange(Db, load, mload.round_range_system_id_trade);
+
+                // Logs left out of the posted list are removed; the posted ones are added or updated
+                // and their ranges worked out again.
+                log_data = log_data ?? new List<round_range_log>();
+                foreach (var log in load.round_range_log.Where(m => !log_data.Any(n => n.id == m.id)).ToList())
+                {
+                    load.round_range_log.Remove(log);
+                    Db.round_range_log.Remove(log);
+                }
+                foreach (var posted in log_data)
+                {
+                    var log = posted.id == 0 ? new round_range_log { measured_time = Global.NowLocal } : load.round_range_log.Single(m => m.id == posted.id);
+                    if (log.diameter_narrow != posted.diameter_narrow || log.length_measured != posted.length_measured || log.id == 0)
+                    {
+                        log.length_nominal = posted.length_nominal;
+                        log.volume_nominal = posted.volume_nominal;
+                        log.round_range_id_stock = posted.round_range_id_stock;
+                    }
+                    log.sort_nr = posted.sort_nr;
+                    log.diameter_narrow = posted.diameter_narrow;
+                    log.diameter_wide = posted.diameter_wide;
+                    log.length_measured = posted.length_measured;
+                    log.round_grade_id = posted.round_grade_id;
+                    log.reject_reason_id = posted.reject_reason_id;
+                    log.deleted_at = posted.deleted_at;
+                    FineMeasurementBeatle.CalculateLog(Db, load, log, true);
+                }
+
+                if (QuantityBased.AnyActiveLogs(load))
+                {
+                    // Counters and volumes come from the logs; the trade prices are the user's when
+                    // the load's prices are manual.
+                    if (load.ManualPrices && trade_ranges != null)
+                        foreach (var range in load.round_range_load_trade)
+                            range.price = trade_ranges.FirstOrDefault(m => m.id == range.round_range_id)?.price ?? range.price;
+                    FineMeasurementBeatle.RefreshRanges(Db, load);
+                }
+                else
+                {
+                    // Without logs the ranges hold what the user entered.
+                    foreach (var r in stock_ranges ?? new List<RoundRangeData>())
+                    {
+                        var range = load.round_range_load_stock.SingleOrDefault(m => m.round_range_id == r.id);
+                        if (range == null)
+                            load.round_range_load_stock.Add(range = new round_range_load_stock { load_move = load, round_range_id = r.id });
+                        range.counter = r.counter.Coalesce();
+                        range.volume = r.volume.Coalesce();
+                        range.price = r.price;
+                    }
+                    foreach (var r in trade_ranges ?? new List<RoundRangeData>())
+                    {
+                        var range = load.round_range_load_trade.SingleOrDefault(m => m.round_range_id == r.id);
+                        if (range == null)
+                            load.round_range_load_trade.Add(range = new round_range_load_trade { load_move = load, round_range_id = r.id });
+                        range.counter = r.counter.Coalesce();
+                        range.volume = r.volume.Coalesce();
+                        range.price = r.price;
+                    }
+                    FineMeasurementBeatle.SaveLoadQuantity(load);
+                }
+                QuantityBased.CalculateRoundLoadCost(load);
+
+                if (oldLoad.measured_time != null)
+                    FineMeasurementBeatle.LogChanges(Db, oldLoad, load, log_changes_reason);
+
+                Global.EFSave(Db, true, true);
+                FineMeasurementBeatle.InMeasureRegister(load);
+                return new JsonResponse((object)load.id).ToJson();
+            }
+            catch (Exception ex)
+            {
+                return new JsonResponse(ex.Message, false).ToJson();
+            }
+        }
+
         public virtual ActionResult FineMeasureClose(int id, GoodsRecordOrigin? doc_type)
         {
             var load = Db.load_move.Single(m => m.id == id);
