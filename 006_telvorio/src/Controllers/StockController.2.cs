@@ -221,67 +221,67 @@ namespace telvorio.Controllers
             // Lookup lists below are plain projections, so lazy loading is turned off for the rest
             // of this request's context.
             Db.Configuration.LazyLoadingEnabled = false;
-            var accounts = Db.account.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList();
-            var locations = Db.location.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList();
+            var accounts = Db.account.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList();
+            var locations = Db.location.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList();
             v.AddRelatedData("stock_id", accounts);
-            v.AddRelatedData("article_group_id", Db.article_group.OrderBy(m => m.name).Select(g => new ac<string, int>(g.name, g.id)).ToList());
+            v.AddRelatedData("article_group_id", Db.article_group.OrderBy(m => m.name).Select(g => new { text = g.name, value = g.id }).ToList());
             // These lists are materialized before projecting, so the name/id mapping runs in
             // memory rather than in the query.
-            v.AddRelatedData("treatment_id", Db.treatment.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("profile_group_id", Db.profile_group.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("treatment_paint_id", Db.treatment_paint.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("treatment_paint_group_id", Db.treatment_paint_group.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("treatment_shape_id", Db.treatment_shape.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("article_group_id", Db.article_group.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("packaging_id", ComboFiller.Packaging(Db).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+            v.AddRelatedData("treatment_id", Db.treatment.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("profile_group_id", Db.profile_group.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("treatment_paint_id", Db.treatment_paint.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("treatment_paint_group_id", Db.treatment_paint_group.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("treatment_shape_id", Db.treatment_shape.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("article_group_id", Db.article_group.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("packaging_id", ComboFiller.Packaging(Db).Select(a => new { text = a.name, value = a.id }).ToList());
             v.AddRelatedData("location_id", locations);
             v.AddRelatedData("location_made_id", locations);
             v.AddRelatedData("location_used_id", locations);
 
-            var processing_bench_groups = Db.processing_bench_group.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList();
+            var processing_bench_groups = Db.processing_bench_group.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList();
             v.AddRelatedData("bench_group_id_made", processing_bench_groups);
             v.AddRelatedData("bench_group_id_used", processing_bench_groups);
 
-            v.AddRelatedData("treatment_impregnation_id", Db.treatment_impregnation.OrderBy(m => m.name).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
+            v.AddRelatedData("treatment_impregnation_id", Db.treatment_impregnation.OrderBy(m => m.name).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
             v.AddRelatedData("customer_id", accounts);
             v.AddRelatedData("sawmill_id", accounts);
             v.AddRelatedData("owner_id", accounts);
 
-            var processing_halls = Db.processing_bench.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList();
+            var processing_halls = Db.processing_bench.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList();
             v.AddRelatedData("hall_id", processing_halls);
             v.AddRelatedData("bench_made_id", processing_halls);
             v.AddRelatedData("bench_used_id", processing_halls);
 
-            v.AddRelatedData("species_id", Db.species.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("product_group_id", Db.product_group.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("product_supply_id", Db.product_supply.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("cert_id", Db.wr_enum.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("country_id", Db.country.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("grade_id", Db.grade.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("shipment_id", Db.shipment.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("article_type_id", Db.article.Where(m => !m.archived).ToList().Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            v.AddRelatedData("profile_id", Db.profile.Where(m => !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+            v.AddRelatedData("species_id", Db.species.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("product_group_id", Db.product_group.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("product_supply_id", Db.product_supply.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("cert_id", Db.wr_enum.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("country_id", Db.country.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("grade_id", Db.grade.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("shipment_id", Db.shipment.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("article_type_id", Db.article.Where(m => !m.archived).ToList().Select(a => new { text = a.name, value = a.id }).ToList());
+            v.AddRelatedData("profile_id", Db.profile.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
 
             v.AddRelatedData("processing_partition_id", EnumDecore
             .Get<ProcessingOutputPartition>()
             .Values
             .Where(m => !m.archived)
-            .Select(a => new ac<string, int>(a.name_short, a.id))
+            .Select(a => new { text = a.name_short, value = a.id })
             .ToList());
 
             v.AddRelatedData("length_mix_id", EnumDecore
             .Get<PackLengthMix>()
             .Values
             .Where(m => !m.archived)
-            .Select(a => new ac<string, int>(a.name_short, a.id))
+            .Select(a => new { text = a.name_short, value = a.id })
             .ToList());
             // URL options are applied after the main lookups and before the glue and sawing lists
             // are added.
             v.ApplyUrlOptions();
             
             // Glue and sawing pattern values are user-defined entries of enums 68 and 69.
-            var glues = Db.wr_enum_value_user.Where(m => m.enum_id == 68 && !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList();
-            var sawing = Db.wr_enum_value_user.Where(m => m.enum_id == 69 && !m.archived).Select(a => new ac<string, int>(a.name, a.id)).ToList();
+            var glues = Db.wr_enum_value_user.Where(m => m.enum_id == 68 && !m.archived).Select(a => new { text = a.name, value = a.id }).ToList();
+            var sawing = Db.wr_enum_value_user.Where(m => m.enum_id == 69 && !m.archived).Select(a => new { text = a.name, value = a.id }).ToList();
             v.AddRelatedData("glue_id", glues);
             v.AddRelatedData("sawing_pattern_id", sawing);
 

@@ -30,7 +30,7 @@ namespace telvorio.Controllers
 			// Archived rows are filtered in the database query, so they never reach the client.
 			IQueryable<product_group> q = Db.product_group
 			                                .Where(   (m) => !m.archived );
-			var ex = q.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.name, value = m.id }).OrderBy(m=> m.text).ToList();
 			// An empty table yields an empty JSON array, not an error.
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
@@ -45,7 +45,7 @@ namespace telvorio.Controllers
 			                                .Where(   (m) => !m.archived );
 			// Work orders are shown by their nullable number, highest first, rather than
 			// alphabetically like most other lists.
-			var ex = q.Select(m => new ac<int?, int>(m.number, m.id)).OrderByDescending(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.number, value = m.id }).OrderByDescending(m=> m.text).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_processing_partition_list(){
@@ -59,7 +59,7 @@ namespace telvorio.Controllers
 			// projection decides the final order.
 			var q = Db.wr_enum_value
 			                                .Where(   (m) => m.enum_id == 18  && !m.archived ).OrderBy(m=> m.name);
-			var ex = q.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.name, value = m.id }).OrderBy(m=> m.text).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_supply_list(){
@@ -71,7 +71,7 @@ namespace telvorio.Controllers
 
 			IQueryable<product_supply> q = Db.product_supply
 			                                .Where(   (m) => !m.archived );
-			var ex = q.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.name, value = m.id }).OrderBy(m=> m.text).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_contract_list(){
@@ -86,7 +86,7 @@ namespace telvorio.Controllers
 			// order from the query is what the client gets.
 			var q = Db.contract_s
 			                                .Where(   (m) => !m.archived && m.account_id != telvorio.Classes.Shared.Settings.account_id_our_company ).OrderByDescending(m=> m.number_full);
-			var ex = q.Select(m => new ac<string, int>(m.number_full, m.id)).ToList();
+			var ex = q.Select(m => new { text = m.number_full, value = m.id }).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_delivery_list(){
@@ -100,7 +100,7 @@ namespace telvorio.Controllers
 			// displayed text may therefore not look sorted if the two differ.
 			var q = Db.contract_delivery_list
 			                                .Where(   (m) => !m.archived).OrderByDescending(m=> m.number_full);
-			var ex = q.Select(m => new ac<string, int>(m.number_full_delivery, m.id)).ToList();
+			var ex = q.Select(m => new { text = m.number_full_delivery, value = m.id }).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_grade_list(){
@@ -112,7 +112,7 @@ namespace telvorio.Controllers
 
 			var q = Db.grade
 			                                .Where(   (m) => !m.archived).OrderBy(m=> m.name);
-			var ex = q.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.name, value = m.id }).OrderBy(m=> m.text).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_packaging_list(){
@@ -124,7 +124,7 @@ namespace telvorio.Controllers
 
 			var q = Db.packaging
 			                                .Where(   (m) => !m.archived).OrderBy(m=> m.name);
-			var ex = q.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m=> m.text).ToList();
+			var ex = q.Select(m => new { text = m.name, value = m.id }).OrderBy(m=> m.text).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
 		public virtual ActionResult get_cert_list(){
@@ -137,7 +137,7 @@ namespace telvorio.Controllers
 			// than from a database table, but it still skips archived entries and sorts by name.
 			var  q = EnumDecore.Get<telvorio.Enums.CertificationProviders>().Values.
 				Where(m => !m.archived)
-				.Select(m => new ac<string, int>(m.name, m.id)).OrderBy(m => m.text).ToList();
+				.Select(m => new { text = m.name, value = m.id }).OrderBy(m => m.text).ToList();
 			return Content(JsonConvert.SerializeObject(q, jss));
         }
 		public virtual ActionResult get_hall_list(int? account_id){
@@ -153,7 +153,7 @@ namespace telvorio.Controllers
 				q = q.Where(m => m.location.account_id == account_id);
 			}
 			var ex = q
-				.Select(m => new ac<string, int>(m.name, m.id))
+				.Select(m => new { text = m.name, value = m.id })
 				.OrderBy(m => m.text)
 				.ToList(); 
 			return Content(JsonConvert.SerializeObject(ex, jss));
@@ -175,7 +175,7 @@ namespace telvorio.Controllers
 															 !m.is_private || m.user_id_shared_with == QuabeRio.Access.ID));
 			// The sort runs on the booking number before projecting, so the list is newest number
 			// first, and each entry's text is the number, a space, then the name.
-			var ex = q.OrderByDescending(m=>m.number).Select(m => new ac<string, int>(m.number + " " + m.name, m.id)).ToList();
+			var ex = q.OrderByDescending(m=>m.number).Select(m => new { text = m.number + " " + m.name, value = m.id }).ToList();
 			return Content(JsonConvert.SerializeObject(ex, jss));
         }
     

@@ -80,19 +80,19 @@ namespace telvorio.Controllers
 
             svm.ComboLists.Add("hall_id", ComboFiller.GetHalls(account_id));
 
-            svm.ComboLists.Add("prefix_filter", prefixPairs.Select(m => new af<string, string>(m.s1, m.s2)).ToList());
+            svm.ComboLists.Add("prefix_filter", prefixPairs.Select(m => new { id = m.s1, name = m.s2 }).ToList());
 
             List<object> status_filter_source = new List<object>() {
-                new af<string, string> ("stocktaking-no", QuabeRio.Global.Label("Not Found")) ,
-                new af<string, string> ("stocktaking-yes",QuabeRio.Global.Label("Found")),
-                new af<string, string> ("stocktaking-pending",QuabeRio.Global.Label("Pending"))
+                new { id = "stocktaking-no", name = QuabeRio.Global.Label("Not Found") } ,
+                new { id = "stocktaking-yes", name = QuabeRio.Global.Label("Found") },
+                new { id = "stocktaking-pending", name = QuabeRio.Global.Label("Pending") }
             };
 
             svm.ComboLists.Add("status_filter", status_filter_source);
 
             List<object> treatment_filter_source = new List<object>() {
-                new af<string, string> ("js-stock-treatment-no", QuabeRio.Global.Label("No")),
-                new af<string, string> ("js-stock-treatment-yes", QuabeRio.Global.Label("Yes")),
+                new { id = "js-stock-treatment-no", name = QuabeRio.Global.Label("No") },
+                new { id = "js-stock-treatment-yes", name = QuabeRio.Global.Label("Yes") },
             };
 
             svm.ComboLists.Add("treatment_filter", treatment_filter_source);
