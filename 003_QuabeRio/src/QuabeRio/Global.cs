@@ -588,7 +588,7 @@ namespace QuabeRio {
 		/// saves context with WR specific fill of some fields
 		/// </summary>
 		/// <param name="db"></param>
-		public static void EFSave(this appData.EntitiesB db, bool enableLogging = true, bool fillWrFields = true) {
+		public static void EFSave(this appData.EntitiesB db, bool enableLogging = true, bool fillWrFields = true, bool success_refresh = false) {
 			if (fillWrFields)
 			{
 				DbChanges.SetWrFields(db);
@@ -599,6 +599,8 @@ namespace QuabeRio {
 			}
 
 			SaveAndLog(db, enableLogging);
+			// success_refresh: once saved, the tracked entities are read back from the database.
+			if (success_refresh) foreach (var entry in db.ChangeTracker.Entries().ToList()) entry.Reload();
 		}
 
 		private static void SaveAndLog(appData.EntitiesB db, bool enableLogging) {

@@ -72,7 +72,7 @@ namespace telvorio.Controllers
                                         SetOutputSuffix(numbersIfSuffix, output);
                                 }
                             }
-                            EFSave(db, true, true);
+                            Global.EFSave(db, true, true);
                         }
                     }
                     else
@@ -137,7 +137,7 @@ namespace telvorio.Controllers
                             op.tablet_generated = true;
                             output_group_first.processing_output.Add(op);
                             db.processing_output_group.Add(output_group_first);
-                            EFSave(db, true, true);
+                            Global.EFSave(db, true, true);
 
                         }
                     }
@@ -243,13 +243,13 @@ namespace telvorio.Controllers
                             // The product is saved before MapTreatmentsAndCosts runs and saved
                             // again afterwards, so the costs and the buffer type are stored as
                             // well.
-                            EFSave(db, true, true);
+                            Global.EFSave(db, true, true);
                             ProductCalculations.MapTreatmentsAndCosts(db, product);
                             if (rerurnToUse)
                             {
                                 product.buffer_type_id = BufferProcessed;
                             }
-                            EFSave(db, true, true);
+                            Global.EFSave(db, true, true);
                         }
                     }
 
@@ -261,7 +261,7 @@ namespace telvorio.Controllers
                         product.CalculateCache(db);
                         new_product_numbers.Add(ProcessingTools.GetPackDescription(product.number, product.DisplaySizesPurchase(), product.length, product.ppp, product.mark, label, product.article == null ? "" : product.article.profile_group_name_fixed));
                         products_for_bookings.Add(product);
-                        EFSave(db, true, true);
+                        Global.EFSave(db, true, true);
                     }
                 }
 

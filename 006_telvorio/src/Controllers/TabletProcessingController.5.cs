@@ -9,6 +9,7 @@ using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
 using static QuabeRio.Base;
+using static QuabeRio.Global;
 using system = System;
 using static telvorio.Classes.ProcessingTools;
 using telvorio.Classes;
@@ -106,7 +107,7 @@ namespace telvorio.Controllers
                 feedback = new StepFeedback() { time = NowLocal, operator_name = step.wr_user?.name_system, text = text };
                 step.feedback = Serialize(feedback);
             }
-            EFSave(Db);
+            Global.EFSave(Db);
             return Json(feedback);
         }
 
@@ -137,10 +138,10 @@ namespace telvorio.Controllers
             sourcePacketToUpdate.actual_processed = NowLocal;
             sourcePacketToUpdate.account_id_stock = work.StockAccountID(Db);
             sourcePacketToUpdate.hall_id_c = work.processing_bench_id;
-            EFSave(Db);
+            Global.EFSave(Db);
 
             ProductCalculations.MapTreatmentsAndCosts(Db, productProduct);
-            EFSave(Db);
+            Global.EFSave(Db);
 
 
             if (leftoverLength > 0)
@@ -152,10 +153,10 @@ namespace telvorio.Controllers
                 leftoverProduct.product_id_parent = productId; // Doesnt have relation table, so using fields on release
                 Db.product.Add(leftoverProduct);                               // save 
                 featuresDescription += "<br/>" + ProcessingTools.GetPackDescription(leftoverProduct);
-                EFSave(Db);
+                Global.EFSave(Db);
 
                 ProductCalculations.MapTreatmentsAndCosts(Db, leftoverProduct);
-                EFSave(Db);
+                Global.EFSave(Db);
             }
 
 
@@ -182,7 +183,7 @@ namespace telvorio.Controllers
 
                 DeleteProductFromWork(Db, work, productID);
 
-                EFSave(Db);
+                Global.EFSave(Db);
 
                 var s = new QuabeRio.Classes.JsonResponse(Label("Pack deleted"));
                 return s.ToJson();
@@ -213,7 +214,7 @@ namespace telvorio.Controllers
         {
             AssertWorkIsNotFinished(Db, workID);
             ProcessingTools.ProductProcessingFinished(Db, workID, productID, step_id);
-            EFSave(Db);
+            Global.EFSave(Db);
             return Content(productID.ToString());
         }
 
@@ -224,7 +225,7 @@ namespace telvorio.Controllers
             product.mark = mark.EmptyIsNull();
             product.packaging_id = packageId;
             ProcessingTools.ProductProcessingFinished(Db, workId, product, stepId, true);
-            EFSave(Db);
+            Global.EFSave(Db);
             return Content(ProcessingTools.GetPackDescription(product));
         }
 
@@ -236,7 +237,7 @@ namespace telvorio.Controllers
             pack_treatment.kiln_floor_x = kilnFloorX;
             pack_treatment.kiln_floor_y = kilnFloorY;
             pack_treatment.kiln_floor_z = Db.processing_treatment.Count(m => m.id != pack_treatment.id && m.processing_work_id == workId && m.kiln_floor_x == kilnFloorX && m.kiln_floor_y == kilnFloorY) + 1;
-            EFSave(Db);
+            Global.EFSave(Db);
             return Content(productId.ToString());
         }
 
@@ -263,7 +264,7 @@ namespace telvorio.Controllers
             }
             SetPackHall(Db, product, hall_id);
 
-            EFSave(Db);
+            Global.EFSave(Db);
 
             return Content(Serialize(new { message = message }));
         }
@@ -284,7 +285,7 @@ namespace telvorio.Controllers
                 {
                     throw new WoodpeckerBusinessException(Label("Hall change skipped for this pack in different location") + ": '" + search.SearchedNumber + "'");
                 }
-                EFSave(Db);
+                Global.EFSave(Db);
                 was_branched = true;
             }
 
@@ -328,7 +329,7 @@ namespace telvorio.Controllers
                 product.comment = product.comment + GetTagMsg(tag.name, product_tag.description);
             }
 
-            EFSave(Db);
+            Global.EFSave(Db);
 
             return Content("");
 
@@ -346,7 +347,7 @@ namespace telvorio.Controllers
                 Db.product_tag.Remove(product_tag);
                 LogTagRemoved(workID, productID, tagID, Db, product_tag, tag);
                 product.comment = product.comment.Replace(GetTagMsg(tag.name, product_tag.description), "");
-                EFSave(Db);
+                Global.EFSave(Db);
             }
 
             return Content("");

@@ -51,7 +51,7 @@ namespace telvorio.Controllers
             m.is_work_form = true;
 
             m.show_autocalc = true;
-            m.show_previous_treatment = AppSetting("woody_processing_work_price_autocalc_previous_treatment");
+            m.show_previous_treatment = Global.AppSetting("woody_processing_work_price_autocalc_previous_treatment");
 
             if (workID != 0)
             {
@@ -116,7 +116,7 @@ namespace telvorio.Controllers
                     m.item.processing_bench = new processing_bench();
                 }
 
-                m.item.do_not_match_contracts = AppSetting("woody_work_do_not_match_contracts_default");
+                m.item.do_not_match_contracts = Global.AppSetting("woody_work_do_not_match_contracts_default");
             }
 
             // For a new or copied order this is 0, because the entity has not been saved yet.
@@ -124,7 +124,7 @@ namespace telvorio.Controllers
 
             m.new_work_id = m.item.id;
             
-            m.booking_rule_matching_type_id = (m.item.booking == null) ? AppSettingInt("woody_booking_match_rules_default") : m.item.booking.rule_matching_type_id;
+            m.booking_rule_matching_type_id = (m.item.booking == null) ? Global.AppSettingInt("woody_booking_match_rules_default") : m.item.booking.rule_matching_type_id;
 
             m.is_our_product = true; 
 
@@ -335,7 +335,7 @@ namespace telvorio.Controllers
             // and sawing-pattern columns below follow the same rule.
             m.hide_packaging = packagings.Count() == 0;
 
-			m.hide_profile = AppSetting("woody_hide_profile");
+			m.hide_profile = Global.AppSetting("woody_hide_profile");
             m.bookingRuleModel = Booking.GetBookingRuleModel(Db, m.item.booking_id ?? 0);
             m.show_glue = gluewoods.Count() > 0;
             m.show_sawing_pattern = saws.Count() > 0;

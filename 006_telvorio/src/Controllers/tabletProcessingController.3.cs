@@ -6,6 +6,7 @@ using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
 using static QuabeRio.Access;
+using static QuabeRio.Base;
 using telvorio.Models;
 using telvorio.Classes;
 using System.Data.Entity;
