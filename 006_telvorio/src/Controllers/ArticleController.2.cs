@@ -10,6 +10,7 @@ using System.Net.Http;
 using Spire.Pdf;
 using System.Data;
 using telvorio.Classes;
+using telvorio.Enums;
 
 
 namespace telvorio.Controllers

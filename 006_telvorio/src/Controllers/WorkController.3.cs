@@ -29,14 +29,14 @@ namespace telvorio.Controllers
         {
             // Compared only to the day, so a time-of-day change alone never triggers the period
             // check.
-            if (DatesMatch(modelWork.stock_make, dbWork.stock_make, DatesMatchLevel.Day) == false &&
+            if (Base.DatesMatch(modelWork.stock_make, dbWork.stock_make, DatesMatchLevel.Day) == false &&
                 (PeriodLockTools.IsPeriodClosed(db, modelWork.stock_make) || PeriodLockTools.IsPeriodClosed(db, dbWork.stock_make)))
             {
                 throw new WoodpeckerBusinessException("Can't change work's dates from/to a locked period date.");
             }
 
             // Same rule for the consumption date, checked on its own.
-            if (DatesMatch(modelWork.stock_use, dbWork.stock_use, DatesMatchLevel.Day) == false &&
+            if (Base.DatesMatch(modelWork.stock_use, dbWork.stock_use, DatesMatchLevel.Day) == false &&
                 (PeriodLockTools.IsPeriodClosed(db, modelWork.stock_use) || PeriodLockTools.IsPeriodClosed(db, dbWork.stock_use)))
             {
                 throw new WoodpeckerBusinessException("Can't change work's dates from/to a locked period date.");
