@@ -70,20 +70,18 @@ namespace telvorio.Controllers
             // inserting both a type and a value at the same position.
             var data = new
             {
-                main = new viewModelBase<int, int?, int?, string, string, string, decimal?, int?, int?, int?, int?, int?, int?, int?, SizesData, SizesData, ArticleLengthSet, decimal?, string, string, string, string, string, string, string,
-                    bool, bool, int?, bool, int?, string, bool, string, int?, int?, decimal?, int?, int?, int?, int?, int?, int?, decimal?, decimal?, decimal?, decimal?, decimal?, int?, int?, int?, string, int?, int?, string, string, 
-                    string, string, dynamic>
-                    (
+                main = new
+                    {
                     ha.id, ha.type_id, ha.article_group_id, ha.name, ha.title, ha.description,
-                    ha.price, ha.price_basis_id, ha.currency_id, ha.species_id, ha.grade_id, ha.glue_id, ha.sawing_pattern_id, ha.profile_id, ha.Sizes, ha.Sizes_min, ArticleLengthSet.Load(ha), ha.stock_min_quantity,
+                    ha.price, ha.price_basis_id, ha.currency_id, ha.species_id, ha.grade_id, ha.glue_id, ha.sawing_pattern_id, ha.profile_id, ha.Sizes, ha.Sizes_min, Lengths = ArticleLengthSet.Load(ha), ha.stock_min_quantity,
                     ha.ean_piece, ha.ean_bundle, ha.ean_pack, ha.ean_secondary, ha.external_code, ha.external_code_reverse, ha.comment,
                     ha.archived, ha.empty_price, ha.ppp, ha.empty_packaging, ha.packaging_id, ha.packaging_spec, ha.pack_on_pallet, ha.minibundle, ha.custom_unit_id,
                     ha.custom_unit_id_2, ha.weight_kg, ha.round_grade_id, ha.round_diameter_min, ha.round_diameter12, ha.round_diameter23, ha.round_diameter34, ha.round_diameter_max,
-                    ha.price_purchase, ha.price_purchase2, ha.price_purchase3, ha.price_purchase4, ha.price_purchase_reject, (int?)ha.account_id, ha.treatment_id, ha.planning_group_id, ha.treatment_refinement,
-                    ha.measure_method_id, ha.surfaces_treated, ha.excel_spec_file, ha.pdf_template_file, ha.stock_placement, ha.excel_spec_file,
-                    new { tName = ha.treatment?.title, lacquerCapacityPercentage = ha.treatment?.kd_percent, ht5630 = ha.treatment?.ht5630, treatment_paint_id =ha.treatment?.treatment_paint_id, 
+                    ha.price_purchase, ha.price_purchase2, ha.price_purchase3, ha.price_purchase4, ha.price_purchase_reject, accountId = (int?)ha.account_id, ha.treatment_id, ha.planning_group_id, ha.treatment_refinement,
+                    ha.measure_method_id, ha.surfaces_treated, ha.excel_spec_file, ha.pdf_template_file, ha.stock_placement, excel_spec_override = ha.excel_spec_file,
+                    treatment = new { tName = ha.treatment?.title, lacquerCapacityPercentage = ha.treatment?.kd_percent, ht5630 = ha.treatment?.ht5630, treatment_paint_id =ha.treatment?.treatment_paint_id, 
                         impregnation_id = ha.treatment?.treatment_impregnation_id, treatment_shape_id = ha.treatment?.treatment_shape_id, tComment = ha.treatment?.other }
-                    ),
+                    },
 
                 derivates = db.article.Where(m => m.head_id == id).Select(DerivateClient),
                 newDerivate = DerivateClient(new article()),

@@ -268,7 +268,7 @@ namespace telvorio.Controllers
             // Packs are booked only after every output and pack has been generated.
             ProductCalculations.SaveToBookings(Db, products);
             // Returns the new product ids and the generated id texts joined by line breaks.
-            return Content(Global.Serialize(new es<List<int>, string>(products.Select(m => m.id).ToList(), string.Join("</br>", idList))));
+            return Content(Global.Serialize(new { ids = products.Select(m => m.id).ToList(), numbers = string.Join("</br>", idList) }));
         }
     }
 }
