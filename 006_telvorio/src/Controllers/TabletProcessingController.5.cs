@@ -104,7 +104,7 @@ namespace telvorio.Controllers
             }
             else
             {
-                feedback = new StepFeedback() { time = NowLocal, operator_name = step.wr_user?.name_system, text = text };
+                feedback = new StepFeedback() { time = Global.NowLocal, operator_name = step.wr_user?.name_system, text = text };
                 step.feedback = Serialize(feedback);
             }
             Global.EFSave(Db);
@@ -135,7 +135,7 @@ namespace telvorio.Controllers
 
             // Mark original packet
             var sourcePacketToUpdate = Db.product.First(m => m.id == productId);
-            sourcePacketToUpdate.actual_processed = NowLocal;
+            sourcePacketToUpdate.actual_processed = Global.NowLocal;
             sourcePacketToUpdate.account_id_stock = work.StockAccountID(Db);
             sourcePacketToUpdate.hall_id_c = work.processing_bench_id;
             Global.EFSave(Db);
@@ -200,7 +200,7 @@ namespace telvorio.Controllers
 
             AssertWorkIsNotFinished(db, work);
 
-            if (q.wr_created > NowLocal.AddHours(-12))
+            if (q.wr_created > Global.NowLocal.AddHours(-12))
             {
                 ProductController.DeleteProductSingle(db, q);
             }
@@ -314,7 +314,7 @@ namespace telvorio.Controllers
                     product_id = productID,
                     tag_id = tagID,
                     description = tagDesc,
-                    sent_time = NowLocal,
+                    sent_time = Global.NowLocal,
                     user_id = ProcessingTools.GetResponsibleWorker(workID, Db)
                 };
                 Db.product_tag.Add(product_tag);
