@@ -28,6 +28,7 @@ namespace QuabeRio
         MobileForm = 1,
         Report = 2,
         Popup = 3,
+        Wide, HTML5, Mobile, Tablet, TabletProcessingMenu, Clean, ProductionNoMenu,
     }
 
     /// <summary>

@@ -5,37 +5,13 @@ using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Access;
-using QuabeRio.Data;
+using static QuabeRio.Access;
+using static QuabeRio.Base;
 using telvorio.Models;
 using telvorio.Classes;
 using System.Data.Entity;
-using telvorio.Classes.Statistics;
-using telvorio.Classes.Parsings.Tellus;
 using System.ServiceModel.Security.Tokens;
-using SaftExport;
-using telvorio.Models.BookingsList;
-using telvorio.Classes.Finance.SruCodes;
-using telvorio.Classes.EVR;
-using telvorio.Models.MultyStatementList;
-using telvorio.Classes.Terra;
-using telvorio.Classes.Finance.Reports.Intrastat.EU;
-using WsRecepies;
-using telvorio.Classes.Vismapa;
-using telvorio.Classes.Finance;
-using telvorio.Models.Terra;
-using telvorio.Classes.Miros2;
-using telvorio.Interfaces;
-using telvorio.Models.OnlineSalesAssort;
-using AppDataModuleAPIClient;
 using telvorio.Enums;
-using QuabeRio.ClassesAndInterfaces.Scandisk;
-using telvorio.Classes.Designs;
-using telvorio.Classes.Exports.ExeclStatementReport;
-using telvorio.Classes.ReportProvider;
-using telvorio.Models.Exports;
-using telvorio.Classes.Finance.GoldFinger;
-using telvorio.Classes.BookingHooks;
 
 namespace telvorio.Controllers
 {
@@ -292,7 +268,7 @@ namespace telvorio.Controllers
             // Packs are booked only after every output and pack has been generated.
             ProductCalculations.SaveToBookings(Db, products);
             // Returns the new product ids and the generated id texts joined by line breaks.
-            return Content(Global.Serialize(new es<List<int>, string>(products.Select(m => m.id).ToList(), string.Join("</br>", idList))));
+            return Content(Global.Serialize(new { ids = products.Select(m => m.id).ToList(), numbers = string.Join("</br>", idList) }));
         }
     }
 }
