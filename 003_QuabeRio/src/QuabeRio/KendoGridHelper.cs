@@ -259,6 +259,7 @@ namespace QuabeRio
                 foreach (var prop in item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
                 {
                     if (prop.Name == "Total" || prop.Name == "Items") continue;
+                    if (prop.GetIndexParameters().Length > 0) continue; // the indexer of System.Linq.Dynamic.Core's DynamicClass
                     var regEx = Regex.Match(prop.Name, @"(Sum|Count)_(\w+)", RegexOptions.Compiled);
                     var currentAgg = aggregateDict[regEx.Groups[2].Value];
                     var aggregateType = regEx.Groups[1].Value.ToLower();

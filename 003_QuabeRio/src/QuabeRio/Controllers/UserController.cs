@@ -363,6 +363,75 @@ namespace QuabeRio.Controllers
             public string message { get; set; }
         }
 
+        public class wr_userGridViewModel
+        {
+            public int id { get; set; }
+            public string name { get; set; }
+            public string fullname { get; set; }
+            public int user_profile_id { get; set; }
+            public string nt_login { get; set; }
+            public int? language_id { get; set; }
+            public string key { get; set; }
+            public bool archived { get; set; }
+            public string email { get; set; }
+            public string phone { get; set; }
+            public string comment { get; set; }
+            public int? display_mode_id { get; set; }
+        }
+
+        #endregion
+
+        #region Wr_user grid
+
+        public virtual ActionResult Index()
+        {
+            using (var db = new EntitiesB())
+            {
+                var model = new GridViewModel(Global.Label("Users"), 20, false)
+                {
+                    AddLink = Global.Path + "User/Form/0",
+                    AddTarget = Global.ViewModeMobile ? "_self" : "main"
+                };
+                model.AddSorting(new GridSort[] { new GridSort() { Field = "name", Dir = "asc" } });
+                db.Configuration.LazyLoadingEnabled = false;
+                model.AddRelatedData("language_id", db.wr_language.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("user_profile_id", db.wr_user_profile.Where(m => !m.archived).OrderBy(m => m.name).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.AddRelatedData("display_mode_id", EnumDecore.Get<DisplayMode>().Values.Where(m => !m.archived).Select(a => new { text = a.name, value = a.id }).ToList());
+                model.ApplyUrlOptions();
+                ViewData.Model = model;
+                Session["WR_LAST_GRID_URL"] = Request.Url.AbsoluteUri;
+                return View();
+            }
+        }
+
+        [HttpPost]
+        public virtual ActionResult GetUserList(int skip, int? take, int page, int? pageSize, List<GridSort> sort = null, GridFilter filter = null, List<GridAggregate> aggregate = null, bool use_object_handling = false, GridFilter base_filter = null)
+        {
+            using (var db = new EntitiesB())
+            {
+                db.Database.CommandTimeout = 180;
+                var json = KendoGridHelper.GetFilteredJsonData<EntitiesB, wr_user, wr_userGridViewModel>(
+                    db, db.wr_user.AsQueryable(), skip, take, page, pageSize, "name", sort, filter, base_filter, aggregate,
+                    p => new wr_userGridViewModel
+                    {
+                        id = p.id,
+                        name = p.name,
+                        fullname = p.fullname,
+                        user_profile_id = p.user_profile_id,
+                        nt_login = p.nt_login,
+                        language_id = p.language_id,
+                        key = p.key,
+                        archived = p.archived,
+                        email = p.email,
+                        phone = p.phone,
+                        comment = p.comment,
+                        display_mode_id = p.display_mode_id
+                    }, null, null, use_object_handling);
+
+                return Content(json, "application/json");
+            }
+        }
+
         #endregion
 
         #region Wr_user_profile
