@@ -19,11 +19,11 @@ namespace Telvorio.Tests
             }
         }
 
-        /// <summary>A new local user of the seeded profile 1, with a name no other run has used.</summary>
-        public static string NewUser(string password)
+        /// <summary>A new local user of the given profile (the seeded profile 1 by default), with a name no other run has used.</summary>
+        public static string NewUser(string password, int profile = 1)
         {
             var name = "u" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            Scalar("insert into quaberio.wr_user(name, password, user_profile_id, archived) values (@p0, md5(@p1), 1, false)", name, password);
+            Scalar("insert into quaberio.wr_user(name, password, user_profile_id, archived) values (@p0, md5(@p1), @p2, false)", name, password, profile);
             return name;
         }
     }

@@ -54,6 +54,7 @@ namespace Telvorio.Tests
             for (int i = 0; i < nameValues.Length; i += 2) form.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
             return Http.PostAsync(url, new FormUrlEncodedContent(form)).Result;
         }
+        public HttpResponseMessage PostJson(string url, string json) => Http.PostAsync(url, new StringContent(json, System.Text.Encoding.UTF8, "application/json")).Result;
         public static string Body(HttpResponseMessage r) => r.Content.ReadAsStringAsync().Result;
     }
 }

@@ -104,7 +104,7 @@ namespace QuabeRio.Controllers
 				Db.SaveSafe(true);
 				return new JsonResponse(Global.Label("Layout deleted")).ToJson();
 			}
-			catch (Exception ex)
+			catch (QuabeRioBusinessException ex)
 			{
 				return new JsonResponse(ex).ToJson();
 			}
