@@ -29,7 +29,7 @@ static class Program
     class Assoc { public string Name; public Entity Principal, Dependent; public string Fk; public Nav RefNav, CollNav; public bool Required; }
 
     static readonly Dictionary<string, Entity> Entities = new Dictionary<string, Entity>();
-    static readonly HashSet<string> Excluded = new HashSet<string>(), Skipped = new HashSet<string>(), ForcedTables = new HashSet<string>();
+    static readonly HashSet<string> Excluded = new HashSet<string>(), Skipped = new HashSet<string>(), ForcedTables = new HashSet<string>(), GivenIds = new HashSet<string>();
     static readonly Dictionary<string, string[]> Keys = new Dictionary<string, string[]>();
     static readonly Dictionary<string, string> Views = new Dictionary<string, string>(), Fks = new Dictionary<string, string>(), Inverses = new Dictionary<string, string>();
     static readonly List<string> Problems = new List<string>();
@@ -81,6 +81,7 @@ static class Program
                 case "key": Keys[w[1]] = w[2].Split(','); break;
                 case "view": Views[w[1]] = w.Length > 2 ? w[2] : "dbo"; break;
                 case "table": ForcedTables.Add(w[1]); break;
+                case "givenid": GivenIds.Add(w[1]); break;
                 case "fk": Fks[w[1]] = w[2]; break;           // fk <type>.<reference nav> <fk column>
                 case "inverse": Inverses[w[1]] = w[2]; Inverses[w[2]] = w[1]; break; // inverse <type>.<collection> <type>.<reference>
                 default: throw new Exception("model.txt: " + raw);
@@ -324,7 +325,7 @@ static class Program
         return schema;
     }
 
-    static bool Identity(Entity e, Prop p) => !e.View && p.Name == "id" && e.Key.Count == 1 && e.Key[0] == "id" && p.Edm == "Int32";
+    static bool Identity(Entity e, Prop p) => !e.View && !GivenIds.Contains(e.Name) && p.Name == "id" && e.Key.Count == 1 && e.Key[0] == "id" && p.Edm == "Int32";
 
     static XElement Ssdl(List<Assoc> assocs)
     {

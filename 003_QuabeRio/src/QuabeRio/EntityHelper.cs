@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 using QuabeRio.AppData;
@@ -16,7 +17,7 @@ namespace QuabeRio
         {
             List<QuabeRio.AppData.wr_entity> el = new List<QuabeRio.AppData.wr_entity>();
 
-            foreach (Entity entity in Enum.GetValues(typeof(Entity)))
+            foreach (Entity entity in Enum.GetValues(typeof(Entity)).Cast<Entity>().Distinct())
             {
                 string entity_code_name = Enum.GetName(typeof(Entity), entity);
                 // Members without a Description attribute fall back to their code name.
