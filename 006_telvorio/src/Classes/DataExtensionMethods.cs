@@ -8,14 +8,11 @@ using System.Data;
 using System.Linq.Expressions;
 using Woodpecker.APInterface;
 using telvorio.Controllers;
-using Woodpecker.APInterface.Classes;
 using telvorio.Enums;
 using QuabeRio.AppData;
 using QuabeRio;
-using QuabeRio.Logging;
 using Telerik.Reporting.Processing;
 using System.ComponentModel;
-using Woodpecker.APInterface.SellerPriceImport;
 using wr = QuabeRio.Base;
 using System.ComponentModel.DataAnnotations;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.Entity;
 using QuabeRio.AppData;
 using QuabeRio;
-using QuabeRio.Validation;
 
 namespace telvorio.Classes
 {

@@ -7,7 +7,7 @@ using QuabeRio;
 using System.Data.Entity;
 using Microsoft.AspNet.SignalR;
 using telvorio.Hubs;
-using QuabeRio.Access;
+using static QuabeRio.Access;
 using System.Web;
 
 namespace telvorio.Classes

@@ -7,8 +7,6 @@ using telvorio.Controllers;
 using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.AppData.Cruds;
-using QuabeRio.Config;
 using static telvorio.Controllers.ArticleController;
 using static telvorio.Controllers.InvoiceController;
 

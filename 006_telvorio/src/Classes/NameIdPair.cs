@@ -1,5 +1,3 @@
-using QuabeRio.Autocomplete.Interfaces;
-
 namespace telvorio.Classes
 {
     /// <summary>

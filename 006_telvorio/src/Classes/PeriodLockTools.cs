@@ -3,7 +3,6 @@ using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Web;
 using QuabeRio.AppData;
-using AspNetApi;
 
 namespace telvorio.Classes
 {

@@ -1,6 +1,6 @@
 using System.Data.SqlTypes;
 using QuabeRio;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using period = telvorio.InventoryValue.Period;
 
 namespace telvorio.Classes

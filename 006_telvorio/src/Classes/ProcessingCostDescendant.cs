@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.AppData.Common;
-using QuabeRio.Base;
+using static QuabeRio.AppData.Common;
+using static QuabeRio.Base;
 
 namespace telvorio.Classes
 {

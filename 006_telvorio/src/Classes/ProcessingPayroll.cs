@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using AspNetApi;
-using telvorio.MVC.Models;
 using QuabeRio;
 using QuabeRio.AppData;
 

@@ -7,7 +7,7 @@ using System.Web;
 using QuabeRio;
 using QuabeRio.AppData;
 using System.Web.Mvc;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Web.UI;
 using Telerik.Reporting;
 using telvorio.Models;

@@ -1,10 +1,9 @@
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System;
 using System.Linq;
 using System.Runtime.ExceptionServices;
-using QuabeRio.HttpRequestValues;
 
 namespace telvorio.Classes
 {

@@ -11,7 +11,6 @@ using telvorio.Enums;
 using telvorio.Models;
 using static QuabeRio.Base;
 using static QuabeRio.Global;
-using static QuabeRio.Extensions;
 using static QuabeRio.EnumDecore;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;

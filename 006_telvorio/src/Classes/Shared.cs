@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Profile;
 using QuabeRio.AppData;
 using telvorio.Models;
 using Microsoft.AspNet.SignalR;
@@ -12,10 +11,7 @@ using telvorio.Hubs;
 using Telerik.Reporting;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using QuabeRio.Crypto.Formats;
 using System.IO;
-using QuabeRio.Crypto;
-using telvorio.Classes.dataproviders;
 using System.Reflection;
 
 namespace telvorio.Classes

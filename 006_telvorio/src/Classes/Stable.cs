@@ -1,5 +1,5 @@
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;

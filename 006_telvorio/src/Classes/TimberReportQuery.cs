@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using QuabeRio.AppData;
 using QuabeRio;
 using telvorio.InventoryValue;
-using Shared;
+using static telvorio.Classes.Shared;
 
 namespace telvorio.Classes
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 
 namespace telvorio.Classes
 {

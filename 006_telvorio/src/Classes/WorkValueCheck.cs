@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
-using QuabeRio.Base;
-using QuabeRio.GuiModel;
+using static QuabeRio.Base;
 using period = telvorio.InventoryValue.Period;
 
 namespace telvorio.Classes

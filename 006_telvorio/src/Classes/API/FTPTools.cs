@@ -1,7 +1,6 @@
 using System;
 using WinSCP;
 using QuabeRio.AppData;
-using QuabeRio.BaseModels;
 using QuabeRio;
 using System.Security.Policy;
 

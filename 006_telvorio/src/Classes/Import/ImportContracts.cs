@@ -12,7 +12,6 @@ using telvorio.Controllers;
 using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
-using Extensions = QuabeRio.Extensions;
 
 namespace telvorio.Classes.Import {
     public class ImportContracts : ImportJob<ImportContractModel, contract> {
@@ -683,7 +682,7 @@ namespace telvorio.Classes.Import {
                         item.Message += "Error importing contract " + c.number + ". Can't find articles in the system: \n\r" + message;
                     }
                     else {
-                        item.Message = "New Contract " + c.number + " (" + name + ") by " + c.contact_person + ". Total " + Extensions.Display(total,1) + " m. ";
+                        item.Message = "New Contract " + c.number + " (" + name + ") by " + c.contact_person + ". Total " + total.Display(1) + " m. ";
                     }
 
 

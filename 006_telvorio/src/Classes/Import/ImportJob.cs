@@ -5,7 +5,6 @@ using System.Linq;
 using telvorio.Classes.Import;
 using telvorio.Enums;
 using telvorio.Models;
-using telvorio.Route;
 using Newtonsoft.Json;
 using QuabeRio;
 using QuabeRio.AppData;

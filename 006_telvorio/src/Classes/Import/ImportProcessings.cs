@@ -7,10 +7,9 @@ using QuabeRio;
 using QuabeRio.AppData;
 using telvorio.Enums;
 using Newtonsoft.Json;
-using Shared;
+using static telvorio.Classes.Shared;
 using System.Data.Entity;
-using QuabeRio.Exceptions;
-using telvorio.Pages.Work;
+using static QuabeRio.Exceptions;
 
 namespace telvorio.Classes.Import
 {

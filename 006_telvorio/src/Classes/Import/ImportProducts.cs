@@ -226,6 +226,14 @@ namespace telvorio.Classes.Import
             return r;
         }
 
+        public override product SaveItem(ImportProductModel model, out string saveMessage)
+        {
+            var r = SaveItemLocal(model, true);
+            Global.EFSave(_db);
+            saveMessage = "Imported pack " + FullNumber(model);
+            return r;
+        }
+
         protected override IQueryable<external_connection> MyConnectionsQ()
         {
             return null;

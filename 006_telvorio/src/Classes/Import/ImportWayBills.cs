@@ -1,6 +1,6 @@
-using APInterface;
+using Woodpecker.APInterface;
 using telvorio.Enums;
-using Shared;
+using static telvorio.Classes.Shared;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -1,6 +1,5 @@
 using telvorio;
 using telvorio.Classes.Import;
-using telvorio.Classes.Utils;
 using telvorio.Controllers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

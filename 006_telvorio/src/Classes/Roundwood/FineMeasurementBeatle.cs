@@ -1,4 +1,3 @@
-using telvorio.Classes.Analysis;
 using telvorio.Classes.Import;
 using telvorio.Enums;
 using CsvHelper.Configuration.Attributes;
@@ -12,8 +11,6 @@ using System.Timers;
 using QuabeRio;
 using QuabeRio.AppData;
 using QuabeRio.Classes;
-using static PricesHelper;
-using static WoodpeckerApiCore;
 namespace telvorio.Classes.Roundwood
 {
     /// <summary>

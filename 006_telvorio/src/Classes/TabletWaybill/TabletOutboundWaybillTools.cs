@@ -6,7 +6,6 @@ using System.Data.Entity;
 using System.Linq;
 using QuabeRio;
 using QuabeRio.AppData;
-using WoodpeckerStockManager;
 
 namespace telvorio.Classes.TabletWaybill
 {

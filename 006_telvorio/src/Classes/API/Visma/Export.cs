@@ -8,9 +8,8 @@ using telvorio.Enums;
 using System.Net.Http;
 using QuabeRio;
 using System.Data.Entity;
-using QuabeRio.AppData.Common;
+using static QuabeRio.AppData.Common;
 using CsvHelper;
-using telvorio.ViewModels;
 
 namespace telvorio.Classes.API.Visma
 {

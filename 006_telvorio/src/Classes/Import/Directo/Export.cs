@@ -9,7 +9,7 @@ using QuabeRio.AppData;
 using System.Web;
 using System.Web.Security;
 using System.Data.Entity;
-using static QuabeRio.DataExtensionMethods;
+using static telvorio.Classes.DataExtensionMethods;
 using System.Text;
 
 

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using QuabeRio;
 using QuabeRio.AppData;
 using System.Web;
-using static QuabeRio.DataExtensionMethods;
+using static telvorio.Classes.DataExtensionMethods;
 
 namespace telvorio.Classes.Import.Merit
 {

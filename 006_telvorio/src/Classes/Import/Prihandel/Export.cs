@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using telvorio.Classes.API;
-using telvorio.Controllers.Utils;
 using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
