@@ -19,10 +19,10 @@ namespace telvorio.Classes
         {
             // Grid rows are filtered to this booking; the default id of zero shows no existing
             // booking's rules.
-            var model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Booking Rule"), 20,
-                addDelete: false, addEdit: false, addAdd: false, editUrl: QuabeRio.Global.Path,
-                addTarget: QuabeRio.Global.ViewModeMobile ? "_self" : "")
+            var model = new QuabeRio.GridViewModel(QuabeRio.Global.Label("Booking Rule"), 20)
             {
+                ShowAddLink = false, AddLink = QuabeRio.Global.Path,
+                AddTarget = QuabeRio.Global.ViewModeMobile ? "_self" : "",
                 Filter = new Dictionary<string, string>
                 {
                     { "booking_id", id.ToString() }
@@ -49,13 +49,13 @@ namespace telvorio.Classes
                     "instruction",
                     "cert_id"
                 );
-            model.AddRelatedData("grade_id", Db.grade.OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            model.AddRelatedData("profile_id", Db.profile.OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            model.AddRelatedData("account_id", Db.account.OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            model.AddRelatedData("species_id", Db.species.OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList());
-            model.AddRelatedData("treatment_id", Db.treatment.OrderBy(m => m.name).Select(a => new ac<string, int>(a.name, a.id)).ToList());
+            model.AddRelatedData("grade_id", Db.grade.OrderBy(m => m.name).Select(a => new { Text = a.name, Value = a.id }).ToList());
+            model.AddRelatedData("profile_id", Db.profile.OrderBy(m => m.name).Select(a => new { Text = a.name, Value = a.id }).ToList());
+            model.AddRelatedData("account_id", Db.account.OrderBy(m => m.name).Select(a => new { Text = a.name, Value = a.id }).ToList());
+            model.AddRelatedData("species_id", Db.species.OrderBy(m => m.name).Select(a => new { Text = a.name, Value = a.id }).ToList());
+            model.AddRelatedData("treatment_id", Db.treatment.OrderBy(m => m.name).Select(a => new { Text = a.name, Value = a.id }).ToList());
             // Certification choices come from the enum, not from a table.
-            model.AddRelatedData("cert_id", QuabeRio.EnumDecore.Get<Enums.CertificationProviders>().Values.Select(a => new ac<string, int>(a.name, a.id)).ToList());
+            model.AddRelatedData("cert_id", QuabeRio.EnumDecore.Get<Enums.CertificationProviders>().Values.Select(a => new { Text = a.name, Value = a.id }).ToList());
             // The booking id is kept hidden so saved rows stay attached to this booking.
             model.AddHidden("booking_id");
             model.ApplyUrlOptions();

@@ -115,7 +115,7 @@ namespace telvorio.Classes
         {
 
             // Groups the narrow diameter into 10-unit classes. For example, 237 becomes 240.
-            var narrow_diam = (int)(Round(log.diameter_narrow / 10m) * 10m);
+            var narrow_diam = (int)(Base.Round(log.diameter_narrow / 10m) * 10m);
             var current = logs.Extract(narrow_diam, new CountVolume());
             if (log.reject_reason_id == null)
             {

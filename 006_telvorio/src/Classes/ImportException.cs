@@ -10,7 +10,7 @@ namespace telvorio.Classes
         /// <summary>
         /// Only the status constructor changes this from ACTIVE.
         /// </summary>
-        public IncomingStatusEnum ImportStatus = IncomingStatusEnum.ACTIVE;
+        public IncomingStatusEnum ImportStatus = IncomingStatusEnum.Error;
 
         public ImportException(string message) : base(message)
         {

@@ -80,7 +80,7 @@ namespace telvorio.Classes
                 w.waybill_row.Add(wr);
             }
 
-            Global.EFSave(db, skipValidation: true, resetRowStatus: true);
+            Global.EFSave(db);
 
             ProductCalculations.WaybillPacksStockAndTreatment(db, w);
 
@@ -117,10 +117,10 @@ namespace telvorio.Classes
                     p.wr_modifier = Access.ID;
                 }
 
-                Global.EFSave(db, skipValidation: true, resetRowStatus: true);
+                Global.EFSave(db);
 
                 // Stock is remapped even when there was no row to remove.
-                MapStockAndTreatment(db, p, telvorio.Shared.Settings.spec_and_waybill_restore_product_hall_on_remove);
+                MapStockAndTreatment(db, p, Shared.Settings.spec_and_waybill_restore_product_hall_on_remove);
             }
         }
 
@@ -241,15 +241,15 @@ namespace telvorio.Classes
             if (!Global.AppSetting("woody_processing_work_price_autocalc_switch")) return;
             // Sums the value of the fixed-priced outputs. Despite the names, used_price holds the
             // made packs without autocalc, and made_price holds the used input packs.
-            var used_price = Global.Coalesce(packs.Made.Where(m => !m.price_autocalc).Sum(m => m.base_price * m.volume_purchase));
-            var made_price = Global.Coalesce(packs.Used.Sum(m => m.base_price * m.volume_purchase));
+            var used_price = Base.Coalesce(packs.Made.Where(m => !m.price_autocalc).Sum(m => m.base_price * m.volume_purchase));
+            var made_price = Base.Coalesce(packs.Used.Sum(m => m.base_price * m.volume_purchase));
             // The input value left after the fixed-priced outputs is spread per unit of autocalc
             // volume. Example: inputs 1000, fixed outputs 400 and autocalc volume 20 give 30 per
             // unit. A negative result clears base_price to null.
-            var price_change = Global.Coalesce((made_price - used_price) / packs.AutocalcVolume);
+            var price_change = Base.Coalesce((made_price - used_price) / packs.AutocalcVolume);
             foreach (var p in packs.MadeAutocalc)
             {
-                p.base_price = price_change < 0 ? (decimal?)null : Global.Round4(price_change);
+                p.base_price = price_change < 0 ? (decimal?)null : Base.Round4(price_change);
             }
         }
 
@@ -285,7 +285,7 @@ namespace telvorio.Classes
 
             // Previous treatment cost is the input price above base price, times the purchase
             // volume, spread over the autocalc volume. Outputs without autocalc get null.
-            var prev_treatment_costs = Global.Coalesce(
+            var prev_treatment_costs = Base.Coalesce(
                                    packs.Used.Sum(m => (m.price - m.base_price) * m.volume_purchase));
 
             var prev_treat_cost = prev_treatment_costs / packs.AutocalcVolume;
@@ -550,11 +550,11 @@ namespace telvorio.Classes
 
                 ProductCalculations.WaybillAddProducts(db, new int[] { searchResult.Pack.id }, w, desktop, hallId);
 
-                Global.EFSave(db, skipValidation: true, resetRowStatus: true);
+                Global.EFSave(db);
 
                 ProductCalculations.SaveWaybillTotals(db, w);
 
-                Global.EFSave(db, skipValidation: true, resetRowStatus: true);
+                Global.EFSave(db);
 
                 tx.Commit();
 
@@ -629,7 +629,7 @@ namespace telvorio.Classes
                 }
                 
             }
-            Global.EFSave(db, skipValidation: true, resetRowStatus: true);
+            Global.EFSave(db);
 
         }
         #endregion
@@ -690,13 +690,13 @@ namespace telvorio.Classes
         /// </summary>
         public static decimal GetPurchaseWaybillRate(purchase_waybill db_waybill)
         {
-            decimal rate = Global.Coalesce(db_waybill.rate);
+            decimal rate = Base.Coalesce(db_waybill.rate);
             int currency_id = 0;
             if (rate == 0)
             {
                 if (db_waybill.purchase_invoice != null)
                 {
-                    rate = Global.Coalesce(db_waybill.purchase_invoice.rate);
+                    rate = Base.Coalesce(db_waybill.purchase_invoice.rate);
                     if (rate == 0)
                     {
                         currency_id = db_waybill.purchase_invoice.currency_id;
@@ -715,7 +715,7 @@ namespace telvorio.Classes
 
             if (rate == 0 && currency_id > 0)
             {
-                rate = Global.Coalesce(Stable.Currencies.Single(m => m.id == currency_id).rate);
+                rate = Base.Coalesce(Stable.Currencies.Single(m => m.id == currency_id).rate);
             }
 
             if (rate == 0) rate = 1;
@@ -764,7 +764,7 @@ namespace telvorio.Classes
 
         static bool C(bool? b)
         {
-            return Global.Coalesce(b);
+            return Base.Coalesce(b);
         }
       
         public static string CompareProductAndDelivery(int del_id, int p_id)
@@ -846,7 +846,7 @@ namespace telvorio.Classes
 
         public static bool ProductNrIsUniqueInDB(EntitiesB db, string nr1, long? nr2, string nr3, int? product_id)
         {
-            int id = Global.Coalesce(product_id);
+            int id = Base.Coalesce(product_id);
 
             // Number parts are compared as strings, and the pack's own id is excluded so a pack
             // does not clash with itself. A null product_id becomes 0.
@@ -878,7 +878,7 @@ namespace telvorio.Classes
                 result = db.product.Where(m => m.number2 == nr.number2).AsQueryable();
             }
 
-            if (result.Count() == 0 && telvorio.Shared.Settings.pack_legacy_number)
+            if (result.Count() == 0 && Shared.Settings.pack_legacy_number)
             {
                 number = number.Replace("-", "/");
                 var ids = db.product_scalar1.Where(m => m.number == number).Select(m => m.id).ToList();
@@ -1031,7 +1031,7 @@ namespace telvorio.Classes
         private static string Clean(string number_part)
         {
             if (number_part == null) return "";
-            else return Global.EmptyIsNull(number_part.Replace("'", ""));
+            else return Base.EmptyIsNull(number_part.Replace("'", ""));
         }
 
         #region MATERIAL COST CALCULATIONS

@@ -10,7 +10,6 @@ using telvorio.Controllers;
 using telvorio.Enums;
 using telvorio.Models;
 using static QuabeRio.Base;
-using static QuabeRio.Global;
 using static QuabeRio.EnumDecore;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
@@ -264,10 +263,10 @@ namespace telvorio.Classes
                         }
                         // price_orig is overwritten here only for measured, non-coefficient loads;
                         // measure-skipped and coefficient loads keep the entered price_orig.
-                        load.price_orig = Round6(price_base); //Rounded to match correctly to total amount which is rounded to six decimals
+                        load.price_orig = Base.Round6(price_base); //Rounded to match correctly to total amount which is rounded to six decimals
                     }
                 }
-                load.price = Round6(price_base);
+                load.price = Base.Round6(price_base);
             } else {
                 load.price = null;
             }
@@ -696,7 +695,7 @@ namespace telvorio.Classes
 
         public static decimal RoundWaybillTotal(decimal precise)
         {
-            return Round4(precise);
+            return Base.Round4(precise);
         }
 
         #region Move

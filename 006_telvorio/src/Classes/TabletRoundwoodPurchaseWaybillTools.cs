@@ -51,7 +51,7 @@ namespace telvorio.Classes
                 QuantityBased.RoundwoodLoadRecheck(db, load);
             });
 
-            Global.EFSave(db, saveChanges: true);
+            Global.EFSave(db);
 
             return newLoads;
         }
@@ -68,7 +68,7 @@ namespace telvorio.Classes
             // get the same number.
             waybill.number = db.purchase_waybill.Max(g => g.number).Coalesce() + 1;
 
-            Global.EFSave(db, saveChanges: true);
+            Global.EFSave(db);
 
             return waybill;
         }

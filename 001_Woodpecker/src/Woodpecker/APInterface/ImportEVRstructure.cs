@@ -12,7 +12,9 @@ namespace Woodpecker.APInterface
     /// </summary>
     public enum ExternalWaybillType
     {
-        EVR = 0
+        EVR = 0,
+        Purchase,
+        SupplyContract
     }
 
     public class ImportWaybillModel

@@ -57,6 +57,8 @@ namespace telvorio.Enums
         MeritCLIENTID = 4215,
         [QuabeRioEnumValue((int)ExternalMappingType.MeritVENDORID, "Merit VENDORID", (int)EnumBase.ExternalMappingType)]
         MeritVENDORID = 4216,
+        [QuabeRioEnumValue((int)ExternalMappingType.VismaId, "Visma Id", (int)EnumBase.ExternalMappingType)]
+        VismaId = 4217,
         Customer = Account,
         AccountMove = AccountSec,
         Treatment = Impregnation,

@@ -245,11 +245,11 @@ namespace telvorio.Classes.Import {
 
 
                 if (string.IsNullOrEmpty(message2)) {
-                    status = IncomingStatusEnum.Successful; //Ok
+                    status = IncomingStatusEnum.Ok; //Ok
                     message = "Importing contract";
                 }
                 else {
-                    status = IncomingStatusEnum.OkWithWarning;
+                    status = IncomingStatusEnum.Warning;
                     message = message2;
                 }
             }
@@ -261,7 +261,7 @@ namespace telvorio.Classes.Import {
             }
             catch (Exception ex) {
                 message = "Failed! " + ex.Message;
-                status = IncomingStatusEnum.Failed;
+                status = IncomingStatusEnum.Error;
                 Exceptions.LogError(ex);
             }
 
@@ -675,7 +675,7 @@ namespace telvorio.Classes.Import {
                     }
 
                     if (!string.IsNullOrEmpty(message)) {
-                        item.Status = IncomingStatusEnum.Failed;
+                        item.Status = IncomingStatusEnum.Error;
                         // No Status is set on the success path, so the item keeps the default of
                         // IncomingStatusEnum. Note that c.number is never filled from the XML, so
                         // it is empty in these messages.

@@ -303,7 +303,7 @@ namespace telvorio.Classes.Import
                 var message = item.Message;
                 // Items still waiting for a mapping are not saved; their incoming message is
                 // logged instead.
-                if (item.Status != IncomingStatusEnum.Missing_mapping)
+                if (item.Status != IncomingStatusEnum.MissingMapping)
                 {
                     var order = SaveItem(item.Data, out message);
                 }

@@ -79,7 +79,7 @@ namespace telvorio.Classes.Import
         {
             var localWaybill = new ImportWaybillModel();
             var msg = "";
-            var status = IncomingStatusEnum.OK;
+            var status = IncomingStatusEnum.Ok;
             var account_name_from = waybill.account_name_from;
 
             try
@@ -100,7 +100,7 @@ namespace telvorio.Classes.Import
                     if (waybill.arrival_date != null && dbItem.arrival_date == null)
                     {
                         dbItem.arrival_date = waybill.arrival_date;
-                        throw new ImportException(Environment.NewLine + "Arrival date was added", IncomingStatusEnum.NonImportable);
+                        throw new ImportException(Environment.NewLine + "Arrival date was added", IncomingStatusEnum.Notification);
                     }
                     // Duplicates without new data are dropped entirely; the null is filtered out
                     // by PullIncomingItems.
@@ -166,7 +166,7 @@ namespace telvorio.Classes.Import
                         if (DetectSalesWaybill(localWaybill))
                         {
                             var destination = _db.account.FirstOrDefault(m => m.id == localWaybill.account_id_to)?.name_print;
-                            throw new ImportException(Environment.NewLine + "Sales waybill was skiped: Destination account stock location " + destination + " is missing", IncomingStatusEnum.NonImportable);
+                            throw new ImportException(Environment.NewLine + "Sales waybill was skiped: Destination account stock location " + destination + " is missing", IncomingStatusEnum.Notification);
                         }
                     }
                 }
@@ -237,10 +237,10 @@ namespace telvorio.Classes.Import
                 // Any unmapped account, article or product makes the whole delivery NonMatching.
                 if (!String.IsNullOrEmpty(msg))
                 {
-                    throw new ImportException(msg, IncomingStatusEnum.NonMatching);
+                    throw new ImportException(msg, IncomingStatusEnum.MissingMapping);
                 }
 
-                status = IncomingStatusEnum.OK;
+                status = IncomingStatusEnum.Ok;
 
                 msg = String.Format("Importing with Seller Number [{0}] from [{1}] to [{2}] for [{3}]",
                     localWaybill.number_seller,

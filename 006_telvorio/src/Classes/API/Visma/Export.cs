@@ -185,7 +185,7 @@ namespace telvorio.Classes.API.Visma
         {
             // SingleOrDefault throws if two mappings exist for one account, so there must be at
             // most one per account and mapping type.
-            var m = Db.external_mapping.Where(x => x.account_id == Shared.Settings.account_id_our_company && x.mapping_type_id == (int)ExternalMappingTypes.VismaId && x.local_id == a.id).SingleOrDefault();
+            var m = Db.external_mapping.Where(x => x.account_id == Shared.Settings.account_id_our_company && x.mapping_type_id == (int)ExternalMappingType.VismaId && x.local_id == a.id).SingleOrDefault();
             // A mapping row with an empty external_number counts as not linked, and SaveMapping
             // later fills in that same row.
             var has = m != null && !string.IsNullOrEmpty(m.external_number);
@@ -232,7 +232,7 @@ namespace telvorio.Classes.API.Visma
         /// </summary>
         void SaveMapping(string contactId, int accoundId)
         {
-            var e = Db.external_mapping.Where(x => x.account_id == QuabeRio.AppData.Common.Settings.account_id_our_company && x.mapping_type_id == (int)ExternalMappingTypes.VismaId && x.local_id == accoundId).SingleOrDefault();
+            var e = Db.external_mapping.Where(x => x.account_id == QuabeRio.AppData.Common.Settings.account_id_our_company && x.mapping_type_id == (int)ExternalMappingType.VismaId && x.local_id == accoundId).SingleOrDefault();
             if (e != null)
             {
                 e.external_number = contactId;
@@ -243,7 +243,7 @@ namespace telvorio.Classes.API.Visma
                 {
                     local_id = accoundId,
                     account_id = QuabeRio.AppData.Common.Settings.account_id_our_company,
-                    mapping_type_id = (int)ExternalMappingTypes.VismaId,
+                    mapping_type_id = (int)ExternalMappingType.VismaId,
                     external_number = contactId
                 };
                 Db.external_mapping.Add(em);
