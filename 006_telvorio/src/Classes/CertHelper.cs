@@ -49,7 +49,7 @@ namespace telvorio.Classes
 		/// </summary>
 		public static bool IsPefc (CertificationProviders? cert) => IsPefcMain (cert) || cert == CertificationProviders.PefcDry;
 
-		public static bool IsPefc (int? cert_id)
+		public static bool IsPefc (this int? cert_id)
 		{
 			return IsPefc (cert_id == null ? (CertificationProviders?)null : (CertificationProviders)cert_id.Value);
 		}
@@ -90,7 +90,7 @@ namespace telvorio.Classes
 			}
 			return false;
 		}
-		public static bool IsFscCW (int? cert_id)
+		public static bool IsFscCW (this int? cert_id)
 		{
 			return IsFscCW (cert_id == null ? (CertificationProviders?)null : (CertificationProviders)cert_id.Value);
 		}
@@ -115,7 +115,7 @@ namespace telvorio.Classes
 			}
 			return false;
 		}
-		public static bool IsFscMain (int? cert_id)
+		public static bool IsFscMain (this int? cert_id)
 		{
 			return IsFscMain (cert_id == null ? (CertificationProviders?)null : (CertificationProviders)cert_id.Value);
 		}

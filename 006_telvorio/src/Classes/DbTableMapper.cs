@@ -61,7 +61,7 @@ namespace telvorio.Classes
 			dbProduct.purchase_contract_row_id = modelProduct.purchase_contract_row_id;
 			dbProduct.processing_partition_id = modelProduct.processing_partition_id;
 			// The PEFC share is kept only for a main PEFC certificate and cleared otherwise.
-			dbProduct.pefc_percent_purchase = ProductHelper.IsPefcMain(dbProduct.cert_id) ? modelProduct.pefc_percent_purchase : null;
+			dbProduct.pefc_percent_purchase = CertHelper.IsPefcMain(dbProduct.cert_id) ? modelProduct.pefc_percent_purchase : null;
 			dbProduct.price_autocalc = modelProduct.price_autocalc;
 
 			dbProduct.product_group_id = modelProduct.product_group_id;

@@ -10,6 +10,7 @@ using telvorio.Controllers;
 using telvorio.Enums;
 using telvorio.Models;
 using static QuabeRio.Base;
+using static QuabeRio.Global;
 using static QuabeRio.EnumDecore;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
@@ -231,7 +232,7 @@ namespace telvorio.Classes
                         // 2*20)/quantity.
                         price_base = (load.price_orig * (load.VolumeManual() - Coalesce(load.round_volume_reject)) + Coalesce(load.round_volume_reject) * Coalesce(load.price_reject)) / load.quantity;
                     } else {
-                        if (AppSetting("woody_roundwood_scanners")) {
+                        if (Global.AppSetting("woody_roundwood_scanners")) {
                             
                             bool noPrice = false;
                             decimal volume_by_difference = 0;
@@ -300,7 +301,7 @@ namespace telvorio.Classes
         {
             // With scanners the stock range system is set up; otherwise log volumes are
             // recalculated from diameters and length.
-            if (AppSetting("woody_roundwood_scanners")) 
+            if (Global.AppSetting("woody_roundwood_scanners")) 
                 RoundwoodRangeSystemCheckStock(db, l);
             else 
                 RoundwoodCalculateLogs(db, l);
@@ -311,7 +312,7 @@ namespace telvorio.Classes
             
             // Cached band volumes only apply to the non-scanner path, where ReadAndCacheLoadData
             // derives quantity from diameters.
-            if (!AppSetting("woody_roundwood_scanners")) {
+            if (!Global.AppSetting("woody_roundwood_scanners")) {
                 ReadAndCacheLoadData(l);
                 SetMeasureMethod(db, l);
             }
@@ -499,7 +500,7 @@ namespace telvorio.Classes
                 if (contract_matches.Count > 1) {
                     // Not yet expired deliveries are preferred; otherwise expired ones are still
                     // used.
-                    var matches_once_more = contract_matches.Where(m => m.due >= NowLocal.Date || m.due == null).ToList();
+                    var matches_once_more = contract_matches.Where(m => m.due >= Global.NowLocal.Date || m.due == null).ToList();
                     if (matches_once_more.Count > 0) contract_matches = matches_once_more;
                 }
             }
@@ -522,7 +523,7 @@ namespace telvorio.Classes
                 l.contract_delivery_id = l.contract_delivery?.id;
             }
 
-            if (AppSetting("woody_roundwood_scanners")) {
+            if (Global.AppSetting("woody_roundwood_scanners")) {
                 // Trade ranges are rebuilt only for new loads or when the contract changed, since
                 // rebuilding recounts every log.
                 if (contract_changed || l.id == 0) {
