@@ -280,7 +280,7 @@ namespace telvorio.Classes {
                     // Falls back to the sample product's delivery contract when there is no
                     // output.
                     int? output_contract_goods_id = output?.contract_goods_id ?? sample_product.contract_delivery?.contract_goods_id;
-                    new_product.contract_delivery_id = new_product.FindBestMatchingDeliveryID(false, null, null, output_contract_goods_id);
+                    new_product.contract_delivery_id = ProductContractBinding.FindBestMatchingDeliveryID(new_product, false, null, null, output_contract_goods_id);
                 }
                     
                 bench = work.processing_bench;

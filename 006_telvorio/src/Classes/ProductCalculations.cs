@@ -301,7 +301,7 @@ namespace telvorio.Classes
 
         public static List<product> PacksEngaged(EntitiesB db, Period period, int work_id)
         {
-            var productsEngaged = Engine.ProductsQ(db, period).Where(m => m.processing_work_id_in == work_id || m.processing_work_id_out == work_id).ToList();
+            var productsEngaged = Engine.ProductsQ(db, period, true).Where(m => m.processing_work_id_in == work_id || m.processing_work_id_out == work_id).ToList();
             return productsEngaged;
         }
 

@@ -11,10 +11,10 @@ namespace telvorio.Classes
 {
     public partial class ProductContractBinding
     {
-        public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment, int? account_id_supplier = null, int? contract_delivery_id = null, int? contract_goods_id = null)
+        public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment = false, int? account_id_supplier = null, int? newDeliveryId = null, int? contract_goods_id = null)
         {
             string mismatchReason = null;
-            return FindBestMatchingDelivery(p, compare_treatment, ref mismatchReason, account_id_supplier, contract_delivery_id, contract_goods_id);
+            return FindBestMatchingDelivery(p, compare_treatment, ref mismatchReason, account_id_supplier, newDeliveryId, contract_goods_id);
         }
 
         public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment, ref string mismatchReason, int? account_id_supplier = null, int? contract_delivery_id = null, int? contract_goods_id = null)
@@ -213,7 +213,7 @@ namespace telvorio.Classes
             return MatchingDeliveries(p, compare_treatment, ref mismatchReason, account_id_supplier);
         }
 
-        public static Dictionary<string, string> MismatchReason(product p, bool compare_treatment,
+        public static Dictionary<string, string> MismatchReason(product p, bool compare_treatment = false,
             int? account_id_supplier = null)
         {
             using (EntitiesDiligent db = new EntitiesDiligent())

@@ -20,7 +20,7 @@ namespace telvorio.Classes
 			return productTreatment + waybillTreatment > 0;
 		}
 
-		public static void Map(EntitiesB db, product p, WorkCost wc)
+		public static void Map(EntitiesB db, product p, WorkCost wc = null)
 		{
 			MapProductTreatmentActive(db, p);
 			MapProductWorkCost(db, p, wc);
@@ -77,7 +77,7 @@ namespace telvorio.Classes
 			{
 				// Packs with price_autocalc off and Nadzory packs are left out, so they take no
 				// share of the work cost.
-				var packsMade = p.work_made.products_made.Where(m => m.price_autocalc && m.processing_partition_id != (int)Enums.ProcessingPartitions.Nadzory).AsQueryable();
+				var packsMade = p.work_made.products_made.Where(m => m.price_autocalc && m.processing_partition_id != (int)Enums.ProcessingOutputPartition.Sideproduct).AsQueryable();
 
 				if (wc == null)
 				{
@@ -266,7 +266,7 @@ namespace telvorio.Classes
 			int? humidity = LastHumidity(db, p) ?? p.treatment?.kd_percent;
 			// HT5630 is sticky. It is set if either the pack's treatment or any completed work has
 			// it.
-			bool ht5630 = (p.treatment?.ht5630 ?? false) || p.processing_treatment.Any(m => m.processing_work.work_status_id == (int)Enums.WorkStatuses.Completed && m.processing_work.treatment?.ht5630 == true);
+			bool ht5630 = (p.treatment?.ht5630 ?? false) || p.processing_treatment.Any(m => m.processing_work.work_status_id == (int)Enums.ProcessingWorkStatus.Finished && m.processing_work.treatment?.ht5630 == true);
 			string other = LastOther(db, p) ?? p.treatment?.other;
 
 			p.treatment_active = ActiveTreatment(db, treatment_paint_id, treatment_shape_id, treatment_impregnation_id, humidity, ht5630, other);
@@ -384,7 +384,7 @@ namespace telvorio.Classes
 
 		private static int? LastImpregnationId(EntitiesB db, product p)
 		{
-			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.WorkStatuses.Completed && m.processing_work.treatment?.treatment_impregnation_id != null)
+			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.ProcessingWorkStatus.Finished && m.processing_work.treatment?.treatment_impregnation_id != null)
 				.OrderByDescending(m => m.processing_work.start_time).Select(m => m.processing_work).FirstOrDefault();
 
 			return lastWork?.treatment?.treatment_impregnation_id;
@@ -392,7 +392,7 @@ namespace telvorio.Classes
 
 		private static int? LastHumidity(EntitiesB db, product p)
 		{
-			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.WorkStatuses.Completed && m.processing_work.treatment?.kd_percent != null)
+			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.ProcessingWorkStatus.Finished && m.processing_work.treatment?.kd_percent != null)
 				.OrderByDescending(m => m.processing_work.start_time).Select(m => m.processing_work).FirstOrDefault();
 
 			return lastWork?.treatment?.kd_percent;
@@ -400,7 +400,7 @@ namespace telvorio.Classes
 
 		private static string LastOther(EntitiesB db, product p)
 		{
-			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.WorkStatuses.Completed && !string.IsNullOrEmpty(m.processing_work.treatment?.other))
+			processing_work lastWork = p.processing_treatment.Where(m => m.processing_work.work_status_id == (int)Enums.ProcessingWorkStatus.Finished && !string.IsNullOrEmpty(m.processing_work.treatment?.other))
 				.OrderByDescending(m => m.processing_work.start_time).Select(m => m.processing_work).FirstOrDefault();
 
 			return lastWork?.treatment?.other;

@@ -289,7 +289,7 @@ namespace telvorio.Classes
         /// </summary>
         public static decimal LogVolume(int diameter, int length, int? bole_shape_id, int? measure_method_id)
         {
-            if (measure_method_id == (int)telvorio.Enums.GoodsMeasureMethod.Nilson_via_diameter_and_length_cylinders)
+            if (measure_method_id == (int)telvorio.Enums.RoundMeasureMethod.Cylinder)
                 return Base.Round3(CilynderVolumeExact(diameter, length));
             else
                 return GetNilsonVolume(diameter, length, bole_shape_id);
