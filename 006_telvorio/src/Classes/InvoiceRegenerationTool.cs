@@ -65,14 +65,14 @@ namespace telvorio.Classes
             if (sourceEntityLinkTypeId.HasValue && sourceEntityLinkTypeId != linkTypeId)
                 throw new WoodpeckerBusinessException("Mismatch of invoices link types!");
 
-            if (linkTypeId == (int)EntityLinkType.CommissionInvoice)
+            if (linkTypeId == (int)EntityLinkReason.Commission)
             {
                 // Clears earlier generated rows first so a rerun does not add duplicate commission
                 // rows.
                 InvoiceRowGenerationTool.DeleteGeneratedRows(db, invoice);
 
                 var serviceArticleId = Global.AppSettingInt("woody_commission_article_id");
-                var serviceArticle = db.article.FirstOrDefault(m => m.id == serviceArticleId && m.type_id == (int)enums.ArticleType.Service);
+                var serviceArticle = db.article.FirstOrDefault(m => m.id == serviceArticleId && m.type_id == (int)Enums.ArticleType.Service);
                 if (serviceArticle == null)
                     throw new WoodpeckerBusinessException($"Service Article [id: {serviceArticleId}] not found!");
 

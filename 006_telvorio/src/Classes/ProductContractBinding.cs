@@ -267,7 +267,7 @@ namespace telvorio.Classes
                     //Kollkar om det finns kopplingar på packets species, detta åsidosätter det specifika arteställningarna 
                     var species_Bases = db.species_base_c.Where(m => m.species_id_pack == p.species_id).Select(m => m.species_id_contract).ToList();
                     if (cm.species_id != p.species_id)
-                        if (!species_Bases.Contains(cm.species_id))
+                        if (!species_Bases.Contains(cm.species_id.GetValueOrDefault()))
                             mismatchReasons.Add("inp_species", Global.Label("Species"));
                 }
 

@@ -15,6 +15,7 @@ namespace QuabeRio
         public static string Serialize(this object o) { return Global.Serialize(o); }
         public static string SerializeXml(this object o, Type t) { return Global.SerializeXml(o, t); }
         public static string ShaBase64(this string utf8_input, string key64) { return Access.ShaBase64(utf8_input, key64); }
+        public static string Format(this string format, params object[] args) { return string.Format(format, args); }
         public static string GetFullNumber(this string number1, long? number2) { return Common.GetFullNumber(number1, number2); }
 
         public static void TwinLoop<T1, T2>(this List<T1> list1, List<T2> list2, Action<T1, T2> inloop_func) where T1 : class, IhaveId where T2 : class, IhaveId

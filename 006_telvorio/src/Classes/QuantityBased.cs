@@ -297,7 +297,7 @@ namespace telvorio.Classes
         
         #region Calculations
 
-        public static void RoundwoodLoadRecheck(EntitiesB db, load_move l, bool manual_price, bool contract_changed, string contract_number)
+        public static void RoundwoodLoadRecheck(EntitiesB db, load_move l, bool manual_price = false, bool contract_changed = false, string contract_number = null, bool check_vep = false)
         {
             // With scanners the stock range system is set up; otherwise log volumes are
             // recalculated from diameters and length.
@@ -318,6 +318,8 @@ namespace telvorio.Classes
             }
 
             CalculateRoundLoadCost(l);
+
+            if (check_vep && l.purchase_waybill != null) VEPCheck(l.purchase_waybill, new[] { l });
         }
 
         private static void SetMeasureMethod(EntitiesB db, load_move l)

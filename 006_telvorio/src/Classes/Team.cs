@@ -183,7 +183,7 @@ namespace telvorio.Classes
             }
             // Team numbers continue after the highest existing number; with no teams yet the first
             // number is 1, assuming Coalesce turns the null max into zero.
-            team.number = db.processing_team_c.Max(m => m.number).Coalesce() + 1;
+            team.number = db.processing_team_c.Max(m => (int?)m.number).Coalesce() + 1;
             db.processing_team_c.Add(team);
 
             return team;

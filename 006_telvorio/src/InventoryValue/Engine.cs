@@ -110,7 +110,7 @@ namespace telvorio.InventoryValue
 
 					if(npca.IsTimber)
 					{
-						npca.AfterPurchasesVolume = QuabeRio.AppData.Common.CalculateVolume(npca.AfterPurchasesQuantity, npca.PCA.article.height_fixed.Value, npca.PCA.article.width_fixed.Value).Value;
+						npca.AfterPurchasesVolume = QuabeRio.AppData.Common.CalculateVolume(npca.PCA.article.height_fixed.Value, npca.PCA.article.width_fixed.Value, npca.AfterPurchasesQuantity, npca.PCA.article.profile_formula_id_fixed).Value;
 					}
 				}
 			}

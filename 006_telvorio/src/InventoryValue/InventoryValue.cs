@@ -424,7 +424,7 @@ namespace telvorio.InventoryValue
             else
                 rpca.EndVolume -= r.volume;
 
-            switch (l.LoadMoveOrigin())
+            switch (QuantityBased.LoadMoveOrigin(l))
             {
                 case GoodsRecordOrigin.purchase:
                     rpca.PurchasedVolume += r.volume;

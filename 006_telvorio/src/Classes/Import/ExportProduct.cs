@@ -15,7 +15,7 @@ namespace telvorio.Classes.Import
     {
         // används vid export av målskivor (produkter)
 
-        public static ImportProductModel GetModel(product f, int? contract_account_id)
+        public static ImportProductModel GetModel(product f, int? contract_account_id = null)
         {
             bool is_con;
             contract_goods con;

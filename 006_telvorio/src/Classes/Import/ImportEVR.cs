@@ -54,7 +54,7 @@ namespace telvorio.Classes.Import {
                             number_seller = waybill.Number,
                             external_id = Base.IntCold(waybill.Number),
                             arrival_date = waybill.UnloadingTime,
-                            sentdate = waybill.DepartureTime,
+                            sentdate = waybill.DepartureTime.GetValueOrDefault(),
                             account_name_from = waybill.Owner.Name,
                             account_code_from = waybill.Owner.Code,
                             account_name_to = waybill.PlaceOfDelivery.Name,

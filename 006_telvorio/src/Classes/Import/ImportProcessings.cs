@@ -129,7 +129,7 @@ namespace telvorio.Classes.Import
                                 // Finished or archived local works may only be re-imported when
                                 // nothing new would be added; any new used or made pack turns the
                                 // item into an error.
-                                if ((local_work.work_status_id == (int)ModelExtensions.WorkStatus.Finished || local_work.archived) && (work.NewUsed > 0 || work.NewMade > 0))
+                                if ((local_work.work_status_id == (int)ProcessingWorkStatus.Finished || local_work.archived) && (work.NewUsed > 0 || work.NewMade > 0))
                                 {
                                     subitem.Message = $"Cannot import external work {work.number} to local work {local_work.number_full} (Finished/archived)";
                                     subitem.Status = IncomingStatusEnum.Error;
@@ -175,7 +175,7 @@ namespace telvorio.Classes.Import
 
             try
             {
-                var finished_id = (int)ModelExtensions.WorkStatus.Finished;
+                var finished_id = (int)ProcessingWorkStatus.Finished;
                 // Exactly one matching local order is required; zero or several are both reported
                 // as errors.
                 var orders = FindOrders(processingOrder.source_id, processingOrder.order_owner, processingOrder.number, processingOrder.order_number);
@@ -544,7 +544,7 @@ namespace telvorio.Classes.Import
                     work = new processing_work
                     {
                         //we don't use the work numbers anywhere, they just need to be unique. With tho those prefixes, we won't interfere with the custom numbering.
-                        number = (_db.processing_work.Max(f => f.number) + 1).Coalesce(0),
+                        number = (_db.processing_work.Max(f => f.number) + 1).Coalesce(),
                         number_prefix = model.number_prefix,
                         number_suffix = model.number_suffix,
                     };
@@ -581,7 +581,7 @@ namespace telvorio.Classes.Import
                 }
                 // Decided before the save below, since after it a new work also has an id.
                 var updated = work.id != 0; //this beahviour differs from AddSinglePackToWork...
-                var unfinished = work.work_status_id != (int)ModelExtensions.WorkStatus.Finished;
+                var unfinished = work.work_status_id != (int)ProcessingWorkStatus.Finished;
                 // Saves first so a new work gets its id before packs reference it.
                 Global.EFSave(_db, true);
                 bool age = false;

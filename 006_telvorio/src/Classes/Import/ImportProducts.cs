@@ -130,7 +130,7 @@ namespace telvorio.Classes.Import
         /// Adds a new product to the context without saving it; the caller must save. Base price is
         /// copied only when price is true.
         /// </summary>
-        public product SaveItemLocal(ImportProductModel p_ext, bool price)
+        public product SaveItemLocal(ImportProductModel p_ext, bool price = false)
         {
             const int pefc_s1 = 10;
             int? count = null;

@@ -294,7 +294,7 @@ namespace telvorio.Classes.Import
             if (spec != null)
             {
                 var url = spec.purchase
-                    ? Global.Url.Action(MVC.InboundWaybill.Form(spec.id))
+                    ? Global.Url.Action(MVC.InboundWaybill.Form(spec.id, null))
                     : Global.Url.Action(MVC.Waybill.Form(spec.id));
 
                 saveMessage = String.Format("Imported with number \r\n\t\t\t\t\t<a href='{0}' class='k-link' target='main'>[{1}]</a> {2}",

@@ -18,7 +18,7 @@ namespace telvorio.Classes.TabletWaybill
       var query = db.waybill_row.Include(m => m.product.product_piece).Include(m => m.product.product_processing_partition).Include(m => m.product.treatment_active).Where(m => m.waybill_id == waybillId);
       // ToList ends the database query here, so the projection below runs in memory and can call
       // methods like GetLastKnownProductHallName.
-      return query.Select(m => new ap<product, waybill_row>(m.product, m)).ToList().Select(m => new TabletWaybillProduct
+      return query.Select(m => new { product = m.product, waybillRow = m }).ToList().Select(m => new TabletWaybillProduct
       {
         heightPurchase = m.product.height_purchase,
         id = m.product.id,
@@ -27,7 +27,7 @@ namespace telvorio.Classes.TabletWaybill
         number = m.product.number,
         pieces = m.product.product_piece.Select(pp => new TabletWaybillProductPiece(pp)).ToList(),
         widthPurchase = m.product.width_purchase,
-        hallName = m.product.GetLastKnownProductHallName(),
+        hallName = ProductCalculations.GetLastKnownProductHallName(m.product),
         waybillRowChecked = m.waybillRow.@checked != null,
         waybillRowId = m.waybillRow.id,
         gradeName = m.product.grade?.name,

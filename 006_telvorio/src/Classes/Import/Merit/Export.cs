@@ -42,7 +42,7 @@ namespace telvorio.Classes.Import.Merit
                 {
                     Code = BookkeepingCodeSales(db, r), 
                     Description = r.row_text,
-                    Type = r.article.IsService() ? 2 : 3,
+                    Type = Common.IsService(r.article) ? 2 : 3,
                     UOMName = "-"
                 };
                 er.Quantity = r.quantity;
@@ -76,7 +76,7 @@ namespace telvorio.Classes.Import.Merit
         {
             string result = QuabeRio.AppData.Common.BookkeepingCode(db, ir);
             // default dummy values
-            if (string.IsNullOrEmpty(result)) if (!ir.article.IsService()) return "WP3000"; else return "WP3015";
+            if (string.IsNullOrEmpty(result)) if (!Common.IsService(ir.article)) return "WP3000"; else return "WP3015";
             return result;
         }
 
@@ -209,7 +209,7 @@ namespace telvorio.Classes.Import.Merit
         {
             return db.purchase_waybill
                 .Where(m => m.purchase_invoice_id == id)
-                .Include(m => m.product.article.article1).Include(m => m.load_move.article.article1)
+                .Include(m => m.product.Select(p => p.article.article1)).Include(m => m.load_move.Select(l => l.article.article1))
                 .Include(m => m.purchase_invoice.account)
                 .FirstOrDefault();
         }
