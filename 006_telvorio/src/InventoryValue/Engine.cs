@@ -119,7 +119,7 @@ namespace telvorio.InventoryValue
 		#endregion
 		#region Loop
 
-		public static string Calculate(EntitiesB db, int period_id, bool close, bool calculateFuturePeriods)
+		public static string Calculate(EntitiesB db, int period_id, bool close, bool calculateFuturePeriods = false)
 		{
 			var current = Period.ActivePeriod(db, 0);
 			var exit = Period.ActivePeriod(db, period_id);
@@ -186,7 +186,12 @@ namespace telvorio.InventoryValue
 		}
 		private static void LoadArticles(EntitiesB db, Period period, telvorio.Enums.ArticleType atype)
 		{
-
+			// The articles of the type, with their main article, and the period's closure rows are
+			// brought into the context once, so loads and closure rows find them there.
+			var type_id = (int)atype;
+			db.article.Include(m => m.article2).Where(m => m.type_id == type_id || m.article2.type_id == type_id).Load();
+			if(period.CurrentPeriod != null)
+				db.period_closure_article.Where(m => m.period_closure_id == period.CurrentPeriod.id && (m.article.type_id == type_id || m.article.article2.type_id == type_id)).Load();
 		}
 		
 
