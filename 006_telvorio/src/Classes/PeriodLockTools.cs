@@ -178,7 +178,7 @@ namespace telvorio.Classes
             return IsLockingFeatureEnabled && lockedDate != null;
         }
 
-        public static bool IsPeriodClosed(EntitiesB db, DateTime? date)
+        public static bool IsPeriodClosed(this EntitiesB db, DateTime? date)
         {
             if (date == null || date == DateTime.MinValue)
             {

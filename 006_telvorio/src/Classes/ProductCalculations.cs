@@ -25,7 +25,7 @@ namespace telvorio.Classes
             ProductStock.UpdateProductStock(db, p, restoreHall);
             ProductPriceTreatment.Map(db, p);
         }
-        public static void WaybillPacksStockAndTreatment(EntitiesB db, waybill wb)
+        public static void WaybillPacksStockAndTreatment(this EntitiesB db, waybill wb)
         {
             SaveWaybillTotals(db, wb);
 
@@ -38,7 +38,7 @@ namespace telvorio.Classes
             }
         }
 
-        public static void WaybillTreatmentChange(EntitiesB db, waybill waybill)
+        public static void WaybillTreatmentChange(this EntitiesB db, waybill waybill)
         {
             var work_ids = waybill.waybill_row
                 .Where(m => m.product.processing_work_id_in != null)
@@ -56,7 +56,7 @@ namespace telvorio.Classes
         /// row. Rows need a save before the stock and treatment mapping runs, and the hall change
         /// comes after that mapping.
         /// </summary>
-        public static void WaybillAddProducts(EntitiesB db, int[] productIds, waybill w, bool desktop, int? hallId = null)
+        public static void WaybillAddProducts(this EntitiesB db, int[] productIds, waybill w, bool desktop = true, int? hallId = null)
         {
             List<product> products = new List<product>();
             foreach (var productId in productIds)
@@ -99,7 +99,7 @@ namespace telvorio.Classes
             return waybill.waybill_row.Any(m => m.product_id == productID);
         }
 
-        public static void WaybillRemoveProductFrom(EntitiesB db, int productID, waybill waybill)
+        public static void WaybillRemoveProductFrom(this EntitiesB db, int productID, waybill waybill)
         {
             if (productID > 0 && waybill.id > 0)
             {
@@ -129,7 +129,7 @@ namespace telvorio.Classes
         /// waybill with no rows gets zero packs, and the sums over nullable fields give 0 rather
         /// than null.
         /// </summary>
-        public static void SaveWaybillTotals(EntitiesB db, waybill wb)
+        public static void SaveWaybillTotals(this EntitiesB db, waybill wb)
         {
 
             var packs = wb.waybill_row.Count;
@@ -515,7 +515,7 @@ namespace telvorio.Classes
             return packsIncorrectContract;
         }
 
-        public static JsonResponse AddProductToWaybillByNumber(EntitiesB db, int waybillId, string productNumber, bool desktop, int? hallId = null)
+        public static JsonResponse AddProductToWaybillByNumber(this EntitiesB db, int waybillId, string productNumber, bool desktop, int? hallId = null)
         {
             JsonResponse result;
             // Add, save and totals run in one transaction, so a thrown business error leaves no

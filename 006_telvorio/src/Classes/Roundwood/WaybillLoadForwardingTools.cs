@@ -30,7 +30,7 @@ namespace telvorio.Classes.Roundwood
 			}
 		}
 
-		public static IEnumerable<load_move> HandleForwardedLoadsOnSave(EntitiesB db, List<load_move> loadsForSaving, IEnumerable<IdPairInclude> available_loads, IEnumerable<IdPairInclude> forwarded_loads, int? account_id)
+		public static IEnumerable<load_move> HandleForwardedLoadsOnSave(this EntitiesB db, List<load_move> loadsForSaving, IEnumerable<IdPairInclude> available_loads, IEnumerable<IdPairInclude> forwarded_loads, int? account_id)
 		{
 			HandleRemovedForwardings(db, forwarded_loads);
 			IEnumerable<load_move> added_forwardings = HandleAddedForwardings(db, available_loads, loadsForSaving, account_id);

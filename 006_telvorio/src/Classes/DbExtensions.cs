@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using QuabeRio.AppData;
+using telvorio.Classes.Roundwood;
+
+namespace telvorio.Classes
+{
+    /// <summary>
+    /// The tools of the non-static classes that controllers call on the context.
+    /// </summary>
+    public static class DbExtensions
+    {
+        public static invoice AddWaybillsToInvoice(this EntitiesB db, int invoiceId, List<int> waybillIds) { return InvoiceWaybillAdditionTool.AddWaybillsToInvoice(db, invoiceId, waybillIds); }
+        public static invoice RegenerateWaybillInvoice(this EntitiesB db, int waybillId) { return InvoiceRegenerationTool.RegenerateWaybillInvoice(db, waybillId); }
+        public static processing_team_c SaveHands(this EntitiesB db, processing_step db_step, int operator_id, List<processing_hand> hands) { return Team.SaveHands(db, db_step, operator_id, hands); }
+        public static void RoundwoodRangeSystemCheckStock(this EntitiesB db, load_move l) { QuantityBased.RoundwoodRangeSystemCheckStock(db, l); }
+        public static void SyncOddments(this EntitiesB db, IEnumerable<load_move> loads, bool recalc_by_logs = false) { WaybillOddmentsSyncTools.SyncOddments(db, loads, recalc_by_logs); }
+    }
+}
