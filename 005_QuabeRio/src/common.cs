@@ -13,7 +13,7 @@ using sd = System.Diagnostics;
 
 namespace QuabeRio
 {
-    public static class Base
+    public static partial class Base
     {
 
         // scale_level 1: 25.4 -> 254
