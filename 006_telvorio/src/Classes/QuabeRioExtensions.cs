@@ -18,6 +18,13 @@ namespace QuabeRio
         public static string Format(this string format, params object[] args) { return string.Format(format, args); }
         public static string GetFullNumber(this string number1, long? number2) { return Common.GetFullNumber(number1, number2); }
 
+        public static QuabeRioEnumValueAttribute GetValue(this int value) { return EnumDecore.GetValue(value); }
+        public static string Get(this int number, NumberToWord.languageE language) { return NumberToWord.Get(number, language); }
+        public static DateTime? AsNullable(this DateTime dt) { return dt; }
+        public static string ToDate(this DateTime dt) { return Global.Display(dt, false); }
+        public static decimal RoundWaybillTotal(this decimal precise) { return telvorio.Classes.QuantityBased.RoundWaybillTotal(precise); }
+        public static TResult Pipe<T, TResult>(this T value, Func<T, TResult> func) { return func(value); }
+
         public static void TwinLoop<T1, T2>(this List<T1> list1, List<T2> list2, Action<T1, T2> inloop_func) where T1 : class, IhaveId where T2 : class, IhaveId
         {
             Global.TwinLoop(list1, list2, inloop_func);
