@@ -317,7 +317,7 @@ namespace telvorio.Classes {
             return GetPackDescription(p.data.number, p.data.DisplaySizesPurchase(), p.data.length, p.data.ppp, p.data.mark, p.processing_partition, p.treatment);
         }
 
-        public static string GetPackDescription(product p) {
+        public static string GetPackDescription(this product p) {
             string processing_partition = null;
             using (EntitiesB db = new EntitiesB()) { 
                 if (p.processing_partition_id != null) processing_partition = ((telvorio.Enums.ProcessingOutputPartition)p.processing_partition_id).GetValue().name_short.Label();
