@@ -3,7 +3,6 @@ using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Web;
 using QuabeRio.AppData;
-using AspNetApi;
 
 namespace telvorio.Classes
 {
@@ -179,7 +178,7 @@ namespace telvorio.Classes
             return IsLockingFeatureEnabled && lockedDate != null;
         }
 
-        public static bool IsPeriodClosed(EntitiesB db, DateTime? date)
+        public static bool IsPeriodClosed(this EntitiesB db, DateTime? date)
         {
             if (date == null || date == DateTime.MinValue)
             {

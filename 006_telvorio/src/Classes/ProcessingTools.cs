@@ -7,7 +7,7 @@ using System.Web;
 using QuabeRio;
 using QuabeRio.AppData;
 using System.Web.Mvc;
-using QuabeRio.Base;
+using static QuabeRio.Base;
 using System.Web.UI;
 using Telerik.Reporting;
 using telvorio.Models;
@@ -280,7 +280,7 @@ namespace telvorio.Classes {
                     // Falls back to the sample product's delivery contract when there is no
                     // output.
                     int? output_contract_goods_id = output?.contract_goods_id ?? sample_product.contract_delivery?.contract_goods_id;
-                    new_product.contract_delivery_id = new_product.FindBestMatchingDeliveryID(false, null, null, output_contract_goods_id);
+                    new_product.contract_delivery_id = ProductContractBinding.FindBestMatchingDeliveryID(new_product, false, null, null, output_contract_goods_id);
                 }
                     
                 bench = work.processing_bench;
@@ -317,7 +317,7 @@ namespace telvorio.Classes {
             return GetPackDescription(p.data.number, p.data.DisplaySizesPurchase(), p.data.length, p.data.ppp, p.data.mark, p.processing_partition, p.treatment);
         }
 
-        public static string GetPackDescription(product p) {
+        public static string GetPackDescription(this product p) {
             string processing_partition = null;
             using (EntitiesB db = new EntitiesB()) { 
                 if (p.processing_partition_id != null) processing_partition = ((telvorio.Enums.ProcessingOutputPartition)p.processing_partition_id).GetValue().name_short.Label();

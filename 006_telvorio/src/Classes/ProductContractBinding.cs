@@ -11,10 +11,10 @@ namespace telvorio.Classes
 {
     public partial class ProductContractBinding
     {
-        public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment, int? account_id_supplier = null, int? contract_delivery_id = null, int? contract_goods_id = null)
+        public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment = false, int? account_id_supplier = null, int? newDeliveryId = null, int? contract_goods_id = null)
         {
             string mismatchReason = null;
-            return FindBestMatchingDelivery(p, compare_treatment, ref mismatchReason, account_id_supplier, contract_delivery_id, contract_goods_id);
+            return FindBestMatchingDelivery(p, compare_treatment, ref mismatchReason, account_id_supplier, newDeliveryId, contract_goods_id);
         }
 
         public static contract_row_filled FindBestMatchingDelivery(product p, bool compare_treatment, ref string mismatchReason, int? account_id_supplier = null, int? contract_delivery_id = null, int? contract_goods_id = null)
@@ -213,7 +213,7 @@ namespace telvorio.Classes
             return MatchingDeliveries(p, compare_treatment, ref mismatchReason, account_id_supplier);
         }
 
-        public static Dictionary<string, string> MismatchReason(product p, bool compare_treatment,
+        public static Dictionary<string, string> MismatchReason(product p, bool compare_treatment = false,
             int? account_id_supplier = null)
         {
             using (EntitiesDiligent db = new EntitiesDiligent())
@@ -267,7 +267,7 @@ namespace telvorio.Classes
                     //Kollkar om det finns kopplingar på packets species, detta åsidosätter det specifika arteställningarna 
                     var species_Bases = db.species_base_c.Where(m => m.species_id_pack == p.species_id).Select(m => m.species_id_contract).ToList();
                     if (cm.species_id != p.species_id)
-                        if (!species_Bases.Contains(cm.species_id))
+                        if (!species_Bases.Contains(cm.species_id.GetValueOrDefault()))
                             mismatchReasons.Add("inp_species", Global.Label("Species"));
                 }
 

@@ -11,7 +11,6 @@ using telvorio.Enums;
 using telvorio.Models;
 using static QuabeRio.Base;
 using static QuabeRio.Global;
-using static QuabeRio.Extensions;
 using static QuabeRio.EnumDecore;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
@@ -233,7 +232,7 @@ namespace telvorio.Classes
                         // 2*20)/quantity.
                         price_base = (load.price_orig * (load.VolumeManual() - Coalesce(load.round_volume_reject)) + Coalesce(load.round_volume_reject) * Coalesce(load.price_reject)) / load.quantity;
                     } else {
-                        if (AppSetting("woody_roundwood_scanners")) {
+                        if (Global.AppSetting("woody_roundwood_scanners")) {
                             
                             bool noPrice = false;
                             decimal volume_by_difference = 0;
@@ -265,10 +264,10 @@ namespace telvorio.Classes
                         }
                         // price_orig is overwritten here only for measured, non-coefficient loads;
                         // measure-skipped and coefficient loads keep the entered price_orig.
-                        load.price_orig = Round6(price_base); //Rounded to match correctly to total amount which is rounded to six decimals
+                        load.price_orig = Base.Round6(price_base); //Rounded to match correctly to total amount which is rounded to six decimals
                     }
                 }
-                load.price = Round6(price_base);
+                load.price = Base.Round6(price_base);
             } else {
                 load.price = null;
             }
@@ -298,11 +297,11 @@ namespace telvorio.Classes
         
         #region Calculations
 
-        public static void RoundwoodLoadRecheck(EntitiesB db, load_move l, bool manual_price, bool contract_changed, string contract_number)
+        public static void RoundwoodLoadRecheck(EntitiesB db, load_move l, bool manual_price = false, bool contract_changed = false, string contract_number = null, bool check_vep = false)
         {
             // With scanners the stock range system is set up; otherwise log volumes are
             // recalculated from diameters and length.
-            if (AppSetting("woody_roundwood_scanners")) 
+            if (Global.AppSetting("woody_roundwood_scanners")) 
                 RoundwoodRangeSystemCheckStock(db, l);
             else 
                 RoundwoodCalculateLogs(db, l);
@@ -313,12 +312,14 @@ namespace telvorio.Classes
             
             // Cached band volumes only apply to the non-scanner path, where ReadAndCacheLoadData
             // derives quantity from diameters.
-            if (!AppSetting("woody_roundwood_scanners")) {
+            if (!Global.AppSetting("woody_roundwood_scanners")) {
                 ReadAndCacheLoadData(l);
                 SetMeasureMethod(db, l);
             }
 
             CalculateRoundLoadCost(l);
+
+            if (check_vep && l.purchase_waybill != null) VEPCheck(l.purchase_waybill, new[] { l });
         }
 
         private static void SetMeasureMethod(EntitiesB db, load_move l)
@@ -501,7 +502,7 @@ namespace telvorio.Classes
                 if (contract_matches.Count > 1) {
                     // Not yet expired deliveries are preferred; otherwise expired ones are still
                     // used.
-                    var matches_once_more = contract_matches.Where(m => m.due >= NowLocal.Date || m.due == null).ToList();
+                    var matches_once_more = contract_matches.Where(m => m.due >= Global.NowLocal.Date || m.due == null).ToList();
                     if (matches_once_more.Count > 0) contract_matches = matches_once_more;
                 }
             }
@@ -524,7 +525,7 @@ namespace telvorio.Classes
                 l.contract_delivery_id = l.contract_delivery?.id;
             }
 
-            if (AppSetting("woody_roundwood_scanners")) {
+            if (Global.AppSetting("woody_roundwood_scanners")) {
                 // Trade ranges are rebuilt only for new loads or when the contract changed, since
                 // rebuilding recounts every log.
                 if (contract_changed || l.id == 0) {
@@ -697,7 +698,7 @@ namespace telvorio.Classes
 
         public static decimal RoundWaybillTotal(decimal precise)
         {
-            return Round4(precise);
+            return Base.Round4(precise);
         }
 
         #region Move

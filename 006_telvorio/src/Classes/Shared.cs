@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using QuabeRio;
-using QuabeRio.Profile;
 using QuabeRio.AppData;
 using telvorio.Models;
 using Microsoft.AspNet.SignalR;
@@ -12,10 +11,7 @@ using telvorio.Hubs;
 using Telerik.Reporting;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using QuabeRio.Crypto.Formats;
 using System.IO;
-using QuabeRio.Crypto;
-using telvorio.Classes.dataproviders;
 using System.Reflection;
 
 namespace telvorio.Classes
@@ -293,7 +289,7 @@ namespace telvorio.Classes
         /// </summary>
         public static decimal LogVolume(int diameter, int length, int? bole_shape_id, int? measure_method_id)
         {
-            if (measure_method_id == (int)telvorio.Enums.GoodsMeasureMethod.Nilson_via_diameter_and_length_cylinders)
+            if (measure_method_id == (int)telvorio.Enums.RoundMeasureMethod.Cylinder)
                 return Base.Round3(CilynderVolumeExact(diameter, length));
             else
                 return GetNilsonVolume(diameter, length, bole_shape_id);

@@ -12,7 +12,6 @@ using telvorio.Controllers;
 using telvorio.Enums;
 using QuabeRio;
 using QuabeRio.AppData;
-using Extensions = QuabeRio.Extensions;
 
 namespace telvorio.Classes.Import {
     public class ImportContracts : ImportJob<ImportContractModel, contract> {
@@ -246,11 +245,11 @@ namespace telvorio.Classes.Import {
 
 
                 if (string.IsNullOrEmpty(message2)) {
-                    status = IncomingStatusEnum.Successful; //Ok
+                    status = IncomingStatusEnum.Ok; //Ok
                     message = "Importing contract";
                 }
                 else {
-                    status = IncomingStatusEnum.OkWithWarning;
+                    status = IncomingStatusEnum.Warning;
                     message = message2;
                 }
             }
@@ -262,7 +261,7 @@ namespace telvorio.Classes.Import {
             }
             catch (Exception ex) {
                 message = "Failed! " + ex.Message;
-                status = IncomingStatusEnum.Failed;
+                status = IncomingStatusEnum.Error;
                 Exceptions.LogError(ex);
             }
 
@@ -676,14 +675,14 @@ namespace telvorio.Classes.Import {
                     }
 
                     if (!string.IsNullOrEmpty(message)) {
-                        item.Status = IncomingStatusEnum.Failed;
+                        item.Status = IncomingStatusEnum.Error;
                         // No Status is set on the success path, so the item keeps the default of
                         // IncomingStatusEnum. Note that c.number is never filled from the XML, so
                         // it is empty in these messages.
                         item.Message += "Error importing contract " + c.number + ". Can't find articles in the system: \n\r" + message;
                     }
                     else {
-                        item.Message = "New Contract " + c.number + " (" + name + ") by " + c.contact_person + ". Total " + Extensions.Display(total,1) + " m. ";
+                        item.Message = "New Contract " + c.number + " (" + name + ") by " + c.contact_person + ". Total " + total.Display(1) + " m. ";
                     }
 
 

@@ -130,7 +130,7 @@ namespace telvorio.Classes.Import
         /// Adds a new product to the context without saving it; the caller must save. Base price is
         /// copied only when price is true.
         /// </summary>
-        public product SaveItemLocal(ImportProductModel p_ext, bool price)
+        public product SaveItemLocal(ImportProductModel p_ext, bool price = false)
         {
             const int pefc_s1 = 10;
             int? count = null;
@@ -223,6 +223,14 @@ namespace telvorio.Classes.Import
                 account_id = SingleConnection.account_id,
                 identifier = p_ext.external_id
             });
+            return r;
+        }
+
+        public override product SaveItem(ImportProductModel model, out string saveMessage)
+        {
+            var r = SaveItemLocal(model, true);
+            Global.EFSave(_db);
+            saveMessage = "Imported pack " + FullNumber(model);
             return r;
         }
 
