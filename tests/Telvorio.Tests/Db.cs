@@ -6,7 +6,7 @@ namespace Telvorio.Tests
     /// <summary>The site's database, for the data a test sets up itself (users, master data).</summary>
     public static class Db
     {
-        const string ConnectionString = "Host=127.0.0.1;Port=5432;Database=telvorio;Username=telvorio;Password=telvorio";
+        static readonly string ConnectionString = "Host=127.0.0.1;Port=5432;Database=" + (Environment.GetEnvironmentVariable("SITE_DB") ?? "telvorio") + ";Username=telvorio;Password=telvorio";
 
         public static object Scalar(string sql, params object[] values)
         {

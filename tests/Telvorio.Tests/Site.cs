@@ -12,7 +12,7 @@ namespace Telvorio.Tests
     /// <summary>Starts the web site the README's way (scripts/start-site.sh) once for all tests, and stops it after.</summary>
     public class SiteFixture : IDisposable
     {
-        public const string BaseUrl = "http://127.0.0.1:8080/";
+        public static readonly string BaseUrl = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SITE_PORT") ?? "8080") + "/";
         public static readonly string Root = FindRoot();
 
         public SiteFixture() { Script(""); }
