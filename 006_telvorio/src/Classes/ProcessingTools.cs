@@ -236,8 +236,8 @@ namespace telvorio.Classes {
         /// When a sample product is given, that entity itself is filled in and returned, not a
         /// copy. The output mapping overwrites its fields first.
         /// </summary>
-        public static product GenerateProduct(EntitiesB db, processing_work work, int? step_id, int pieces, int length, processing_output output, product sample_product, 
-                                              bool force_abc, long? force_abc_nr, bool keep_nr) {
+        public static product GenerateProduct(EntitiesB db, processing_work work, int? step_id, int pieces, int length, processing_output output, product sample_product = null, 
+                                              bool force_abc = false, long? force_abc_nr = null, bool keep_nr = false) {
             product new_product;
             if (sample_product == null) new_product = new product();
             else                        new_product = sample_product;

@@ -638,7 +638,7 @@ namespace telvorio.Classes
         /// another stock account. A movement row is logged only for saved packs and only when log
         /// is set.
         /// </summary>
-        public static bool HallChange(EntitiesB db, product p, int? hall_id, bool log)
+        public static bool HallChange(EntitiesB db, product p, int? hall_id, bool log = true)
         {
             bool success = true;
             if (p.hall_id_c != hall_id)

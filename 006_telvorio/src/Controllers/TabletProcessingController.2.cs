@@ -253,41 +253,7 @@ namespace telvorio.Controllers
                 .ThenBy(m => m.number3)
                 .ThenBy(m => m.mark)
                 .ToList()
-            .Select(
-                m =>
-                    new ProcessingPack()
-                    {
-                        id = m.id,
-                        number = m.number,
-                        mark = m.mark,
-                        word = m.word,
-                        volume = m.meters,
-                        volume_card = m.meters_without_waste,
-                        number1 = m.number1,
-                        number2 = m.number2,
-                        number3 = m.number3,
-                        comment = m.comment,
-                        pieces = m.pieces,
-                        length = m.length,
-                        width = m.width,
-                        height = m.height_purchase,
-                        length_min = m.length_min_purchase,
-                        width_min = m.width_min_purchase,
-                        height_min = m.height_min_purchase,
-                        species_id = m.species_id,
-                        species_name = m.species.name,
-                        grade_short = m.grade.name_short,
-                        partition_short_name = m.processing_partition_id == null ? null : ((ProcessingOutputPartition)(int)m.processing_partition_id).GetValue().name_short,
-                        bench_name = m.processing_output != null ? m.processing_output.processing_bench.name : Global.Label("Not produced"),
-                        location_name = m.processing_bench != null ? m.processing_bench.location.name : Global.Label("N/A"),
-                        rotten = m.treatment != null ? m.treatment.kd_percent != null ? m.treatment.rotten_percent != null ? (m.treatment.rotten_percent + "/" + m.treatment.kd_percent) : (null + "/" + m.treatment.kd_percent) : null : null,
-                        tags =
-                            m.product_tag.Select(
-                                    pt =>
-                                        new ProcessingPackTag()
-                                            {tag = pt.tag.name, description = pt.tag.description}).
-                                ToList()
-                    }).ToList();
+            .Select(m => new ProcessingPack(m, woodpeck_stock_id)).ToList();
 
             // A failed search is logged only when a pack number was typed, not when filters alone
             // return nothing.

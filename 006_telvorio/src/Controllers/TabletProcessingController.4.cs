@@ -82,7 +82,7 @@ namespace telvorio.Controllers
                         // Among outputs matching this work, size and partition, the one with the
                         // lowest suffix, then mark, then tablet_generated flag is reused. An
                         // output is created only when none matches.
-                        op = output_group.OrderBy(m => m.number_suffix).ThenBy(m => m.mark).ThenBy(m => m.tablet_generated).FirstOrDefault();
+                        op = output_group.OrderBy(m => m.number3).ThenBy(m => m.mark).ThenBy(m => m.tablet_generated).FirstOrDefault();
                         if (op == null)
                         {
 

@@ -75,7 +75,7 @@ namespace telvorio.Controllers
             // if something has failed, just to the worker list
             if (model == null)
             {
-                return Redirect(Url.Action(MVC.TabletProcessing.WorkersList(id, step_id)));
+                return Redirect(Url.Action(MVC.TabletProcessing.WorkersList(id, step_id, null)));
             }
             if (model.work.IsFinished)
             {
@@ -126,7 +126,7 @@ namespace telvorio.Controllers
             var finished_product = DbTableMapper.MapAProductByMaterial(source_pack, work.processing_bench.keep_number_base);
             finished_product.processing_partition_id = 4012;
             product productProduct =
-            ProcessingTools.GenerateProduct(Db, work, stepId, source_pack.ppp, length, null, finished_product, keep_number_base : work.processing_bench.keep_number_base);
+            ProcessingTools.GenerateProduct(Db, work, stepId, source_pack.ppp, length, null, finished_product, keep_nr : work.processing_bench.keep_number_base);
             productProduct.product_id_parent = productId; // Doesnt have relation table, so using fields on release
 
             string featuresDescription = telvorio.Classes.ProcessingTools.GetPackDescription(productProduct);
@@ -149,7 +149,7 @@ namespace telvorio.Controllers
                 var sourceMaterial = DbTableMapper.MapAProductByMaterial(source_pack, false);
                 sourceMaterial.processing_partition_id = 4010;
                 leftoverProduct =
-                    ProcessingTools.GenerateProduct(Db, work, stepId, source_pack.ppp, leftoverLength, null, sourceMaterial, false, keep_number_base: false);
+                    ProcessingTools.GenerateProduct(Db, work, stepId, source_pack.ppp, leftoverLength, null, sourceMaterial, false, keep_nr: false);
                 leftoverProduct.product_id_parent = productId; // Doesnt have relation table, so using fields on release
                 Db.product.Add(leftoverProduct);                               // save 
                 featuresDescription += "<br/>" + ProcessingTools.GetPackDescription(leftoverProduct);
@@ -213,7 +213,7 @@ namespace telvorio.Controllers
         public virtual ActionResult ProductProcessingFinished(int workID, int productID, int? step_id)
         {
             AssertWorkIsNotFinished(Db, workID);
-            ProcessingTools.ProductProcessingFinished(Db, workID, productID, step_id);
+            ProcessingTools.ProductProcessingFinished(Db, workID, productID, step_id, Db.processing_work.Find(workID).keep_pack);
             Global.EFSave(Db);
             return Content(productID.ToString());
         }

@@ -447,7 +447,7 @@ namespace telvorio.Controllers
                                 packSearchResult = packSearchResult.Pack?.id,
                                 needToConfirm = packSearchResult.Status == PackSearchStatus.NeedToConfirm,
                                 isFound = packSearchResult.Status == PackSearchStatus.OK,
-                                isNotHandlable = packSearchResult.Status == PackSearchStatus.NotHandlable && Base.EmptyIsNull(packSearchResult.Message) != null
+                                isNotHandlable = packSearchResult.Status == PackSearchStatus.OK && Base.EmptyIsNull(packSearchResult.Message) != null
                             }).ToJson();
             }
             catch (WoodpeckerBusinessException ex)

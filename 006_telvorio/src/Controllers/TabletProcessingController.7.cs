@@ -87,7 +87,7 @@ namespace telvorio.Controllers
                     // type set.
                     if (searchResult.Work.booking?.rule_matching_type_id != null)
                     {
-                        if (!searchResult.Work.booking.ProductBookingRuleMatch(searchResult.Pack))
+                        if (!Classes.Booking.ProductBookingRuleMatch(searchResult.Work.booking, searchResult.Pack))
                         {
                             switch ((BookingRuleMatchingType)searchResult.Work.booking.rule_matching_type_id)
                             {
@@ -150,7 +150,7 @@ namespace telvorio.Controllers
                 // Once the pack is on a work, the user is taken to that work's screen.
                 if (p.processing_work_id_in != null)
                 {
-                    return Redirect(Url.Action(MVC.TabletProcessing.Work(p.processing_work_id_in.Value)));
+                    return Redirect(Url.Action(MVC.TabletProcessing.Work(p.processing_work_id_in.Value, null)));
                 }
                 else
                 {

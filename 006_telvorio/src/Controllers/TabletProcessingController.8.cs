@@ -148,7 +148,7 @@ namespace telvorio.Controllers
 
             var error = "";
 
-            if (packSearchResult.Status != PackSearchStatus.Found)
+            if (packSearchResult.Status != PackSearchStatus.OK)
             {
                 ProductStock.LogErrorProductNotFound($"TabletProcessing/WaybillPack/{id}", packSearchResult.SearchedNumber, packSearchResult.Status);
                 
@@ -220,7 +220,7 @@ namespace telvorio.Controllers
                     {
                         // The count is the number of products not added because they don't match
                         // the contract, so any nonzero value is an error.
-                        var contractMismatch = ProductCalculations.AddProductsToInvoice(Db, waybill.id, new List<product> { pack }).Count();
+                        var contractMismatch = ProductCalculations.AddProductsToInvoice(Db, waybill.id, new List<product> { pack }, false, false).Count();
 
                         if (contractMismatch != 0)
                         {
@@ -252,7 +252,8 @@ namespace telvorio.Controllers
 
             d.display_sub_totals = !Global.AppSetting("woody_tablet_stock_hide_subtotals");
 
-            d.packs = Db.product.Include(m => m.product_tag).AsNoTracking().Where(m => m.invoice_id == id).ToList().Select(m => new ProcessingPack(m)).ToList();
+            var local_account_id = ProcessingTools.LocalAccountID(Db);
+            d.packs = Db.product.Include(m => m.product_tag).AsNoTracking().Where(m => m.invoice_id == id).ToList().Select(m => new ProcessingPack(m, local_account_id)).ToList();
 
             return PartialView(Views.PacksListPack, d);
         }
@@ -475,7 +476,7 @@ namespace telvorio.Controllers
         private RedirectResult RedirectToWorksList(string redirectMessage)
         {
             var bench = ProcessingTools.BenchID;
-            var redirectUrl = Url.Action(MVC.TabletProcessing.WorksList(bench, redirectMessage, showOpenWorksOnly: false));
+            var redirectUrl = Url.Action(MVC.TabletProcessing.WorksList(bench, redirectMessage, forklift: false));
             
             return Redirect(redirectUrl);
         }

@@ -106,7 +106,7 @@ namespace telvorio.Controllers
 
             // A worker only ever sees their own report, whatever user_id is passed. Other roles
             // default to themselves when none is given.
-            if (Access.User.options.role_worker)
+            if (Shared.UserOptions.role_worker)
             {
                 user_id = Access.ID;
             }
@@ -191,11 +191,11 @@ namespace telvorio.Controllers
                              });
             }
 
-            model.ComboLists.Add("date", dateList, valueMember: "date", isStatic: true);
+            model.ComboLists.Add("date", dateList, value_field: "date", text_field: "date");
 
             List<IdPair> userList;
 
-            if (Access.User.options.role_worker)
+            if (Shared.UserOptions.role_worker)
             {
                 userList = new List<IdPair> { new IdPair(QuabeRio.Access.ID, Access.User.name_system) };
             }
@@ -211,7 +211,7 @@ namespace telvorio.Controllers
                         .ToList();
             }
 
-            model.ComboLists.Add("user_id", userList, valueMember: "id");
+            model.ComboLists.Add("user_id", userList, value_field: "id", text_field: "name");
 
             return View(model);
 

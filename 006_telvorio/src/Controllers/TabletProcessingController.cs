@@ -40,14 +40,14 @@ namespace telvorio.Controllers {
         }
 
         public virtual ActionResult SetBench(int id, string redirect_url) {
-            ProcessingTools.SetBench(id, HttpContext.Current);
+            ProcessingTools.SetBench(id, System.Web.HttpContext.Current);
 
             return string.IsNullOrWhiteSpace(redirect_url) || !Url.IsLocalUrl(redirect_url) ? Redirect(Url.Action(MVC.TabletProcessing.WorksList(id))) : Redirect(redirect_url);
         }
 
         public virtual ActionResult WorksList(int id, string redirectMessage = null, bool? forklift = null, bool? skip_redirect_to_single_work = false) {
             id = id > 0 ? id : ProcessingTools.BenchID;
-            ProcessingTools.SetBench(id, HttpContext.Current);
+            ProcessingTools.SetBench(id, System.Web.HttpContext.Current);
 
             var benchWorks = Db.processing_work
                 .Include(m => m.processing_bench)

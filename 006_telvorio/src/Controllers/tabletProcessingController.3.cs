@@ -75,7 +75,7 @@ namespace telvorio.Controllers
 
             model.ComboLists.Add("measurement_worker_id", ComboFiller.GetStepOperators(Db, step_id));
             model.ComboLists.Add("filter_species_id", ComboFiller.GetSpecies(Db));
-            model.ComboLists.Add("filter_grade_id", ComboFiller.GetGrades(Db));
+            model.ComboLists.Add("filter_grade_id", ComboFiller.GetGrades(Db, 0));
             model.ComboLists.Add("filter_processing_partition_id", ComboFiller.GetProcessingPartitions(0));
             model.ComboLists.Add("filter_pack_prefix", ComboFiller.GetPackPrefixes(Db));
             model.ComboLists.Add("filter_kd_id", typeof(YesNo), false, false);

@@ -54,6 +54,16 @@ namespace telvorio.Models
             return output;
         }
 
+        /// <summary>
+        /// The context is left open: the returned model's entities load their relations lazily
+        /// while the view is rendered, like the model MainStructure keeps in application state.
+        /// </summary>
+        public static TabletProcessingWorkModel LoadWorkModelByWorkID(int work_id, int? step_id)
+        {
+            var db = new EntitiesB();
+            return MainStructure(db, work_id, step_id, PackModelStaticPieces(db), false);
+        }
+
         private static TabletProcessingWorkModel MainStructure(EntitiesB db, int work_id, int? step_id, FormModel pack_form, bool use_cache)
         {
             // One-time handoff through application state. A call with use_cache false stores the

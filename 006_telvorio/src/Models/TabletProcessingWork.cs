@@ -459,6 +459,25 @@ namespace telvorio.Models
         public string MaterialGrade { get; set; }
         public string CustomerName { get; set; }
         public string MaterialComment { get; set; }
+
+        public ProductionPlanningItem(planning_output p)
+        {
+            WorkSchedule = p.start_time;
+            ArticleName = p.article?.name;
+            OutputLengthRange = Common.DisplayLengths(p.production_length_min, p.production_length);
+            RawMaterialSizes = Common.GetProductSizes(Global.Culture, p.material_height_raw, p.material_width_raw);
+            MaterialSizes = Common.GetProductSizes(Global.Culture, p.material_height, p.material_width);
+            MaterialLengthRange = Common.DisplayLengths(p.material_length_min, p.material_length);
+            Sizes = new SizesSet { height = p.production_height, width = p.production_width, length = p.production_length, length_min = p.production_length_min };
+            Length = p.material_length;
+            Multiplicity = p.multiplicity;
+            MaterialMeters = p.meters ?? 0;
+            MaterialMetersUsed = MaterialMeters * p.status_percent / 100;
+            MaterialMetersNeed = MaterialMeters - MaterialMetersUsed;
+            MaterialGrade = p.grade?.name;
+            CustomerName = p.contract_delivery?.contract_goods?.contract?.account?.name;
+            MaterialComment = p.material_comment;
+        }
         public string SizeGroup
         {
             get
