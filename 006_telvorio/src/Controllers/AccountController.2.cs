@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using System.Web.Security;
 using telvorio.Classes;
 using Newtonsoft.Json;
+using QuabeRio;
 using QuabeRio.AppData;
 
 namespace telvorio.Controllers
@@ -17,8 +18,8 @@ namespace telvorio.Controllers
         [HttpGet]
         public virtual ActionResult Logout()
         {
-            Classes.Security.Logout();
-            AppSession.Remove("impersonating");
+            Access.LogOut();
+            Session.Remove("impersonating");
 
             return RedirectToAction("Login");
         }
@@ -36,44 +37,42 @@ namespace telvorio.Controllers
             if (!ModelState.IsValid)
                 return Json(new { ok = false, message = "All fields must be filled in." }, JsonRequestBehavior.AllowGet);
 
-            var user = QuabeRio.Security.User.GetUserByCredentials(model.Username, model.Password);
+            var user = Access.ValidateUser(model.Username, model.Password);
 
             if (user == null)
                 return Json(new { ok = false, message = "Username or password does not match." }, JsonRequestBehavior.AllowGet);
 
-            if (user.Active == false)
+            if (user.archived)
                 return Json(new { ok = false, message = "User not Active." }, JsonRequestBehavior.AllowGet);
 
-            user.LastLogin = DateTime.Now;
-            user.Save();
-
-            Classes.Security.Login(user, model.RememberMe);
+            Access.LogIn(user, model.RememberMe); // the login is logged in wr_user_log
 
             if (model.ReturnUrl != null)
                 return Json(new { ok = true, loginurl = model.ReturnUrl, message = "On your way!" }, JsonRequestBehavior.AllowGet);
 
-            return Json(new { ok = true, loginurl = ("/" + user.Role).ToLower(), message = "On your way!" }, JsonRequestBehavior.AllowGet);
+            return Json(new { ok = true, loginurl = Global.Path, message = "On your way!" }, JsonRequestBehavior.AllowGet);
         }
 
         public virtual ActionResult CreateAdminUser(string service, string guid)
         {
-            if (User.Role > QuabeRio.Security.Roles.Administrator)
+            if (!Access.HasPrivilege("user/saveform"))
                 return RedirectToAction(MVC.Account.Login());
 
-            var u = QuabeRio.Security.User.Create();
+            var u = new wr_user();
+            var password = Guid.NewGuid().ToString().Substring(0, 8);
 
-            u.Username = Guid.NewGuid().ToString().Substring(0, 8);
-            u.Password = Guid.NewGuid().ToString().Substring(0, 8);
+            u.name = Guid.NewGuid().ToString().Substring(0, 8);
+            u.password = Access.MD5hex(password);
 
-            u.Role = QuabeRio.Security.Roles.Administrator;
-            u.Name = "Support";
-            u.Email = "support@company.example";
-            u.Active = true;
-            u.Save();
+            u.user_profile_id = Access.User.user_profile_id; // the same rights as the user who creates it
+            u.fullname = "Support";
+            u.email = "support@company.example";
+            u.archived = false;
+            using (var db = new EntitiesB()) { db.wr_user.Add(u); Global.EFSave(db); }
 
             if (service == "help_scout")
             {
-                return Redirect($"https://secure.helpscout.net/conversation/{guid}?folderId=2065503&appId=YOUR_HELPSCOUT_APP_ID&error_description=success&impersonate%5Buser%5D=" + u.Username + "&impersonate%5Bpass%5D=" + u.Password + "&impersonate%5Bgo_to%5D=https://crm.company.example/" + u.Role.ToString().ToLower() + "/");
+                return Redirect($"https://secure.helpscout.net/conversation/{guid}?folderId=2065503&appId=YOUR_HELPSCOUT_APP_ID&error_description=success&impersonate%5Buser%5D=" + u.name + "&impersonate%5Bpass%5D=" + password + "&impersonate%5Bgo_to%5D=https://crm.company.example/");
             }
 
             return RedirectToAction(MVC.Account.Login());
@@ -83,7 +82,7 @@ namespace telvorio.Controllers
         {
             try
             {
-                var method = AuthManager.GetMethodFromType<ActionResult>(role);
+                var method = GetType().Assembly.GetType(typeof(AccountController).Namespace + "." + role + "Controller", false, true)?.GetMethods().FirstOrDefault(m => typeof(ActionResult).IsAssignableFrom(m.ReturnType));
                 //Check if method specified exists
                 return (method != null);
             }
@@ -102,35 +101,36 @@ namespace telvorio.Controllers
         [HttpPost, AllowAnonymous]
         public virtual ActionResult ResetPassword(vm_Email model)
         {
-            if (!User.Create().ValidateEmail(model.Email))
+            using (var db = new EntitiesB())
+            {
+            if (string.IsNullOrEmpty(model.Email) || !db.wr_user.Any(m => m.email == model.Email && !m.archived))
             {
                 ModelState.AddModelError("Validation", "Email Not Found");
                 return View(model);
             }
 
             var loginlink = QuabeRio.Global.AppSettingStr("url_" + QuabeRio.Global.AppSettingStr("app_customer_id")) + "account/login";
-            var changepasslink = QuabeRio.Global.AppSettingStr("url_" + QuabeRio.Global.AppSettingStr("app_customer_id")) + "account/sendresetconfirm/?key=";
+            var changepasslink = QuabeRio.Global.AppSettingStr("url_" + QuabeRio.Global.AppSettingStr("app_customer_id")) + "account/resetpasswordconfirm/?key=";
 
-            var passwordresetkey = Guid.NewGuid().ToString();
+            var passwordresetkey = Guid.NewGuid().ToString("N"); // wr_user.key holds 32 characters
 
-            var u = QuabeRio.Security.User.Create().GetByEmail(model.Email);
+            var u = db.wr_user.First(m => m.email == model.Email && !m.archived);
 
-            u.PasswordResetKey = passwordresetkey;
-            u.PasswordResetTime = DateTime.Now;
-            u.Save();
+            u.key = passwordresetkey;
+            Global.EFSave(db);
 
-            var e = AppEmail.Message.PasswordReset(model.Email, passwordresetkey, loginlink, changepasslink);
-            e.Send();
+            EmailHandler.Send(model.Email, Global.Label("Password Reset"), "<a href=\"" + changepasslink + passwordresetkey + "\">" + Global.Label("Choose a new password") + "</a><br /><a href=\"" + loginlink + "\">" + Global.Label("Log in") + "</a>");
 
             return RedirectToAction(MVC.Account.Login());
+            }
         }
 
         [HttpGet, AllowAnonymous]
         public virtual ActionResult ResetPasswordConfirm(string key)
         {
-            var User = new QuabeRio.Security.User();
+            using (var db = new EntitiesB())
 
-            if (User.CheckResetpasswordkey(key))
+            if (!string.IsNullOrEmpty(key) && db.wr_user.Any(m => m.key == key && !m.archived))
             {
                 TempData["key"] = key;
                 return View("confirmpassword");
@@ -142,8 +142,8 @@ namespace telvorio.Controllers
         [HttpPost, AllowAnonymous]
         public virtual ActionResult ResetPasswordConfirm(vm_PasswordReset model)
         {
-            var User = new QuabeRio.Security.User();
-
+            using (var db = new EntitiesB())
+            {
             if (model.Password != model.ConfirmPassword)
             {
                 ModelState.AddModelError("Validation", "Passwords do not match");
@@ -151,32 +151,35 @@ namespace telvorio.Controllers
             }
 
 
-            if (User.CheckResetpasswordkey(model.Token))
+            if (!string.IsNullOrEmpty(model.Token) && db.wr_user.Any(m => m.key == model.Token && !m.archived))
             {
-                var u = User.GetByPasswordResetKey(model.Token);
+                var u = db.wr_user.First(m => m.key == model.Token && !m.archived);
 
-                u.Password = model.Password;
-                u.PasswordResetKey = Guid.NewGuid().ToString();
-                u.Save();
+                u.password = Access.MD5hex(model.Password);
+                u.key = Guid.NewGuid().ToString("N");
+                Global.EFSave(db);
             }
 
             return RedirectToAction(MVC.Account.Login());
+            }
         }
         #endregion
 
         [AllowAnonymous]
         public virtual ActionResult Impersonate(long id)
         {
-            Classes.Security.Logout();
+            if (!User.Identity.IsAuthenticated || !Access.HasPrivilege("user/saveform"))
+                return RedirectToAction(MVC.Account.Login());
+            Access.LogOut();
 
-            var session = AuthManager.Login(id);
-            session.impersonating = true;
-            AppSession.Set("impersonating", "true");
+            using (var db = new EntitiesB())
+                Access.LogIn(db.wr_user.Single(m => m.id == id && !m.archived), false);
+            Session["impersonating"] = "true";
 
             if (Request.UrlReferrer != null)
-                return RedirectToAction(session.user.user_type, Request.UrlReferrer.AbsolutePath.Split('/').Last(), new { id = HttpContext.Request.QueryString["id"] });
+                return Redirect(Request.UrlReferrer.PathAndQuery);
 
-            return RedirectToAction(session.user.user_type, "");
+            return Redirect(Global.Path);
         }
 
 

@@ -53,7 +53,7 @@ namespace telvorio.Controllers
                 model.ComboLists.Add("item.label_filename", StaticData.CustomLabels());
                 model.Files["item.file_id_emailattachment"] = db.wr_file.SingleOrDefault(m => m.id == model.item.file_id_emailattachment);
 
-                var customerTypes = db.wr_enum_value_user.Where(m => m.enum_id == (int)EnumIDUser.AccountCustomerType).ToList();
+                var customerTypes = db.wr_enum_value_user.Where(m => m.enum_id == (int)EnumBase.CustomerType).ToList();
                 customerTypes.Sort((m1, m2) => m1.name.CompareTo(m2.name));
                 model.ComboLists.Add("item.customer_type_id", customerTypes, true);
 
@@ -212,19 +212,19 @@ namespace telvorio.Controllers
                         article.archived = db_item.archived;
                 }
 
-                Global.EFSave(db, reset_key: true);
+                Global.EFSave(db);
                 AccountHelper.CacheOurCompanies();
                 if (Shared.Settings.account_id_our_company == model.item.id) QuabeRio.AppData.Common.SettingsReload();
 
                 
-                if (Global.ViewModeMobile && action == (int)ButtonAction.Cancel)
+                if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
                     return Redirect((string)Session["WR_LAST_GRID_URL"]);
-                else if (action == (int)ButtonAction.Cancel)
+                else if (action == (int)FormButtonValue.SaveAndClose)
                     return RedirectToAction(MVC.Home.Blank());
-                else if (action == (int)ButtonAction.New)
+                else if (action == (int)FormButtonValue.SaveAndNew)
                     return RedirectToAction("Form", new { id = 0, saved = true });
                 else
-                    return RedirectToAction("Form", new { id = db_item.id, copy = action == (int)ButtonAction.Copy, saved = true });
+                    return RedirectToAction("Form", new { id = db_item.id, copy = action == (int)FormButtonValue.Copy, saved = true });
             }
         }
 
@@ -234,7 +234,7 @@ namespace telvorio.Controllers
             {
                 using (EntitiesB db = new EntitiesB()) {
                     db.account.Find(id).archived = true;
-                    Global.EFSave(db, reset_key: true);
+                    Global.EFSave(db);
                     return new JsonResponse().ToJson();
                 }
             }
@@ -337,7 +337,7 @@ namespace telvorio.Controllers
                 model.Mail.address_to = entity.email_billing_auto;
                 model.Mail.address_bcc = !string.IsNullOrEmpty(Shared.Settings.email_bcc_invoice) ? Shared.Settings.email_bcc_invoice : Shared.Settings.email_bcc;
                 model.Mail.subject = Global.Label("Your Balance", entity.LanguageAutoID());
-                model.Mail.type_id = (int)EnumEmailType.NotificationFinance;
+                model.Mail.type_id = (int)EmailLogType.UnpaidInvoicesBalance;
                 model.Key = UnpaidInvoicesReportAccount.Key;
                 model.Id = id;
 

@@ -632,7 +632,7 @@ namespace telvorio.Controllers
 
             booking booking = SaveBooking(Db, model, productIDs);
 
-            if (action == (int) Global.Action.Forward)
+            if (action == (int) FormButtonValue.Finish)
             {
                 if (model.list_frame != "none")
                 {
@@ -645,12 +645,12 @@ namespace telvorio.Controllers
                 }
             }
 
-            else if (Global.ViewModeMobile && action == (int) Global.Action.Save2)
+            else if (Global.ViewModeMobile && action == (int) FormButtonValue.SaveAndClose)
             {
                 return Redirect(Session["WR_LAST_GRID_URL"] as string);
             }
 
-            else if (action == (int) Global.Action.Save2)
+            else if (action == (int) FormButtonValue.SaveAndClose)
             {
                 return Content(@"<script> var SaveResult = {id:" + booking.id.ToString() + ", name:'" +
                                HttpUtility.JavaScriptStringEncode(model.item.name) + "', stock_by_piece: false};</script>");

@@ -462,7 +462,7 @@ namespace telvorio.Controllers {
 				g.MiniBundle,
 				minibundle_total = (g.minibundle_rows.ZeroIsNull() ?? 1) * (g.minibundle_columns.ZeroIsNull() ?? 1), g.packaging_spec, g.quality, g.tolerances, g.material_spec,g.article_id,profile_formula_id,g.sort_nr,
 				g.file_id_attachment, g.file_id_profile, g.ppp, g.price_basis_id, g.price_basis_id_seller, g.RoundDiameterRanges,
-				Timber = new { IsTimber = g.IsTimber() },
+				Timber = new { IsTimber = g.IsTimber(null) },
 				g.archived,g.round_range_system_id,g.treatment_refinement,edit = false, expanded = false,
 				g.distance_extra_kilometers, g.distance_extra_price, g.packaging_id, g.intrastat, g.pefc_classification, g.fsc_classification
 			};
@@ -738,7 +738,7 @@ namespace telvorio.Controllers {
 
 		public virtual ActionResult Print(int id, int? account_id, string format, bool production = false)
 		{
-			if(format.IsNullOrEmpty()) 
+			if(string.IsNullOrEmpty(format)) 
 				format = production && Global.AppSetting("woody_marking_table_print_format_xlsx") ? "xlsx" : "PDF";
 			var pdf = Pdf(id, account_id, production);
 			QuabeRio.Pdf.Http(pdf.FileName, pdf.Pdf, format);
@@ -747,7 +747,7 @@ namespace telvorio.Controllers {
 
 		public virtual ActionResult PrintProduction(int id, int? account_id, string format) // production version with picture and comments
 		{
-			if(format.IsNullOrEmpty()) 
+			if(string.IsNullOrEmpty(format)) 
 				format = Global.AppSetting("woody_marking_table_print_format_xlsx") ? "xlsx" : "PDF";
 			var pdf = Pdf(id, account_id, true);
 			QuabeRio.Pdf.Http(pdf.FileName, pdf.Pdf, format);
@@ -876,7 +876,7 @@ namespace telvorio.Controllers {
 			var query = Db.contract.Include(m => m.account1).Include(m => m.account4);
 			int effective_account_id = account_id ?? 0; // value when null
 			int effective_account_id_destination = account_id_destination ?? 0;
-			List<cv<int,string,string,int?,int,decimal?,int,int,int?,string,int,List<int>, string, bool>> list;
+			IEnumerable<object> list;
 			if(original_id > 0) 
 			{
 				query = query.Where(m => m.id == original_id);

@@ -217,8 +217,8 @@ namespace telvorio.Controllers
                     {
                         var p = DbTableMapper.MapAProductFromContract(d);
                         p.number1 = "AUTO";
-                        p = ProcessingTools.GenerateProduct(Db, null, null, ppp, length.length.Value, null, p);
-                        if (lastCode == 0) lastCode = p.number2.Coalesce();
+                        p = ProcessingTools.GenerateProduct(Db, null, null, ppp, length.length.Value, null, p, false, null, false);
+                        if (lastCode == 0) lastCode = p.number2 ?? 0;
                         else p.number2 = ++lastCode;
                         p.account_id_stock = customerId;
                         p.contract_delivery_id = d.id;

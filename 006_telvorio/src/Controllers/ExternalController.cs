@@ -380,7 +380,7 @@ namespace telvorio.Controllers
                     foreach (var item in items)
                     {
                         string result = item.Message;
-                        if (item.Status != IncomingStatusEnum.Failure)
+                        if (item.Status != IncomingStatusEnum.Error)
                         {
                             if (item.Data.as_single && item.Data.ProcessingOrder.local_id == prev_order)
                             {

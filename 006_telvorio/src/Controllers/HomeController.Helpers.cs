@@ -48,7 +48,7 @@ namespace telvorio.Helpers
             using (var db = new EntitiesB())
             {
                 var language_id = Translate.UserLanguageId();
-                var keys = db.wr_translate.Select(m => m.key).Distinct().ToList();
+                var keys = db.wr_key.Select(m => m.name).Distinct().ToList();
                 return new JsonResult { Data = keys.ToDictionary(k => k, k => Translate.Label(k, language_id)), JsonRequestBehavior = JsonRequestBehavior.AllowGet };
             }
         }
@@ -251,9 +251,9 @@ namespace telvorio.Helpers
                     .GroupBy(m => m.article?.name).Select(g => new ChartPoint { label = g.Key ?? "-", value = g.Sum(value) }).ToList();
         }
 
-        public static List<ChartPoint> GetStockValueRoundwoodChartCollection() => Loads(m => (m.volume ?? 0) * (m.price ?? 0));
-        public static List<ChartPoint> GetStockTimberVolumeRoundwoodChartCollection() => Loads(m => m.volume ?? 0);
-        public static List<ChartPoint> GetStockTimberValueRoundwoodChartCollection() => Loads(m => (m.volume ?? 0) * (m.price ?? 0));
+        public static List<ChartPoint> GetStockValueRoundwoodChartCollection() => Loads(m => m.quantity * (m.price ?? 0));
+        public static List<ChartPoint> GetStockTimberVolumeRoundwoodChartCollection() => Loads(m => m.quantity);
+        public static List<ChartPoint> GetStockTimberValueRoundwoodChartCollection() => Loads(m => m.quantity * (m.price ?? 0));
     }
 
     public static class WorkstationHelper
@@ -409,17 +409,18 @@ namespace telvorio.Helpers
         {
             using (var db = new EntitiesB())
             {
-                var wb = new Spire.Xls.Workbook();
-                var sheet = wb.Worksheets[0];
+                var wb = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                var sheet = wb.CreateSheet("Packs");
                 var packs = db.product.Where(m => m.shipment_id == shipment_id).OrderBy(m => m.number2).ToList();
-                sheet.Range[1, 1].Text = "Pack"; sheet.Range[1, 2].Text = "Volume";
+                var head = sheet.CreateRow(0); head.CreateCell(0).SetCellValue("Pack"); head.CreateCell(1).SetCellValue("Volume");
                 for (int i = 0; i < packs.Count; i++)
                 {
-                    sheet.Range[i + 2, 1].Text = packs[i].number;
-                    sheet.Range[i + 2, 2].NumberValue = (double)packs[i].volume;
+                    var row = sheet.CreateRow(i + 1);
+                    row.CreateCell(0).SetCellValue(packs[i].number);
+                    row.CreateCell(1).SetCellValue((double)packs[i].volume);
                 }
                 var path = Path.Combine(Path.GetTempPath(), "shipment_" + shipment_id + ".xlsx");
-                wb.SaveToFile(path);
+                using (var fs = File.Create(path)) wb.Write(fs);
                 return path;
             }
         }

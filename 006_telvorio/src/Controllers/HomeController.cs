@@ -226,7 +226,7 @@ namespace telvorio.Controllers
         }
 
         public virtual ActionResult SendGenericEmail(BuyerSellerEmailModel bsEmailModel) {
-            string s = Mailer.SendEmail(bsEmailModel.Email, bsEmailModel.Subject, bsEmailModel.Message);
+            string s = Mailer.SendEmail(bsEmailModel.to, bsEmailModel.subject, bsEmailModel.body);
             return null;
         }
 

@@ -6,6 +6,7 @@ using System.Web;
 using System.Web.Mvc;
 using telvorio.Models;
 using telvorio.Enums;
+using telvorio.Classes;
 using QuabeRio;
 using QuabeRio.AppData;
 using Newtonsoft.Json;
@@ -46,7 +47,7 @@ namespace telvorio.Controllers
 			if(Classes.Shared.Articles)
 			{
                 model.loads = db.load_move.Where(m => m.purchase_waybill_id == id).ToList();
-                if(model.loads.Count == 0) model.loads.Add(new load_move()); else model.Roundwood = model.loads[0].article.type_id_fixed == (int)article_type.Roundwood;
+                if(model.loads.Count == 0) model.loads.Add(new load_move()); else model.Roundwood = model.loads[0].article.type_id_fixed == (int)ArticleType.Roundwood;
                 model.loads_model = Classes.QuantityBased.SubFormModel(db, model.loads, Classes.LoadMoveType.Purchase, ViewBag);
                 if(model.Roundwood && Classes.Shared.WaybillRoundwoodForwarding)
                 {
@@ -74,8 +75,8 @@ namespace telvorio.Controllers
 			model.ComboLists.Add("item.price_basis_id", Classes.ComboFiller.PriceBasisSales);
 			model.Files["item.file_id_original"] = db.wr_file.SingleOrDefault(m => m.id == model.item.file_id_original);
             
-			var all_treatments = db.wr_enum_value_user.Where(m => m.enum_id == Enums.EnumType.Treatments && !m.archived).Select(m => new QuabeRio.IdPairSelect { id = m.id, name = m.name }).ToList();
-			var all_sawing_patterns = db.wr_enum_value_user.Where(m => m.enum_id == Enums.EnumType.Sawing_patterns && !m.archived).Select(m => new QuabeRio.IdPairSelect { id = m.id, name = m.name }).ToList();
+			var all_treatments = db.wr_enum_value_user.Where(m => m.enum_id == (int)Enums.EnumBase.Glue && !m.archived).Select(m => new QuabeRio.IdPairSelect { id = m.id, name = m.name }).ToList();
+			var all_sawing_patterns = db.wr_enum_value_user.Where(m => m.enum_id == (int)Enums.EnumBase.SawingPattern && !m.archived).Select(m => new QuabeRio.IdPairSelect { id = m.id, name = m.name }).ToList();
 			EditProductRowModel.SetPartialProductComboLists(model, db, Classes.ComboFiller.GetTreatments(db, 0), Classes.ComboFiller.GetProcessingPartitions(0), Classes.ComboFiller.GetGrades(), Classes.ComboFiller.GetSpecies(db, 0), all_treatments, all_sawing_patterns);
 			if(Global.AppSetting("fo_hide_inbound_waybill_sales_contract") && !Global.AppSetting("woody_purchase_contracts")) model.item.do_not_match_contracts = true;
 			model.show_glue = all_treatments.Count() > 0;
@@ -105,11 +106,11 @@ namespace telvorio.Controllers
 		public virtual ActionResult Save(InboundWaybillFormModel model, int action = 0)
 		{
 		    var waybill = SaveInboundWaybill(Db, model);
-            if (Global.ViewModeMobile && action == ButtonActions.BackToList)
+            if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
                 return Redirect((string) Session["WR_LAST_GRID_URL"]);
-            if (action == ButtonActions.BackToList)
+            if (action == (int)FormButtonValue.SaveAndClose)
                 return Redirect(Global.Path + "Base/Blank");
-            if (action == ButtonActions.New)
+            if (action == (int)FormButtonValue.SaveAndNew)
                 return RedirectToAction(MVC.InboundWaybill.ActionNames.Form, new { id = 0, saved = true });
             return RedirectToAction(MVC.InboundWaybill.ActionNames.Form, new { id = waybill.id, saved = true });
 		}
@@ -258,7 +259,7 @@ namespace telvorio.Controllers
             }
 			model.ComboLists.Add("item.currency_id", Db.currency.Where(m => !m.archived || m.id == model.item.currency_id).OrderBy(m => m.name).ToList());
 			model.ComboLists.Add("item.representor_id", Db.wr_user.Where(g => !g.archived).ToList().OrderBy(g => g.name_system).ToList(), "id", "name_system", "..");
-			model.ComboLists.Add("item.expenses_category_id", Db.wr_enum_value_user.Where(m => m.enum_id == EnumType.Purchase_invoice_type && (!m.archived || m.id == model.item.expenses_category_id)).OrderBy(m => m.name).ToList());
+			model.ComboLists.Add("item.expenses_category_id", Db.wr_enum_value_user.Where(m => m.enum_id == (int)EnumBase.ExpensesCategory && (!m.archived || m.id == model.item.expenses_category_id)).OrderBy(m => m.name).ToList());
 			model.ComboLists.Add("item.vat_id", Db.vat.Where(m => !m.archived || m.id == model.item.vat_id).OrderBy(m => m.name).ToList());
 			if (copy)
 			{
@@ -281,7 +282,7 @@ namespace telvorio.Controllers
                     w.custom_data = l.cadastre_code + " " + l.forest_stock;
                 }
                 w.custom_data = Base.MergeSpace(w.custom_data, Classes.CertHelper.Name(l.cert_id, l.pefc_percent));
-                if (l.article.type_id == (int) article_type.Roundwood && l.measured_time == null && !l.CoefBased()) all_roundwood_measured = false;
+                if (l.article.type_id == (int) ArticleType.Roundwood && l.measured_time == null && !l.CoefBased()) all_roundwood_measured = false;
             }
             return all_roundwood_measured;
         }
@@ -366,13 +367,13 @@ namespace telvorio.Controllers
 		public virtual ActionResult PurchaseInvoiceSave(PurchaseInvoiceForm model, int action = 0)
 		{
 			var item = SavePurchaseInvoice(model);
-            if (Global.ViewModeMobile && action == ButtonActions.BackToList)
+            if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
                 return Redirect((string) Session["WR_LAST_GRID_URL"]);
-            if (action == ButtonActions.BackToList)
+            if (action == (int)FormButtonValue.SaveAndClose)
                 return RedirectToAction(MVC.Home.ActionNames.Blank, "Home");
-            if (action == ButtonActions.New)
+            if (action == (int)FormButtonValue.SaveAndNew)
                 return RedirectToAction(MVC.InboundWaybill.ActionNames.PurchaseInvoiceForm, new { id = 0, saved = true });
-            return RedirectToAction(MVC.InboundWaybill.ActionNames.PurchaseInvoiceForm, new { id = item.id, copy = (action == ButtonActions.Copy), saved = true });
+            return RedirectToAction(MVC.InboundWaybill.ActionNames.PurchaseInvoiceForm, new { id = item.id, copy = (action == (int)FormButtonValue.Copy), saved = true });
 		}
 
 		public virtual ActionResult PurchaseInvoiceEmail(int id)
@@ -387,14 +388,14 @@ namespace telvorio.Controllers
                 model.Key2 = "purchase_instrument_report";
                 EmailHandler.EnsureSource("purchase_instrument_report", PrintRoundwoodMeasurementSummaryBin);
             }
-			model.BackUrl = Global.Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id));
+			model.BackUrl = Global.Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id, null));
 			var item = Db.purchase_invoice.Include(m => m.account.country).Single(m => m.id == id);
 			var account = item.account;
 			model.Mail.address_to = account.email;
 			model.Mail.address_bcc = !string.IsNullOrEmpty(Classes.Shared.Settings.email_bcc_instrument) ? Classes.Shared.Settings.email_bcc_instrument : Classes.Shared.Settings.email_bcc;
             model.Mail.subject = Base.Coalesce(Classes.Shared.Settings.email_subject_instrument).Replace("??", item.number_our.ToString());
 			model.Mail.body = Base.Coalesce(Classes.Shared.Settings.email_body_instrument).Replace("??", item.number_our.ToString());
-			model.Mail.type_id = (int)telvorio.Enums.EmailType.Purchase_Instrument;
+			model.Mail.type_id = (int)telvorio.Enums.EmailLogType.PurchaseInstrument;
             model.Id = id;
 			return View("~/Views/Base/SendReport.cshtml", model);
 		}
@@ -403,14 +404,14 @@ namespace telvorio.Controllers
 		{
 			Db.purchase_invoice.Single(m => m.id == id).locked = Global.NowLocal;
 			Db.SaveSafe();
-			return Redirect(Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id)));
+			return Redirect(Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id, null)));
 		}
 		
 		public virtual ActionResult PurchaseInvoiceUnlock(int id)
 		{
 			Db.purchase_invoice.Single(m => m.id == id).locked = null;
 			Db.SaveSafe();
-			return Redirect(Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id)));
+			return Redirect(Url.Action(MVC.InboundWaybill.PurchaseInvoiceForm(id, null)));
 		}
 
 		public virtual ActionResult PurchaseWaybillLock(int id)
@@ -518,13 +519,13 @@ namespace telvorio.Controllers
 				Global.EFSave(Db);
 			}
 			model.id = db_item.id;
-            if (Global.ViewModeMobile && action == ButtonActions.BackToList)
+            if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
                 return Redirect((string) Session["WR_LAST_GRID_URL"]);
-            if (action == ButtonActions.BackToList)
+            if (action == (int)FormButtonValue.SaveAndClose)
                 return RedirectToAction(MVC.Home.ActionNames.Blank, "Home");
-            if (action == ButtonActions.New)
+            if (action == (int)FormButtonValue.SaveAndNew)
                 return RedirectToAction(MVC.InboundWaybill.ActionNames.PaymentForm, new { id = 0, saved = true });
-            return RedirectToAction(MVC.InboundWaybill.ActionNames.PaymentForm, new { id = db_item.id, copy = (action == ButtonActions.Copy), saved = true });
+            return RedirectToAction(MVC.InboundWaybill.ActionNames.PaymentForm, new { id = db_item.id, copy = (action == (int)FormButtonValue.Copy), saved = true });
 		}
 
 		public virtual ActionResult GetPackName(int? account_id_from = null, int? order_id = null, string prefix = null)
@@ -638,7 +639,7 @@ namespace telvorio.Controllers
             bool? states = (single_waybill_id != null || show_measured != null) ? show_measured : false;
             model.show_measured = (show_measured.HasValue ? show_measured.Value : (single_waybill_id != null));
             var linq = Db.load_move.Include(m => m.purchase_waybill).Include(m => m.article).Where(m => m.purchase_waybill_id != null
-			 && m.purchase_waybill.account_id_to == account_id && m.article.type_id == (int) article_type.Roundwood
+			 && m.purchase_waybill.account_id_to == account_id && m.article.type_id == (int) ArticleType.Roundwood
 			 && (single_waybill_id == null || m.purchase_waybill_id == single_waybill_id)
 			 && !m.distributed_wo_forward 
 			 && !m.measure_skipped
@@ -651,7 +652,7 @@ namespace telvorio.Controllers
                 else linq = linq.Where(m => m.measured_time == null);
             }
             model.loads = linq.ToList();
-            model.ComboLists.Add("article_id", Db.article.Where(m => !m.archived && m.head_id == null && m.type_id == (int) article_type.Roundwood).OrderBy(m => m.name).Select(m => new QuabeRio.IdPairSelect {id = m.id, name = m.name, select_custom_data = new {length = m.length}}).ToList(), null);
+            model.ComboLists.Add("article_id", Db.article.Where(m => !m.archived && m.head_id == null && m.type_id == (int) ArticleType.Roundwood).OrderBy(m => m.name).Select(m => new QuabeRio.IdPairSelect {id = m.id, name = m.name, select_custom_data = new {length = m.length}}).ToList(), null);
             return View(model);
         }
 
@@ -681,14 +682,14 @@ namespace telvorio.Controllers
 
 	    public virtual ActionResult RoundwoodCsvDownload(int id)
 	    {
-	        var data = new Classes.Import.FineMeasurementCSV();
-            var doc = data.GenerateCsv(Db, id);
+	        var doc = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "roundwood_" + id + ".csv");
+            FileHandler.SaveText(doc, Classes.Import.FineMeasurementCSV.Write(Db.purchase_waybill.Single(m => m.id == id)));
 			return FileHandler.DownloadContent(doc, Response, "", "", false);
 	    }
         
         public virtual ActionResult RoundwoodCsvUpload(int id)
         {
-			string msg = Classes.Import.FineMeasurementCSV.Upload(Db, id);
+			Classes.Import.FineMeasurementCSV.Upload(Db, id); string msg = "";
             Global.EFSave(Db);
             return Content (msg);
         }

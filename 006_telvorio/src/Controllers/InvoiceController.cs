@@ -110,7 +110,7 @@ namespace telvorio.Controllers
 
             foreach(var load_move in load_moves.ToList())
             {
-                if(load_move.article.type_id_fixed == (int)ArticleTypes.Timber)
+                if(load_move.article.type_id_fixed == (int)ArticleType.Timber)
                 {
                     var cert_quantities = spec_and_invoice_quantities.Extract(load_move.cert_id.Coalesce());
                     cert_quantities.SpecMeters += load_move.quantity;
@@ -215,7 +215,7 @@ namespace telvorio.Controllers
                     ir.article = Db.article.Single(m => m.id == ir.article_id);
                 }
                 var newUnitName = ir.custom_unit_id_input;
-                if (ir.custom_unit_id == null && ir.article != null && ir.article.type_id_fixed != (int)ArticleTypes.Timber && newUnitName != "..")
+                if (ir.custom_unit_id == null && ir.article != null && ir.article.type_id_fixed != (int)ArticleType.Timber && newUnitName != "..")
                 {
                     var currentUnit =
                         ComboFiller.CustomUnits(Db).Where(m => m.name == newUnitName).FirstOrDefault();
@@ -224,7 +224,7 @@ namespace telvorio.Controllers
                     {
                         var newUnit = new QuabeRio.AppData.wr_enum_value_user();
                         newUnit.name = newUnitName;
-                        newUnit.enum_id = (int) Enums.enum_type.invoice_row_custom_unit;
+                        newUnit.enum_id = (int) Enums.EnumBase.CustomUnit;
                         Db.wr_enum_value_user.Add(newUnit);
                         Db.SaveChanges();
                         newUnitId = newUnit.id;
@@ -461,7 +461,7 @@ namespace telvorio.Controllers
                     SetRowQuantity(Db, tempRow, db_invoice.price_basis_id);
 
                     if (!tempRow.generated) {
-                        if (tempRow.article_id == null || tempRow.article.type_id_fixed == (int)ArticleTypes.Service || tempRow.article.type_id_fixed == (int)ArticleTypes.DeliveryCommission) {
+                        if (tempRow.article_id == null || tempRow.article.type_id_fixed == (int)ArticleType.Service || tempRow.article.type_id_fixed == (int)ArticleType.Freight) {
                             Db.load_move.RemoveRange(tempRow.load_move);
                         } else {
                             if (tempRow.load_move.Count == 0) {
@@ -577,7 +577,7 @@ namespace telvorio.Controllers
         [HttpPost]
         public virtual ActionResult LinkInvoicesToInvoice(List<int> otherIds, int linkTypeId, int id = 0, bool isNew = false, int accountId = 0, string reason = "", int? invoiceTypeId = null)
         {
-            if(linkTypeId != (int)telvorio.Enums.InvoiceLinkTypes.InvoiceToInvoice)
+            if(linkTypeId != (int)telvorio.Enums.EntityLinkReason.Other)
             {
                 reason = "";
             }
@@ -703,7 +703,7 @@ namespace telvorio.Controllers
 
 		public virtual ActionResult EmailPdf(BuyerSellerEmailModel bsEmailModel)
 		{
-			var data = new InvoicePdfData ( bsEmailModel.formId);
+			var data = new InvoicePdfData ( bsEmailModel.formId, false);
 
 			Report invoice = GetInvoicePdf(data);
 
@@ -728,7 +728,7 @@ namespace telvorio.Controllers
             }
 
             var EmailResult = Emailer.MapAndSendEmailHandler(bsEmailModel, invoice, file, data.invoice_number_full, EmailLogType.Invoice,
-                    new wr_email_attachment {attachment_name = GetInvoiceFileName(data.invoice_number_full, false, PriceBasis.Volume, inv.invoice_type.transaction_type_id == (int)transaction_types.credit), attachment_path = file },
+                    new wr_email_attachment {attachment_name = GetInvoiceFileName(data.invoice_number_full, false, PriceBasis.Volume, inv.invoice_type.transaction_type_id == (int)TransactionType.Credit), attachment_path = file },
                     invFile == null ? null : new wr_email_attachment() { attachment_name = invFile.name, attachment_path = Global.UploadsPath + invFile.file_guid },
                     specAtt,
                     csvAtt

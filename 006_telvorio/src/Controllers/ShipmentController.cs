@@ -139,7 +139,7 @@ namespace telvorio.Controllers
             using (var csv = new CsvWriter(writer))
             {
                 csv.Configuration.RegisterClassMap<ShipmentReportViewModelMap>();
-                csv.Configuration.BufferSize = 8192;
+                ((CsvHelper.Configuration.Configuration)csv.Configuration).BufferSize = 8192;
                 csv.Configuration.Delimiter = ";";
                 list.ForEach(f =>
                 {
@@ -328,7 +328,7 @@ namespace telvorio.Controllers
             {
                 ef.contract_delivery.Where(m => m.currently_loading && m.contract_goods.contract.account_id_port == model.item.account_id_port).ToList().ForEach(m => m.currently_loading = false);
                 ef.EFSave(true);
-                var shipment = GeneratedController.ShipmentFormSaveHelper(ef, model);
+                var shipment = GeneratedController.ShipmentFormSaveHelper(ef, model, Request);
                 //generate path
                 string ship_path = InvoiceController.ShipPathDo(shipment.name.Coalesce(), shipment.week.Coalesce(), shipment.year.Coalesce());
                 //create files

@@ -163,7 +163,7 @@ namespace telvorio.Controllers
         public virtual ActionResult Oddment(int id)
         {
             var newWaybill = WaybillOddmentGenerationTool.Generate(Db, id);
-            return this.Redirect(Global.Url.Action(MVC.InboundWaybill.Actions.Form(newWaybill.id)));
+            return this.Redirect(Global.Url.Action(MVC.InboundWaybill.Actions.Form(newWaybill.id, null)));
         }
 
         public static int? SetWaybillNr(EntitiesB db, waybill db_item)

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Web.Mvc;
 using QuabeRio;
 using QuabeRio.AppData;
 
