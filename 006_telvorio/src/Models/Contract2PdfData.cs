@@ -6,7 +6,7 @@ using QuabeRio.AppData;
 
 namespace telvorio.Models;
 
-public class Contract2PdfData : PdfDataHelper
+public partial class Contract2PdfData : PdfDataHelper
 {
     private void AddProfileImages(List<contract_goods> goodsList)
     {
