@@ -84,11 +84,11 @@ namespace telvorio.Controllers
             }
 
             model.ComboLists.Add("item.glue_id", Db.wr_enum_value_user
-                .Where(m => m.enum_id == (int)wr_enum.ProductGlue && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.Glue && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.sawing_pattern_id", Db.wr_enum_value_user
-                .Where(m => m.enum_id == (int)wr_enum.ProductSawingPattern && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.SawingPattern && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.product_group_id", Db.product_group
@@ -103,11 +103,11 @@ namespace telvorio.Controllers
                 .ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.processing_partition_id", Db.wr_enum_value
-                .Where(m => m.enum_id == (int)wr_enum.ProcessingProducts && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.ProcessingOutputPartition && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.length_mix_id", Db.wr_enum_value
-                .Where(m => m.enum_id == (int)wr_enum.ProductMixed && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.PackLengthMix && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name_short", "..");
 
             model.ComboLists.Add("item.species_id", Db.species

@@ -117,7 +117,7 @@ namespace telvorio.Controllers
                 {
                     ord.Insert(0, new IdPairArch(-2, "By Percent"));
                 }
-                model.ComboLists.Add("reject_reason_id", ord, showAllAboveZero: true);
+                model.ComboLists.Add("reject_reason_id", ord);
                 model.round_stocks_json = Global.Serialize(model.round_stocks);
                 return View(model);
             }

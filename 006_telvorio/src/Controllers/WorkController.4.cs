@@ -15,6 +15,7 @@ using System.Web;
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Dispo = System.Collections.Generic.IEnumerable<QuabeRio.IdPair>;
+using WorkStatus = telvorio.Enums.ProcessingWorkStatus;
 
 namespace telvorio.Controllers
 {
@@ -223,7 +224,7 @@ namespace telvorio.Controllers
             var cats = ComboFiller.GetSpecies(db, 0);
 
             var gluewoods = db.wr_enum_value_user
-                .Where(e => e.enum_id == (int) WoodEnums.telvorio_glue && !e.archived)
+                .Where(e => e.enum_id == (int) EnumBase.Glue && !e.archived)
                 .Select(e => new IdPairSelect() {id = e.id, name = e.name})
                 .ToList();
 
@@ -235,7 +236,7 @@ namespace telvorio.Controllers
                 }).ToList();
 
             var saws = db.wr_enum_value_user
-                .Where(e => e.enum_id == (int) WoodEnums.woody_sawing_pattern && !e.archived)
+                .Where(e => e.enum_id == (int) EnumBase.SawingPattern && !e.archived)
                 .Select(e => new IdPairSelect() {id = e.id, name = e.name})
                 .ToList();
 
@@ -271,7 +272,7 @@ namespace telvorio.Controllers
 
             m.ComboLists.Add("item.packaging_id", ComboFiller.Packaging(Db));
 
-            m.ComboLists.Add("change_step_id", sps, nullText: null);
+            m.ComboLists.Add("change_step_id", sps, option_label: null);
 
             // booking
             m.ComboLists.Add("booking_rule_matching_type_id", typeof(BookingRuleMatchingType), false, false, "Allow");

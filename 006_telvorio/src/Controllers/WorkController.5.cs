@@ -12,6 +12,8 @@ using System.Data;
 using telvorio.Enums;
 using System.Data.Entity;
 using telvorio.Models;
+using telvorio.Classes;
+using QuabeRio.AppData;
 
 namespace telvorio.Controllers;
 
@@ -364,7 +366,7 @@ public partial class WorkController: QuabeRio.DbController
 		{
 			contract_id = model.contract_id.Value,
 			processing_bench_id = model.bench_id,
-			number = NumberGeneration(Db),
+			number = NumberGeneration(Db, null),
 			StartTime = Global.NowLocal,
 			stock_use = Global.NowLocal
 		};

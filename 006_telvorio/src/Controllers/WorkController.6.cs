@@ -128,7 +128,7 @@ namespace telvorio.Controllers {
                                     height_nominal = row.height_nominal,
                                     width_nominal = row.width_nominal,
                                     length = row.length != null && row.length_min != null ? 1000 : len,
-                                    length_mix_id = Global.AppSetting("woody_work_show_length_mix") && (row.length != null && row.length_min != null) ? (int?)PriorityType.mixed : null,
+                                    length_mix_id = Global.AppSetting("woody_work_show_length_mix") && (row.length != null && row.length_min != null) ? (int?)PackLengthMix.Stepped : null,
                                     glue_id = row.glue_id,
                                     glue_name = Db.wr_enum_value_user.FirstOrDefault(m => m.id == row.glue_id)?.name,
                                     sawing_pattern_id = row.sawing_pattern_id,
@@ -160,7 +160,7 @@ namespace telvorio.Controllers {
             model.options = model.options.OrderBy(m => m.output.height_nominal).ThenBy(m => m.output.width_nominal).ThenBy(m => m.output.length)
                 .ThenBy(m => m.output.species_id).ThenBy(m => m.output.grade_id).ThenBy(m => m.output.profile_id).ThenBy(m => m.output.treatment_id).ThenBy(m => m.output.ppp).ThenBy(m => m.output.mark).ToList();
             // Supplies the unit choices for each candidate's timber_unit_id in the form.
-            model.ComboLists.Add("options[].output.timber_unit_id", EnumDecore.GetValues(typeof(PriceBasis)).SimplePriceBasis());
+            model.ComboLists.Add("options[].output.timber_unit_id", Common.SimplePriceBasis(EnumDecore.GetValues(typeof(PriceBasis))));
         }
         /// <summary>
         /// Loads the work's shifts ordered by start time, night shift and id. It then picks or
@@ -217,7 +217,7 @@ namespace telvorio.Controllers {
                 // Teams are shown as "(number) name".
                 r.ComboLists.Add("shift.processing_team_id", db.processing_team_c.ToList().Select(m=>new IdPair{id=m.id,name="(" + m.number.ToString()+") "+m.name_c}).ToList());
                 r.ComboLists.Add("shift.user_id_operator", db.wr_user.ToList().OrderBy(m => m.name_system).ToList(), "id", "name_system", "..");
-                r.ComboLists.Add("shift.team_hand[].user_id", Team.SelectWorkers(db));
+                r.ComboLists.Add("shift.team_hand[].user_id", Team.SelectWorkers(db, r.item.processing_bench_id));
                 // Roles are limited to the work's bench.
                 r.ComboLists.Add("shift.team_hand[].role_id", Team.SelectRoles(db, r.item.processing_bench_id));
             }

@@ -11,6 +11,7 @@ namespace telvorio.Controllers
     using telvorio.Enums;
     using dc = telvorio.Classes;
     using QuabeRio.AppData;
+    using WorkStatus = telvorio.Enums.ProcessingWorkStatus;
 
     public partial class WorkController: QuabeRio.DbController
     {
@@ -47,14 +48,14 @@ namespace telvorio.Controllers
             // the max is null, Coalesce turns it to 0, so numbering starts at 1.
             long last_lable = (from m in Db.processing_label
                                where m.number_prefix == prefix
-                               select (long?)m.number_last).Max().Coalesce() + 1;
+                               select (long?)m.number_last).Max().GetValueOrDefault() + 1;
 
 
             // Highest number2 among products registered by hand under the same prefix, 0 when
             // there are none.
             long last_manual_reg = (from m in Db.product
                                where m.number1 == prefix
-                               select (long?)m.number2).Max().Coalesce();
+                               select (long?)m.number2).Max().GetValueOrDefault();
 
             if(last_manual_reg > last_lable)
             {
@@ -332,7 +333,7 @@ namespace telvorio.Controllers
             };
             // The number is assigned after construction because NumberGeneration reads from the
             // same context.
-            work.number = NumberGeneration(Db);
+            work.number = NumberGeneration(Db, null);
 
             processing_step step = new processing_step()
             {
@@ -359,7 +360,7 @@ namespace telvorio.Controllers
                 }
 
                 product product = dc.ProcessingTools.GenerateProduct(
-                Db, work, null, delivery.contract_goods.ppp.Value, delivery.contract_goods.length.Value, null, pp, false);
+                Db, work, null, delivery.contract_goods.ppp.Value, delivery.contract_goods.length.Value, null, pp, false, null, false);
                 product.contract_id =  delivery.contract_goods.contract_id;
                 product.contract_delivery_id = delivery.id;
 

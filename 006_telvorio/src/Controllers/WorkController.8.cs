@@ -16,6 +16,7 @@ using QuabeRio.AppData;
 using CsvHelper;
 using Telerik.Reporting.XmlSerialization;
 using System.Data.Entity;
+using work_status = telvorio.Enums.ProcessingWorkStatus;
 
 namespace telvorio.Controllers
 {
@@ -185,7 +186,7 @@ namespace telvorio.Controllers
 
         public virtual ActionResult BenchUsersFormLink()
         {
-            return this.Redirect(Url.Action(MVC.Generated.Processing_benchForm(id: 0, copy: false, grid: false)));
+            return this.Redirect(Url.Action(MVC.Generated.Processing_benchForm(id: 0, copy: false, saved: false)));
         }
 
         public virtual ActionResult BenchUsersForm(int id)

@@ -12,6 +12,7 @@ using QuabeRio;
 using QuabeRio.AppData;
 using QuabeRio.Classes;
 using static telvorio.Classes.Shared;
+using WorkStatus = telvorio.Enums.ProcessingWorkStatus;
 
 namespace telvorio.Controllers
 {
@@ -101,7 +102,7 @@ namespace telvorio.Controllers
             var ds = new OutputPdfData(id);
 
             if (ds.Rows.Count > 0)
-                return Shared.PrintedTelerikReport(PdfDataHelper.SpecificationTemplate, ds.Rows, "Output.pdf", language: Access.User.language);
+                return Shared.PrintedTelerikReport(PdfDataHelper.SpecificationTemplate, ds.Rows, "Output.pdf", null, Access.User.language);
             else
                 return Content("No packs specified.");
         }
@@ -112,7 +113,7 @@ namespace telvorio.Controllers
 
             var label = string.IsNullOrEmpty(ds.CustomTemplate) ? "Label.trdx" : ds.CustomTemplate;
 
-            return Shared.PrintedTelerikReport(label, ds.Rows, "Labels.pdf", language: ds.Language);
+            return Shared.PrintedTelerikReport(label, ds.Rows, "Labels.pdf", null, ds.Language);
         }
 
         public virtual JsonResult CompareWorkOutputValueToInputValue(int workID)
@@ -394,7 +395,7 @@ namespace telvorio.Controllers
                 // Stock from forwarded docuemnt?
                 if(model.FwPacks)
                 {
-                    ProcessingTools.AddInputPacks(db, dbItem.id, model.ForwardedDocument.productIds.ToList(), model.step_id);
+                    ProcessingTools.AddInputPacks(db, dbItem.id, model.ForwardedDocument.productIds.ToList(), model.step_id, true);
                 }
 
                 // This is a one shot thing
@@ -431,7 +432,7 @@ namespace telvorio.Controllers
                         load.processing_step1 = shift;
                     }
 
-                    loads = CompoundBasedMoveTools.SaveCompoundBasedLoads(db, model.loads_made, shift.load_move1.ToList(), 1, 3094);
+                    loads = QuantityBased.SaveLoads(db, model.loads_made, shift.load_move1.ToList(), 1, 3094);
                 }
 
                 if (model.loads_used != null && model.loads_used.Any())
@@ -440,7 +441,7 @@ namespace telvorio.Controllers
                     {
                         load.processing_step = shift;
                     }
-                    loads = CompoundBasedMoveTools.SaveCompoundBasedLoads(db, model.loads_used, shift.load_move.ToList(), 1, 3094);
+                    loads = QuantityBased.SaveLoads(db, model.loads_used, shift.load_move.ToList(), 1, 3094);
                 }
             }
 

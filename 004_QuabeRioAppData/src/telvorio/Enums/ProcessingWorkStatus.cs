@@ -28,6 +28,13 @@ namespace telvorio.Enums
         Ready = 4034,
         [QuabeRioEnumValue((int)ProcessingWorkStatus.OK, "OK", (int)EnumBase.ProcessingWorkStatus)]
         OK = 4035,
+        [QuabeRioEnumValue((int)ProcessingWorkStatus.Cancelled, "Cancelled", (int)EnumBase.ProcessingWorkStatus)]
+        Cancelled = 4036,
+        [QuabeRioEnumValue((int)ProcessingWorkStatus.Archived, "Archived", (int)EnumBase.ProcessingWorkStatus)]
+        Archived = 4037,
+        [QuabeRioEnumValue((int)ProcessingWorkStatus.ProductionLossRecord, "Production Loss", (int)EnumBase.ProcessingWorkStatus)]
+        ProductionLossRecord = 4038,
+        archived = Archived,
         Initiated = Started,
     }
 }
