@@ -7,7 +7,7 @@ namespace QuabeRio
     /// <summary>
     /// The framework helpers that the application calls in extension form.
     /// </summary>
-    public static class QuabeRioExtensions
+    public static partial class QuabeRioExtensions
     {
         public static string Label(this string key) { return Global.Label(key); }
         public static string Label(this string key, int langId) { return Global.Label(key, langId); }

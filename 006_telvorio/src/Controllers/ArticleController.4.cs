@@ -103,7 +103,7 @@ namespace telvorio.Controllers
                 }
             });
 
-            var res = Global.EFSave(Db, true, true);
+            Global.EFSave(Db, true, true);
 
             // This runs after the save, so item.id holds the generated id and the JSON reflects
             // the stored state.

@@ -154,7 +154,7 @@ namespace telvorio.Controllers
 
             // The article counts as wet only when its paint treatment makes refinement mandatory.
             // A missing treatment or paint means not wet.
-            bool is_wet = article.treatment_fixed?.treatment_paint?.treatment_refinement_mandatory.Coalesce() ?? false;
+            bool is_wet = article.treatment_fixed?.treatment_paint?.treatment_refinement_mandatory ?? false;
 
             var rtn = new // my JSON object
             {

@@ -121,7 +121,7 @@ namespace telvorio.Controllers
                         {
                             // Every key is overwritten with a boolean, so each value in rawData
                             // reaches the serializer as true or false.
-                            if (rxBool.IsMatch(m[key].ToStringSafe()))
+                            if (rxBool.IsMatch(m[key].Coalesce()))
                                 m[key] = true;
                             else
                                 m[key] = false;

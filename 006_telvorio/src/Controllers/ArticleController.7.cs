@@ -222,7 +222,7 @@ namespace telvorio.Controllers
                     round_total_reject = p.round_total_reject,
                     round_volume_not_measured = p.round_volume_not_measured,
                 },
-                use_object_handling: use_object_handling);
+                useObjectHandling: use_object_handling);
             return jsonData;
         }
 
@@ -262,7 +262,7 @@ namespace telvorio.Controllers
                     round_total_reject = p.round_total_reject == null ? (decimal?)null : (decimal)p.round_total_reject,
                     round_volume_not_measured = p.round_volume_not_measured == null ? (decimal?)null : (decimal)p.round_volume_not_measured
                 },
-                use_object_handling: use_object_handling);
+                useObjectHandling: use_object_handling);
             return jsonData;
         }
 

@@ -319,7 +319,7 @@ namespace telvorio.Controllers
                 }
 
 
-                ProductCalculations.HallChange(Db, item, model.item.hall_id_c);
+                ProductCalculations.HallChange(Db, item, model.item.hall_id_c, true);
 
 
                 var contract_before = item.contract_id;
@@ -377,11 +377,11 @@ namespace telvorio.Controllers
                 Global.EFSave(Db, true);
             }
 
-            if (Global.ViewModeMobile && action == (int)ProductFormModel.ActionEnum.Save)
+            if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
             {
                 return Redirect(Session["WR_LAST_GRID_URL"] as string);
             }
-            else if (action == (int)ProductFormModel.ActionEnum.Save)
+            else if (action == (int)FormButtonValue.SaveAndClose)
             {
                 return Redirect(Global.Path + "Base/Blank");
             }
@@ -675,7 +675,7 @@ namespace telvorio.Controllers
                     result.SalesRows = Classes.ProductContractBinding.SampleDeliveriesSales(p);
                     if (p.contract_delivery_id.GetValueOrDefault() > 0 && result.SalesRows?.FirstOrDefault()?.id != p.contract_delivery_id)
                     {
-                        result.MismatchSalesFields = Classes.ProductContractBinding.MismatchReason(p, purchase: false);
+                        result.MismatchSalesFields = Classes.ProductContractBinding.MismatchReason(p);
                     }
                 }
 

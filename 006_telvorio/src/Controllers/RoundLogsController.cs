@@ -254,7 +254,7 @@ namespace telvorio.Controllers
                     if (tablet)
                         return Redirect(Global.Url.Action(MVC.InboundWaybill.FineMeasureList()));
 
-                    return Redirect(Global.Url.Action(MVC.InboundWaybill.Form(id)));
+                    return Redirect(Global.Url.Action(MVC.InboundWaybill.Form(id, null)));
                 case GoodsRecordOrigin.INVOICE_IN:
                     return Redirect(Global.Url.Action(MVC.Specification.Form(id)));
             }
@@ -299,7 +299,7 @@ namespace telvorio.Controllers
                     result_logs[-1][log.diameter] = sum + log.counter;
                 }
             }
-            CountVolume cnt_volume = QuantityBased.ReadLoadData(id, logs);
+            CountVolume cnt_volume = QuantityBased.ReadLoadData(id, logs, load?.round_diameter12, load?.round_diameter23, load?.round_diameter34);
             if (load != null && load.purchase_waybill_id != null)
                 cnt_volume.volume_estimated = load.quantity_estimate;
 
@@ -363,7 +363,7 @@ namespace telvorio.Controllers
             {
                 return Content("");
             }
-            return Redirect(Global.Url.Action(MVC.InboundWaybill.FineMeasureList(id:waybill.id)));
+            return Redirect(Global.Url.Action(MVC.InboundWaybill.FineMeasureList(single_waybill_id:waybill.id)));
         }
 
         public virtual ActionResult GenerateReject(int load_id, List<RejectGenerateItem> items)
@@ -781,7 +781,7 @@ namespace telvorio.Controllers
             var load = Db.load_move.Single(m => m.id == id);
             if (load.purchase_waybill_id != null)
             {
-                return Redirect(Url.Action(MVC.InboundWaybill.Form(load.purchase_waybill_id.Value)));
+                return Redirect(Url.Action(MVC.InboundWaybill.Form(load.purchase_waybill_id.Value, null)));
             }
             if (load.invoice_id != null && doc_type == GoodsRecordOrigin.INVOICE_IN)
             {
@@ -989,18 +989,18 @@ namespace telvorio.Controllers
 
                 db.Database.CommandTimeout = 180;
                 string res = KendoGridHelper.GetFilteredJsonData(
-                    Db: db,
-                    view_entity: db.round_stock_by_range.AsQueryable(),
+                    dbContext: db,
+                    queryableBase: db.round_stock_by_range.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sort_distinguisher: "location_id",
+                    defaultSortColumn: "location_id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    convert_to_model_class: ent => new round_stock_by_rangeGridViewModel
+                    createObjectDelegate: ent => new round_stock_by_rangeGridViewModel
                     {
                         location_id = ent.location_id,
                         article_id = ent.article_id,
@@ -1020,8 +1020,8 @@ namespace telvorio.Controllers
                         range_archived = ent.range_archived,
                         system_archived = ent.system_archived
                     },
-                    use_object_handling: use_object_handling,
-                    max_date_addend_because_of_no_filtered_list_support: null);
+                    useObjectHandling: use_object_handling,
+                    cacheTime: null);
                 qval.roundwood_by_range_date = new DateTime(2050, 12, 31);
                 Global.EFSave(db, success_refresh: true);
                 return Content(res, "application/json");
@@ -1039,18 +1039,18 @@ namespace telvorio.Controllers
 
                 db.Database.CommandTimeout = 180;
                 string res = KendoGridHelper.GetFilteredJsonData(
-                    Db: db,
-                    view_entity: db.round_stock_by_range_cert.AsQueryable(),
+                    dbContext: db,
+                    queryableBase: db.round_stock_by_range_cert.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sort_distinguisher: "article_id",
+                    defaultSortColumn: "article_id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    convert_to_model_class: ent => new round_stock_by_range_certGridViewModel
+                    createObjectDelegate: ent => new round_stock_by_range_certGridViewModel
                     {
                         article_id = ent.article_id,
                         location_id = ent.location_id,
@@ -1070,8 +1070,8 @@ namespace telvorio.Controllers
                         article_archived = ent.article_archived,
                         cert_id = ent.cert_id
                     },
-                    use_object_handling: use_object_handling,
-                    max_date_addend_because_of_no_filtered_list_support: null);
+                    useObjectHandling: use_object_handling,
+                    cacheTime: null);
                 qval.roundwood_by_range_date = new DateTime(2050, 12, 31);
                 Global.EFSave(db, success_refresh: true);
                 return Content(res, "application/json");
@@ -1088,18 +1088,18 @@ namespace telvorio.Controllers
                 Global.EFSave(db, success_refresh: true);
                 db.Database.CommandTimeout = 180;
                 string res = KendoGridHelper.GetFilteredJsonData(
-                    Db: db,
-                    view_entity: db.round_stock_by_range_group.AsQueryable(),
+                    dbContext: db,
+                    queryableBase: db.round_stock_by_range_group.AsQueryable(),
                     skip: skip,
                     take: take,
                     page: page,
                     pageSize: pageSize,
-                    sort_distinguisher: "article_id",
+                    defaultSortColumn: "article_id",
                     sort: sort,
                     filter: filter,
-                    base_filter: base_filter,
+                    baseFilter: base_filter,
                     aggregate: aggregate,
-                    convert_to_model_class: ent => new round_stock_by_range_groupGridViewModel
+                    createObjectDelegate: ent => new round_stock_by_range_groupGridViewModel
                     {
                         article_id = ent.article_id,
                         location_id = ent.location_id,
@@ -1119,8 +1119,8 @@ namespace telvorio.Controllers
                         article_archived = ent.article_archived,
                         cert_id = ent.cert_id
                     },
-                    use_object_handling: use_object_handling,
-                    max_date_addend_because_of_no_filtered_list_support: null);
+                    useObjectHandling: use_object_handling,
+                    cacheTime: null);
                 qval.roundwood_by_range_date = new DateTime(2050, 12, 31);
                 Global.EFSave(db, success_refresh: true);
                 return Content(res, "application/json");

@@ -15,7 +15,7 @@ namespace telvorio.Controllers
         {
             var sv = (StockViewType)view_type;
 
-            var v = new GridViewModel(NameConst, default_page_size: 100) {
+            var v = new GridViewModel(NameConst, pageSize: 100) {
                 AddLink = Global.Path + "Product/Form/0", 
                 AddTarget = Global.ViewModeMobile ? "_self" : "main",
                 Selectable = "multiple, row",

@@ -37,7 +37,7 @@ namespace telvorio.Controllers
                 // The hall follows the new work's bench only while the pack has no movements and
                 // no waybill rows, so packs that have already moved keep their location.
                 if (p.product_movement.Count == 0 && p.waybill_row.Count == 0)
-                    ProductCalculations.HallChange(Db, p, (int?) newWorkOut_full.processing_bench_id);
+                    ProductCalculations.HallChange(Db, p, (int?) newWorkOut_full.processing_bench_id, true);
                 AddToLog(Db, "Work out changed", p.id, newWorkOut.number_full, newWorkOut_full.number_full, "processing_work_id_out", "StockController", "update_work_out", newWorkOut.id, newWorkOut_full.id);
             }
             // One save for all packs after the loop; the stock view cache is refreshed only after
@@ -76,7 +76,7 @@ namespace telvorio.Controllers
             {
                 // HallChange returning false means the pack was skipped; those packs are only
                 // counted and reported in the response.
-                var changeResult = ProductCalculations.HallChange(Db, product, new_value);
+                var changeResult = ProductCalculations.HallChange(Db, product, new_value, true);
                 if (!changeResult) changeErrorCnt++;
             }
             Global.EFSave(Db);

@@ -197,7 +197,7 @@ namespace telvorio.Controllers
             // The checks run in a fixed order of priority: inbound waybill, invoice, waybill, then
             // used and made processing steps; the first link present decides the target.
             if (record.purchase_waybill_id != null)
-                return Redirect(Url.Action(MVC.InboundWaybill.Form(record.purchase_waybill_id)));
+                return Redirect(Url.Action(MVC.InboundWaybill.Form(record.purchase_waybill_id, null)));
 
             if (record.invoice_row_id != null || record.invoice_id != null)
             {
@@ -246,7 +246,7 @@ namespace telvorio.Controllers
             // With id 0 or an unknown id planning is null; the species and length filters below
             // are added only when id is positive, and there planning is used without a null check.
             var planning = Db.planning_output.FirstOrDefault(m => m.id == id);
-            string link = Url.Action(MVC.Stock.Products(ViewMenu.GoodsStock.id()));
+            string link = Url.Action(MVC.Stock.Products((int)StockViewType.Stock));
             link += "?wt_order=number&wt_pagesize=100";
             link += "&wt_f_present=1";
             link += "&wt_request=1";
@@ -301,7 +301,7 @@ namespace telvorio.Controllers
                 .Single(m => m.id == id);
             // The filter parameters are appended with "&", so they rely on the generated Products
             // URL already containing a query string.
-            var link = Url.Action(MVC.Stock.Products(ViewMenu.GoodsStock.id()))
+            var link = Url.Action(MVC.Stock.Products((int)StockViewType.Stock))
                 + "&wt_f_contract=\"" + goods.contract.number_padded + "\""
                 + "&wt_f_row=" + goods.row_number.ToString()
                 + "&wt_request=1";
@@ -313,7 +313,7 @@ namespace telvorio.Controllers
             var goods = Db.contract_goods.AsNoTracking()
                 .Include(m => m.contract)
                 .Single(m => m.id == id);
-            var link = Url.Action(MVC.Stock.Products(ViewMenu.GoodsStock.id()))
+            var link = Url.Action(MVC.Stock.Products((int)StockViewType.Stock))
                 + "&wt_f_contract=\"" + goods.contract.number_padded + "\""
                 + "&wt_f_row=" + goods.row_number.ToString()
                 + "&wt_f_stock_id=" + account_id.ToString()
@@ -325,7 +325,7 @@ namespace telvorio.Controllers
         {
             var customer = Db.account.AsNoTracking()
                 .Single(m => m.id == id);
-            var link = Url.Action(MVC.Stock.Products(ViewMenu.GoodsStock.id()))
+            var link = Url.Action(MVC.Stock.Products((int)StockViewType.Stock))
                 + "&wt_f_customer=\"" + customer.name + "\""
                 + "&wt_request=1";
             return Redirect(link);
@@ -344,7 +344,7 @@ namespace telvorio.Controllers
                     sign = "-";
             }
         
-            var link = Url.Action(MVC.Stock.Products(ViewMenu.GoodsStock.id()))
+            var link = Url.Action(MVC.Stock.Products((int)StockViewType.Stock))
                 + "&wt_f_stock_id=" + id.ToString()
                 + "&wt_f_contract=" + sign
                 + "&wt_request=1";

@@ -15,6 +15,7 @@ using QuabeRio.AppData;
 using static QuabeRio.AppData.Common;
 using WrGlobal = QuabeRio.Global;
 using WrAccess = QuabeRio.Access;
+using Roundwood = telvorio.Classes.Roundwood;
 
 namespace telvorio.Controllers
 {
@@ -26,7 +27,7 @@ namespace telvorio.Controllers
         {
             if (booking_id == null)
             {
-                List<booking> active_bookings = StockController.ActiveStockTakingBookings(Db);
+                List<booking> active_bookings = ActiveStockTakingBookings(Db);
                 if (active_bookings.Count > 1) return Redirect(Url.Action(MVC.Stock.TakingManualSelection()));
                 else if (active_bookings.Count == 1) booking_id = active_bookings.Single().id;
             }
@@ -73,7 +74,7 @@ namespace telvorio.Controllers
 
                 svm.items.packs.Add(new ProcessingPack(p, account_id) { scroll_point = scroll_point, in_booking = commitedProducts.Contains(p.id) });
             }
-            svm.items.benches = ComboFiller.GetHalls(Db);
+            svm.items.benches = ComboFiller.GetHalls(Db, account_id);
             svm.items.current_work_id = 0;
             svm.items.tags = ComboFiller.GetTags(Db);
             svm.items.display_sub_totals = false;
@@ -104,7 +105,7 @@ namespace telvorio.Controllers
         [PageSecurity(Security.Stock_Group, Security.StockTaking)]
         public virtual ActionResult TakingManualSelection()
         {
-            return View(StockController.ActiveStockTakingBookings(Db));
+            return View(ActiveStockTakingBookings(Db));
         }
 
         private static List<product> GetSortedProducts(List<product> products)
@@ -172,7 +173,7 @@ namespace telvorio.Controllers
         {
             string url;
 
-            if (act_id != null) url = Global.Url.Action(MVC.InboundWaybill.Form(act_id));
+            if (act_id != null) url = Global.Url.Action(MVC.InboundWaybill.Form(act_id, null));
             else if (work_made_id != null) url = Global.Url.Action(MVC.Work.Form(work_made_id.Value, false, null, false));
             else if (invoice_id != null) url = Global.Url.Action(MVC.Specification.Form(invoice_id.Value));
             else if (work_used_id != null) url = Global.Url.Action(MVC.Work.Form(work_used_id.Value, false, null, false));

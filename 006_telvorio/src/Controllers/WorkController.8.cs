@@ -44,7 +44,7 @@ namespace telvorio.Controllers
             {
                 id = m.id,
                 name = m.name_processed + " - " + m.processing_work.number + m.processing_work.number_suffix + " " + m.start_time.ToDate(),
-                title = m.processing_work.contract.account1.name + ": " + m.processing_work.number + m.processing_work.number_suffix + " " + m.processing_date_time.ToDateTimeOrNull() + " " + m.processing_step1.name_processed
+                title = m.processing_work.contract.account1.name + ": " + m.processing_work.number + m.processing_work.number_suffix + " " + m.processing_date_time.ToDateTimeOrNull() + " " + m.processing_step1?.name_processed
             })
            .ToList();
             return Content(new { Results = nameAndId }.Serialize(), "application/json");
