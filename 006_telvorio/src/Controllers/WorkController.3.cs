@@ -44,6 +44,16 @@ namespace telvorio.Controllers
         }
 
 
+        /// <summary>
+        /// A stock value dated before the day the work is processed needs the
+        /// work_value_past_date privilege.
+        /// </summary>
+        private static void AssertProcessingWorkValueWriteRightsForDate(EntitiesB db, System.DateTime value_date, System.DateTime processing_time, string message)
+        {
+            if (value_date.Date < processing_time.Date && !Access.HasPrivilege("work_value_past_date"))
+                throw new WoodpeckerBusinessException(message);
+        }
+
         public virtual ActionResult Test(int id)
         {
              Classes.ProcessingCostDescendant.CalculateDescendantPricesProduct(id);

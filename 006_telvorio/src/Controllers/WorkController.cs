@@ -224,8 +224,8 @@ namespace telvorio.Controllers
             resetOutputValue = dbItem.stock_make != model.item.stock_make;
             resetInputValue = dbItem.stock_use != model.item.stock_use;
 
-            AssertProcessingWorkValueWriteRightsForDate(db, model.item.stock_make, model.item.f0r_processing_day_time, Global.Label("Not allowed to save output value to past date."));
-            AssertProcessingWorkValueWriteRightsForDate(db, model.item.stock_use, model.item.f0r_processing_day_time, Global.Label("Not allowed to save input value to past date."));
+            AssertProcessingWorkValueWriteRightsForDate(db, model.item.stock_make, model.item.start_time, Global.Label("Not allowed to save output value to past date."));
+            AssertProcessingWorkValueWriteRightsForDate(db, model.item.stock_use, model.item.start_time, Global.Label("Not allowed to save input value to past date."));
 
             if (Shared.Settings.inventory_value_by_work_date)
             {
