@@ -84,11 +84,11 @@ namespace telvorio.Controllers
             }
 
             model.ComboLists.Add("item.glue_id", Db.wr_enum_value_user
-                .Where(m => m.enum_id == (int)wr_enum.ProductGlue && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.Glue && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.sawing_pattern_id", Db.wr_enum_value_user
-                .Where(m => m.enum_id == (int)wr_enum.ProductSawingPattern && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.SawingPattern && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.product_group_id", Db.product_group
@@ -103,11 +103,11 @@ namespace telvorio.Controllers
                 .ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.processing_partition_id", Db.wr_enum_value
-                .Where(m => m.enum_id == (int)wr_enum.ProcessingProducts && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.ProcessingOutputPartition && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name", "..");
 
             model.ComboLists.Add("item.length_mix_id", Db.wr_enum_value
-                .Where(m => m.enum_id == (int)wr_enum.ProductMixed && !m.archived)
+                .Where(m => m.enum_id == (int)EnumBase.PackLengthMix && !m.archived)
                 .OrderBy(m => m.name).ToList(), "id", "name_short", "..");
 
             model.ComboLists.Add("item.species_id", Db.species
@@ -319,7 +319,7 @@ namespace telvorio.Controllers
                 }
 
 
-                ProductCalculations.HallChange(Db, item, model.item.hall_id_c);
+                ProductCalculations.HallChange(Db, item, model.item.hall_id_c, true);
 
 
                 var contract_before = item.contract_id;
@@ -377,11 +377,11 @@ namespace telvorio.Controllers
                 Global.EFSave(Db, true);
             }
 
-            if (Global.ViewModeMobile && action == (int)ProductFormModel.ActionEnum.Save)
+            if (Global.ViewModeMobile && action == (int)FormButtonValue.SaveAndClose)
             {
                 return Redirect(Session["WR_LAST_GRID_URL"] as string);
             }
-            else if (action == (int)ProductFormModel.ActionEnum.Save)
+            else if (action == (int)FormButtonValue.SaveAndClose)
             {
                 return Redirect(Global.Path + "Base/Blank");
             }
@@ -675,7 +675,7 @@ namespace telvorio.Controllers
                     result.SalesRows = Classes.ProductContractBinding.SampleDeliveriesSales(p);
                     if (p.contract_delivery_id.GetValueOrDefault() > 0 && result.SalesRows?.FirstOrDefault()?.id != p.contract_delivery_id)
                     {
-                        result.MismatchSalesFields = Classes.ProductContractBinding.MismatchReason(p, purchase: false);
+                        result.MismatchSalesFields = Classes.ProductContractBinding.MismatchReason(p);
                     }
                 }
 

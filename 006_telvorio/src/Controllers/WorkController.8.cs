@@ -16,6 +16,7 @@ using QuabeRio.AppData;
 using CsvHelper;
 using Telerik.Reporting.XmlSerialization;
 using System.Data.Entity;
+using work_status = telvorio.Enums.ProcessingWorkStatus;
 
 namespace telvorio.Controllers
 {
@@ -43,7 +44,7 @@ namespace telvorio.Controllers
             {
                 id = m.id,
                 name = m.name_processed + " - " + m.processing_work.number + m.processing_work.number_suffix + " " + m.start_time.ToDate(),
-                title = m.processing_work.contract.account1.name + ": " + m.processing_work.number + m.processing_work.number_suffix + " " + m.processing_date_time.ToDateTimeOrNull() + " " + m.processing_step1.name_processed
+                title = m.processing_work.contract.account1.name + ": " + m.processing_work.number + m.processing_work.number_suffix + " " + m.processing_date_time.ToDateTimeOrNull() + " " + m.processing_step1?.name_processed
             })
            .ToList();
             return Content(new { Results = nameAndId }.Serialize(), "application/json");
@@ -185,7 +186,7 @@ namespace telvorio.Controllers
 
         public virtual ActionResult BenchUsersFormLink()
         {
-            return this.Redirect(Url.Action(MVC.Generated.Processing_benchForm(id: 0, copy: false, grid: false)));
+            return this.Redirect(Url.Action(MVC.Generated.Processing_benchForm(id: 0, copy: false, saved: false)));
         }
 
         public virtual ActionResult BenchUsersForm(int id)
