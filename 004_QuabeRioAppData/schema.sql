@@ -3146,6 +3146,7 @@ ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_account_id_issuer" FOREIGN 
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_bank_account_id" FOREIGN KEY ("bank_account_id") REFERENCES dbo."bank_account" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_booking_id" FOREIGN KEY ("booking_id") REFERENCES dbo."booking" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_contract_id" FOREIGN KEY ("contract_id") REFERENCES dbo."contract" ("id");
+ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_invoice_type_id" FOREIGN KEY ("invoice_type_id") REFERENCES dbo."invoice_type" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_payment_condition_id" FOREIGN KEY ("payment_condition_id") REFERENCES dbo."payment_condition" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_shipment_id" FOREIGN KEY ("shipment_id") REFERENCES dbo."shipment" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_vat_id" FOREIGN KEY ("vat_id") REFERENCES dbo."vat" ("id");
@@ -3286,6 +3287,8 @@ ALTER TABLE dbo."processing_work" ADD CONSTRAINT "FK_processing_work_treatment_i
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_account_id_stock" FOREIGN KEY ("account_id_stock") REFERENCES dbo."account" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_article_id" FOREIGN KEY ("article_id") REFERENCES dbo."article" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_contract_id" FOREIGN KEY ("contract_id") REFERENCES dbo."contract" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_purchase_contract_row_id" FOREIGN KEY ("purchase_contract_row_id") REFERENCES dbo."contract_delivery" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_contract_delivery_id" FOREIGN KEY ("contract_delivery_id") REFERENCES dbo."contract_delivery" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_grade_id" FOREIGN KEY ("grade_id") REFERENCES dbo."grade" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_id" FOREIGN KEY ("invoice_id") REFERENCES dbo."invoice" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_row_id" FOREIGN KEY ("invoice_row_id") REFERENCES dbo."invoice_row" ("id");

@@ -15,12 +15,15 @@ INSERT INTO dbo.temporary_query_values (id, stockdate, article_balance_date, rou
 SELECT setval(pg_get_serial_sequence('dbo.temporary_query_values', 'id'), 1);
 
 -- The one dbo.settings row (Common.LoadSettings reads it with Single()): our company's account, its country and
--- currency, the default VAT and price basis (3094, cubic meter).
+-- currency and bank account, the default VAT and price basis (3094, cubic meter).
 INSERT INTO dbo.currency (id, name, archived, symbol, default_currency, no_cents) OVERRIDING SYSTEM VALUE VALUES (1, 'EUR', false, '€', true, false);
 INSERT INTO dbo.country (id, name, sort, archived, "EU", language_id) OVERRIDING SYSTEM VALUE VALUES (1, 'Country', 1, false, true, 1);
 INSERT INTO dbo.vat (id, name, tax_percent, archived, no_turnover) OVERRIDING SYSTEM VALUE VALUES (1, 'VAT 0%', 0, false, false);
 INSERT INTO dbo.account (id, name, country_id, currency_id, customer, agent, supplier, processing_executor, shipper, port, destination, archived, no_vat, isactive, wr_creator, wr_created, transporter, processing_orderer, pack_number_prefix_virtual, roundwood_reject_return, print_no_vat, print_tablet_packing_list, wr_modified, wr_modifier, our_company_c)
   OVERRIDING SYSTEM VALUE VALUES (1, 'Our company', 1, 1, false, false, false, false, false, false, false, false, false, true, 0, now(), false, false, false, false, false, false, now(), 0, true);
+INSERT INTO dbo.bank_account (id, name, archived, account_id, is_default) OVERRIDING SYSTEM VALUE VALUES (1, 'Bank', false, 1, true);
+UPDATE dbo.account SET bank_account_id = 1 WHERE id = 1;
+SELECT setval(pg_get_serial_sequence('dbo.bank_account', 'id'), 1);
 SELECT setval(pg_get_serial_sequence('dbo.currency', 'id'), 1);
 SELECT setval(pg_get_serial_sequence('dbo.country', 'id'), 1);
 SELECT setval(pg_get_serial_sequence('dbo.vat', 'id'), 1);

@@ -66,5 +66,29 @@ namespace Telvorio.Tests
             Assert.Equal("/Waybill/Form/" + id, r.Headers.Location.ToString());
             Assert.Contains(comment + "x", Browser.Body(b.Get("Waybill/Form/" + id)));
         }
+
+        /// <summary>An invoice type for new invoices (DataFactory takes the first one that isn't archived).</summary>
+        static void EnsureInvoiceType()
+        {
+            Db.Scalar(@"insert into dbo.invoice_type(name, archived, transaction_type_id, default_type, no_vat, description)
+                select 'Invoice', false, 4041, true, false, 'Invoice' where not exists (select 1 from dbo.invoice_type where not archived)");
+        }
+
+        [Fact]
+        public void H44_invoice_from_waybill_links_the_waybill_and_regenerates()
+        {
+            EnsureInvoiceType();
+            var b = AccessTests.LoggedOn(out _);
+            var account = NewAccount();
+            var wb = NewWaybill(b, account, "inv");
+            var r = b.Post("Waybill/CreateInvoiceFromWaybill", "waybillId", wb.ToString(), "invoiceAccountId", account.ToString());
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            var invoiceId = int.Parse(Browser.Body(r));
+            Assert.Equal(invoiceId, (int)Db.Scalar("select invoice_id from dbo.waybill where id = @p0", wb));
+            Assert.Equal(account, (int)Db.Scalar("select account_id from dbo.invoice where id = @p0", invoiceId));
+
+            r = b.Post("Waybill/RegenerateWaybillInvoice", "waybillId", wb.ToString());
+            Assert.Equal(invoiceId.ToString(), Browser.Body(r));
+        }
     }
 }
