@@ -71,7 +71,7 @@ namespace telvorio.Helpers
                 {
                     var options = ((Entities)db).user_options.SingleOrDefault(u => u.user_profile_id == profile.id);
                     if (options == null) options = ((Entities)db).user_options.Add(model.item_options);
-                    else db.Entry(options).CurrentValues.SetValues(model.item_options);
+                    else { model.item_options.id = options.id; db.Entry(options).CurrentValues.SetValues(model.item_options); }
                     options.user_profile_id = profile.id;
                     Global.EFSave(db);
                 }
