@@ -14,8 +14,8 @@ namespace QuabeRio
     {
         public static EmailResponse Send(wr_email email)
         {
-            if (string.IsNullOrEmpty(email.address_from)) email.address_from = (HttpContext.Current != null && !string.IsNullOrEmpty(Access.User.email)) ? Access.User.email : Global.SystemEmail;
-            if (HttpContext.Current != null)
+            if (string.IsNullOrEmpty(email.address_from)) email.address_from = (HttpContext.Current != null && Access.In && !string.IsNullOrEmpty(Access.User.email)) ? Access.User.email : Global.SystemEmail;
+            if (HttpContext.Current != null && Access.In) // a password reset mails a user who is not logged on
             {
                 if (!string.IsNullOrEmpty(Access.User.fullname)) email.from_name = Access.User.fullname;
                 if (string.IsNullOrEmpty(email.body)) email.body = "Regards" + Environment.NewLine + Access.User.fullname;
