@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using Xunit;
+
+namespace Telvorio.Tests
+{
+    /// <summary>E17-E23 purchasing and roundwood, F24-F27 stock.</summary>
+    [Collection("site")]
+    public class PurchaseStockTests
+    {
+        /// <summary>A row in the table with the given values; the other required columns get false, 0, '' or now().</summary>
+        static int Row(string table, params object[] nameValues)
+        {
+            var parts = table.Split('.');
+            var given = new Dictionary<string, object>();
+            for (int i = 0; i < nameValues.Length; i += 2) given[(string)nameValues[i]] = nameValues[i + 1];
+            var cols = new List<string>(); var vals = new List<string>(); var args = new List<object>();
+            foreach (var c in Columns(parts[0], parts[1]))
+            {
+                if (given.ContainsKey(c.Key)) continue;
+                cols.Add("\"" + c.Key + "\"");
+                vals.Add(c.Value == "boolean" ? "false" : c.Value.Contains("timestamp") || c.Value == "date" ? "now()" : c.Value.Contains("char") || c.Value == "text" ? "''" : "0");
+            }
+            foreach (var g in given) { cols.Add("\"" + g.Key + "\""); vals.Add("@p" + args.Count); args.Add(g.Value); }
+            return (int)Db.Scalar("insert into " + table + "(" + string.Join(",", cols) + ") values (" + string.Join(",", vals) + ") returning id", args.ToArray());
+        }
+
+        static IEnumerable<KeyValuePair<string, string>> Columns(string schema, string table)
+        {
+            var list = (string)Db.Scalar("select string_agg(column_name || ':' || data_type, ';') from information_schema.columns where table_schema=@p0 and table_name=@p1 and is_nullable='NO' and column_default is null and is_identity='NO'", schema, table);
+            return list.Split(';').Select(s => new KeyValuePair<string, string>(s.Split(':')[0], s.Split(':')[1]));
+        }
+
+        /// <summary>Our company, its settings row and a supplier: the data every purchase needs.</summary>
+        static int Supplier(out int ourCompany)
+        {
+            var settings = Db.Scalar("select account_id_our_company from dbo.settings limit 1");
+            if (settings == null)
+            {
+                var currency = Row("dbo.currency", "name", "EUR", "symbol", "E");
+                var country = Row("dbo.country", "name", "Testland", "language_id", (int)Db.Scalar("select min(id) from quaberio.wr_language"));
+                var account = Row("dbo.account", "name", "Our Company", "country_id", country, "currency_id", currency, "our_company_c", true);
+                Row("dbo.settings", "account_id_our_company", account, "vat_id_default", Row("dbo.vat", "name", "VAT 0"), "pack_prefix_separator", "-", "price_basis_id_default", 3094);
+                settings = account;
+            }
+            ourCompany = (int)settings;
+            return Row("dbo.account", "name", "Supplier " + Guid.NewGuid().ToString("N").Substring(0, 8), "country_id", (int)Db.Scalar("select min(id) from dbo.country"),
+                "currency_id", (int)Db.Scalar("select min(id) from dbo.currency"), "supplier", true);
+        }
+
+        static int SaveWaybill(Browser b, int supplier, int our, string number = "")
+        {
+            var r = b.Post("InboundWaybill/AjaxSave", "item.id", "0", "item.number", number, "item.sentdate", "2026-12-01", "item.account_id_from", supplier.ToString(), "item.account_id_to", our.ToString(),
+                "partial_products.groups[0].id", "0", "partial_products.groups[0].products[0].deleted", "true");
+            var body = Browser.Body(r);
+            Assert.StartsWith("{\"id\":", body);
+            return int.Parse(body.Substring(6).TrimEnd('}'));
+        }
+
+        [Fact]
+        public void E17_inbound_waybill_saves_and_prints()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var supplier = Supplier(out var our);
+            var id = SaveWaybill(b, supplier, our);
+            Assert.Equal(supplier, (int)Db.Scalar("select account_id_from from dbo.purchase_waybill where id=@p0", id));
+            Assert.Equal("No packs specified.", Browser.Body(b.Get("InboundWaybill/Print/" + id)));
+        }
+    }
+}
