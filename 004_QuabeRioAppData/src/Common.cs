@@ -598,11 +598,11 @@ namespace QuabeRio.AppData
                 .Where(m => m.agent_deals_only_id == null || m.agent_deals_only_id == agent_deals_only_id)
                 .Where(m =>
                     m.region_id == null
-                    || (m.region_id == BookkeepingRegion.Local.Id() && local)
-                    || (m.region_id == BookkeepingRegion.NotLocal.Id() && !local)
-                    || (m.region_id == BookkeepingRegion.EU.Id() && eu && !local)
-                    || (m.region_id == BookkeepingRegion.Export.Id() && (eu || local))
-                    || (m.region_id == BookkeepingRegion.Import.Id() && !eu && !local)
+                    || (m.region_id == (int)BookkeepingRegion.Local && local)
+                    || (m.region_id == (int)BookkeepingRegion.NotLocal && !local)
+                    || (m.region_id == (int)BookkeepingRegion.EU && eu && !local)
+                    || (m.region_id == (int)BookkeepingRegion.Export && (eu || local))
+                    || (m.region_id == (int)BookkeepingRegion.Import && !eu && !local)
                 )
                 .Where(m => m.article_type_id == null || m.article_type_id == article_type_id)
                 .Where(m => m.article_id == null || m.article_id == article_id || m.article_id == article_head_id)

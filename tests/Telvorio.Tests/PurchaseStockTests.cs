@@ -68,5 +68,33 @@ namespace Telvorio.Tests
             Assert.Equal(supplier, (int)Db.Scalar("select account_id_from from dbo.purchase_waybill where id=@p0", id));
             Assert.Equal("No packs specified.", Browser.Body(b.Get("InboundWaybill/Print/" + id)));
         }
+            [Fact]
+        public void E18_purchase_invoice_takes_the_waybill_is_locked_paid_and_exported()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var supplier = Supplier(out var our);
+            var waybill = SaveWaybill(b, supplier, our);
+            Db.Scalar("update dbo.vat set external_accounting_code='b9b25735-6a15-4d4e-8720-25b254ae3d21' where id=(select min(id) from dbo.vat)");
+            if (Db.Scalar("select id from dbo.bookkeeping_number where purchase and not archived limit 1") == null)
+                Db.Scalar("insert into dbo.bookkeeping_number(number_code, archived, purchase) values ('4000', false, true)");
+            var number = "PI" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var r = b.Post("InboundWaybill/PurchaseInvoiceSave", "item.id", "0", "item.number", number, "item.sentdate", "2026-12-02", "item.due", "2026-12-20", "item.account_id", supplier.ToString(),
+                "item.currency_id", Db.Scalar("select min(id) from dbo.currency").ToString(), "item.vat_id", Db.Scalar("select min(id) from dbo.vat").ToString(), "item.total", "100", "item.rate", "1",
+                "item.representor_id", "1", "candidates[0].id", waybill.ToString(), "candidates[0].include", "true");
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            var invoice = (int)Db.Scalar("select id from dbo.purchase_invoice where number=@p0", number);
+            Assert.Equal(invoice, (int)Db.Scalar("select purchase_invoice_id from dbo.purchase_waybill where id=@p0", waybill));
+
+            b.Get("InboundWaybill/PurchaseInvoiceLock/" + invoice);
+            Assert.NotNull(Db.Scalar("select locked from dbo.purchase_invoice where id=@p0", invoice) as DateTime?);
+
+            b.Post("InboundWaybill/PaymentSave", "id", "0", "number", "PAY", "sentdate", "2026-12-05", "total", "100", "account_id", supplier.ToString(),
+                "purchase_invoice[0].id", invoice.ToString(), "purchase_invoice[0].selected", "true", "purchase_invoice[0].total", "100");
+            Assert.Equal(100m, (decimal)Db.Scalar("select total from dbo.purchase_invoice_payment where purchase_invoice_id=@p0", invoice));
+
+            var json = Browser.Body(b.Get("InboundWaybill/PurchaseInvoiceJSON/" + invoice));
+            Assert.Contains("\"BillNo\":\"" + number + "\"", json);
+            Assert.Contains("\"Code\":\"4000\"", json);
+        }
     }
 }

@@ -313,7 +313,7 @@ namespace telvorio.Controllers
 			db_item.representor_id = model.item.representor_id;
             db_item.vat_id = model.item.vat_id;
 			if (db_item.number_our == 0)
-				db_item.number_our = Base.Coalesce(Db.purchase_invoice.Max(m => m.number_our)) + 1;
+				db_item.number_our = Base.Coalesce(Db.purchase_invoice.Max(m => (int?)m.number_our)) + 1;
 			if (model.included != null)
 			{
 				foreach (var included in model.included)
