@@ -96,5 +96,31 @@ namespace Telvorio.Tests
             Assert.Contains("\"BillNo\":\"" + number + "\"", json);
             Assert.Contains("\"Code\":\"4000\"", json);
         }
+            [Fact]
+        public void E21_diameter_range_system_saves_with_its_rule_and_scanner_registers()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var article = Row("dbo.article", "name", "Log " + Guid.NewGuid().ToString("N").Substring(0, 8), "type_id", 5101);
+            var r = b.PostJson("RoundLogs/RangeSave", "{\"data\":{\"main\":{\"id\":0,\"name\":\"R\",\"name_short\":\"R\",\"article_id\":" + article + ",\"archived\":false},"
+                + "\"ranges\":[{\"id\":-1,\"name\":\"Small\",\"range_group\":\"A\",\"sort_nr\":1,\"archived\":false,\"reject\":false}],"
+                + "\"rules\":[{\"id\":0,\"priority_number\":1,\"diameter_min\":10,\"diameter_max\":20,\"round_range_id\":-1,\"archived\":false}]}}");
+            var system = (int)Db.Scalar("select id from dbo.round_range_system where article_id=@p0", article);
+            var data = Browser.Body(b.Get("RoundLogs/RangeData/" + system));
+            Assert.Contains("\"name\":\"Small\"", data);
+            Assert.Contains("\"diameter_max\":20", data);
+
+            b.Get("RoundLogs/RegScanner/SC7");
+            Assert.Equal("SC7", b.Cookies.GetCookies(new Uri(SiteFixture.BaseUrl))["woodpecker_scanner_id"].Value);
+        }
+
+        [Fact]
+        public void E22_roundwood_api_lists_waybills_to_measure()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            b.Http.DefaultRequestHeaders.Accept.ParseAdd("application/json");
+            var r = b.Get("API2/Roundwood/WaybillList");
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.StartsWith("{\"waybills\":[", Browser.Body(r));
+        }
     }
 }
