@@ -122,5 +122,16 @@ namespace Telvorio.Tests
             Assert.Equal(HttpStatusCode.OK, r.StatusCode);
             Assert.StartsWith("{\"waybills\":[", Browser.Body(r));
         }
+            [Fact]
+        public void F26_period_closure_saves_and_calculates()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var end = new DateTime(2020, 1, 1).AddDays(new Random().Next(3000)).ToString("yyyy-MM-dd");
+            var saved = Browser.Body(b.Post("Stock/PeriodClosureSave", "id", "0", "end_date", end));
+            var id = saved.Split('"')[3];
+            var r = Browser.Body(b.Post("Stock/CalculateThisPeriod", "id", id, "close", "false"));
+            Assert.Contains("\"main\":{\"id\":" + id + ",", r);
+            Assert.Contains("\"error\":false", r);
+        }
     }
 }
