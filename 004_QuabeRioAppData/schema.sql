@@ -3146,7 +3146,6 @@ ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_account_id_issuer" FOREIGN 
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_bank_account_id" FOREIGN KEY ("bank_account_id") REFERENCES dbo."bank_account" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_booking_id" FOREIGN KEY ("booking_id") REFERENCES dbo."booking" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_contract_id" FOREIGN KEY ("contract_id") REFERENCES dbo."contract" ("id");
-ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_invoice_type_id" FOREIGN KEY ("invoice_type_id") REFERENCES dbo."invoice_type" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_payment_condition_id" FOREIGN KEY ("payment_condition_id") REFERENCES dbo."payment_condition" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_shipment_id" FOREIGN KEY ("shipment_id") REFERENCES dbo."shipment" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_vat_id" FOREIGN KEY ("vat_id") REFERENCES dbo."vat" ("id");
@@ -3309,6 +3308,11 @@ ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_species_id" FOREIGN KEY ("s
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_split_in_id" FOREIGN KEY ("split_in_id") REFERENCES dbo."split_in" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_treatment_id" FOREIGN KEY ("treatment_id") REFERENCES dbo."treatment" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_treatment_id_active" FOREIGN KEY ("treatment_id_active") REFERENCES dbo."treatment" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_cert_id" FOREIGN KEY ("cert_id") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_cert_id_sales" FOREIGN KEY ("cert_id_sales") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_length_mix_id" FOREIGN KEY ("length_mix_id") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_processing_partition_id" FOREIGN KEY ("processing_partition_id") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_sawing_pattern_id" FOREIGN KEY ("sawing_pattern_id") REFERENCES quaberio."wr_enum_value_user" ("id");
 ALTER TABLE dbo."product_group" ADD CONSTRAINT "FK_product_group_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."product_log" ADD CONSTRAINT "FK_product_log_product_id" FOREIGN KEY ("product_id") REFERENCES dbo."product" ("id");
 ALTER TABLE dbo."product_log" ADD CONSTRAINT "FK_product_log_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
