@@ -59,7 +59,7 @@ namespace telvorio.Controllers
                     CopyChangedProperties(article, item, new[] { "name", "type_id", "article_group_id", "profile_id", "species_id", "grade_id", "height", "width", "length", "ppp", "currency_id", "sawing_pattern_id", "price" }, false);
 
                     article.treatment = ProductPriceTreatment.ActiveTreatment(Db, item.treatment_paint_id, item.treatment_shape_id, item.treatment_impregnation_id, item.kd_percent, item.ht5630 ?? false, item.other);
-                    if (article.treatment.id < 1)
+                    if (article.treatment?.id < 1)
                     {
                         Db.treatment.Add(article.treatment);
                     }
@@ -90,7 +90,7 @@ namespace telvorio.Controllers
                     CopyChangedProperties(article, m, new[] { "type_id", "article_group_id", "species_id", "species_id", "grade_id", "sawing_pattern_id", "height", "width", "profile_id", "round_grade_id" }, false);
 
                     article.treatment = ProductPriceTreatment.ActiveTreatment(Db, m.treatment_paint_id, m.treatment_shape_id, m.treatment_impregnation_id, m.kd_percent, m.ht5630 ?? false, m.other);
-                    if (article.treatment.id < 1)
+                    if (article.treatment?.id < 1)
                     {
                         Db.treatment.Add(article.treatment);
                     }

@@ -291,7 +291,7 @@ namespace telvorio.Controllers
         {
             var list = ArticleHelper.SpecFileList(Db);
 
-            return View(Global.Serialize(list));
+            return View((object)Global.Serialize(list));
         }
 
         public virtual ActionResult ExcelSpec(int id)
