@@ -363,7 +363,7 @@ namespace telvorio.Controllers {
 			int pk_unbound = pack_list.Count(m => m.contract_delivery_id == null && m.invoice_id == null);
 			int pk_total = pack_list.Count(m => m.invoice_id == null);
 
-			var mismatched_packs = db.product.Where(m => m.contract_id == id && m.delivery_mismatched).OrderBy(m => m.number).ToList()
+			var mismatched_packs = db.product.Where(m => m.contract_id == id && m.delivery_mismatched).ToList().OrderBy(m => m.number)
 				.Select(m => new { m.id, m.number, m.purchase_waybill_id, m.processing_work_id_out })
 				.ToList();
 

@@ -14,7 +14,8 @@ public partial class Contract2PdfData
     /// </summary>
     public Contract2PdfData(int id, int? account_id, bool production)
     {
-        SubRows = new System.Collections.Generic.List<object>();
+        // Only the production print has sub rows (its profile images); the plain print has no sub-report.
+        if (production) SubRows = new System.Collections.Generic.List<object>();
         using (var db = new EntitiesB())
         {
             var item = db.contract.Include(m => m.account1).Include(m => m.account4).Include(m => m.currency).Single(m => m.id == id);
