@@ -17,7 +17,7 @@ namespace telvorio.Controllers
 {
     public partial class ForkController : DbController
     {
-        private const string _path = "C:\\customer_resources\\woodpecker\\ApiLog\\fork.txt";
+        private static readonly string _path = Global.CustomerResourcesPath + "ApiLog\\fork.txt";
 
         private static readonly Object lockObject = new Object();
         private static Square _yard = new Square()
@@ -280,6 +280,7 @@ namespace telvorio.Controllers
 
         private static void Log(string content)
         {
+            Directory.CreateDirectory(Global.CustomerResourcesPath + "ApiLog");
             using (StreamWriter w = System.IO.File.AppendText(_path))
             {
                 var dt = DateTime.Now;

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using Xunit;
+
+namespace Telvorio.Tests
+{
+    /// <summary>F28-F33 packs, labels, bookings, certificate credit, forklift, stock API; G34-G41 production.</summary>
+    [Collection("site")]
+    public class ProductionTests
+    {
+        static string Uniq(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        /// <summary>Inserts a row: the given columns, and for the other required ones false / now / 0 / a name.</summary>
+        static int Row(string table, params object[] colValues)
+        {
+            var given = new Dictionary<string, object>();
+            for (int i = 0; i < colValues.Length; i += 2) given[(string)colValues[i]] = colValues[i + 1];
+            var req = ((string)Db.Scalar("select string_agg(column_name || ':' || data_type, ',') from information_schema.columns where table_schema = 'dbo' and table_name = @p0 and is_nullable = 'NO' and is_identity = 'NO' and column_default is null", table) ?? "")
+                .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (var c in req.Select(r => r.Split(':')))
+                if (!given.ContainsKey(c[0]))
+                    given[c[0]] = c[1] == "boolean" ? false : c[1].StartsWith("timestamp") ? DateTime.Now : c[1] == "character varying" ? (object)Uniq("t") : c[1] == "numeric" ? 0m : (object)0;
+            var cols = given.Keys.ToList();
+            var sql = "insert into dbo." + table + "(" + string.Join(",", cols.Select(c => "\"" + c + "\"")) + ") values (" + string.Join(",", cols.Select((c, i) => "@p" + i)) + ") returning id";
+            return Convert.ToInt32(Db.Scalar(sql, cols.Select(c => given[c]).ToArray()));
+        }
+
+        static int Account() => Row("account", "country_id", Row("country", "language_id", Db.Scalar("select min(id) from quaberio.wr_language")), "name", Uniq("acc"));
+
+        static int Pack(int account, int species, string number, decimal volume = 1m, params object[] more)
+        {
+            var cols = new List<object> { "number1", number, "species_id", species, "account_id_stock", account };
+            cols.AddRange(more);
+            var id = Row("product", cols.ToArray());
+            Row("product_piece", "product_id", id, "length", 3000, "pieces", 10, "volume_purchase", volume, "volume_sales", volume);
+            return id;
+        }
+
+        static int Species1()
+        {
+            while ((long)Db.Scalar("select count(*) from dbo.species where id = 1") == 0) Row("species");
+            return 1;
+        }
+
+        static decimal Sum(string json, string field) =>
+            System.Text.RegularExpressions.Regex.Matches(json, "\"" + field + "\":(-?[0-9.Ee+-]+)").Cast<System.Text.RegularExpressions.Match>()
+                .Sum(m => decimal.Parse(m.Groups[1].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture));
+
+        [Fact]
+        public void F31_cert_credit_counts_a_purchased_fsc_sawn_pack_at_085()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var before = Sum(Browser.Body(b.Get("Cert/GetCertSpeciesMonthList")), "Vi100");
+            var acc = Account();
+            var waybill = Row("purchase_waybill", "account_id_from", acc, "account_id_to", acc, "sentdate", DateTime.Now);
+            Pack(acc, Species1(), Uniq("C"), 2m, "purchase_waybill_id", waybill, "cert_id", 4072);
+            var r = b.Get("Cert/GetCertSpeciesMonthList");
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Equal(before + 1.7m, Sum(Browser.Body(r), "Vi100"));
+        }
+
+        [Fact]
+        public void F32_forklift_pick_is_logged_with_its_area()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var fork = Uniq("F");
+            Assert.Equal("OK", Browser.Body(b.Get("Fork/Pick?id=" + fork + "&latitude=8&longitude=6")));
+            Assert.Contains("Pick ID:" + fork + " Lat:8 Long:6 Area:TERE", Browser.Body(b.Get("Fork/Log")));
+        }
+    }
+}
