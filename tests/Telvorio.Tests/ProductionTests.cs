@@ -27,6 +27,15 @@ namespace Telvorio.Tests
             return Convert.ToInt32(Db.Scalar(sql, cols.Select(c => given[c]).ToArray()));
         }
 
+        /// <summary>The one row of the program's settings (our company, default VAT), which the pack code reads.</summary>
+        static void Settings()
+        {
+            if ((long)Db.Scalar("select count(*) from dbo.settings") == 0)
+                Row("settings", "account_id_our_company", Account(), "vat_id_default", Row("vat", "tax_percent", 20m), "pack_prefix_separator", "", "product_number_generation_step", 1, "price_basis_id_default", 3094);
+        }
+
+        public ProductionTests() { Settings(); }
+
         static int Account() => Row("account", "country_id", Row("country", "language_id", Db.Scalar("select min(id) from quaberio.wr_language")), "name", Uniq("acc"));
 
         static int Pack(int account, int species, string number, decimal volume = 1m, params object[] more)
@@ -68,6 +77,38 @@ namespace Telvorio.Tests
             var fork = Uniq("F");
             Assert.Equal("OK", Browser.Body(b.Get("Fork/Pick?id=" + fork + "&latitude=8&longitude=6")));
             Assert.Contains("Pick ID:" + fork + " Lat:8 Long:6 Area:TERE", Browser.Body(b.Get("Fork/Log")));
+        }
+
+        [Fact]
+        public void F28_pack_card_save_stores_mark_and_comment()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var pack = Pack(Account(), Species1(), Uniq("P"));
+            var r = b.Post("Product/Save", "item.id", pack.ToString(), "item.mark", "MK-A", "item.comment", "dry", "action", "0");
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            Assert.Equal("MK-A|dry", Db.Scalar("select mark || '|' || comment from dbo.product where id = @p0", pack));
+        }
+
+        [Fact]
+        public void F29_pack_label_data_carries_the_pack_number()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var number = Uniq("L");
+            var pack = Pack(Account(), Species1(), number);
+            var r = b.Get("Product/PrintLabelData/" + pack);
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Contains(number, Browser.Body(r));
+        }
+
+        [Fact]
+        public void F33_prow_availability_lists_a_free_pack_under_its_stock()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var number = Uniq("W");
+            var pack = Pack(Account(), Species1(), number);
+            var r = b.Get("API2/Prow/Availability");
+            Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+            Assert.Contains(number, Browser.Body(r));
         }
     }
 }
