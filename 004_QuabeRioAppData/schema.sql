@@ -3286,6 +3286,8 @@ ALTER TABLE dbo."processing_work" ADD CONSTRAINT "FK_processing_work_treatment_i
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_account_id_stock" FOREIGN KEY ("account_id_stock") REFERENCES dbo."account" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_article_id" FOREIGN KEY ("article_id") REFERENCES dbo."article" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_contract_id" FOREIGN KEY ("contract_id") REFERENCES dbo."contract" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_purchase_contract_row_id" FOREIGN KEY ("purchase_contract_row_id") REFERENCES dbo."contract_delivery" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_contract_delivery_id" FOREIGN KEY ("contract_delivery_id") REFERENCES dbo."contract_delivery" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_grade_id" FOREIGN KEY ("grade_id") REFERENCES dbo."grade" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_id" FOREIGN KEY ("invoice_id") REFERENCES dbo."invoice" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_row_id" FOREIGN KEY ("invoice_row_id") REFERENCES dbo."invoice_row" ("id");
@@ -3306,6 +3308,10 @@ ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_species_id" FOREIGN KEY ("s
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_split_in_id" FOREIGN KEY ("split_in_id") REFERENCES dbo."split_in" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_treatment_id" FOREIGN KEY ("treatment_id") REFERENCES dbo."treatment" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_treatment_id_active" FOREIGN KEY ("treatment_id_active") REFERENCES dbo."treatment" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_cert_id" FOREIGN KEY ("cert_id") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_cert_id_sales" FOREIGN KEY ("cert_id_sales") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_length_mix_id" FOREIGN KEY ("length_mix_id") REFERENCES quaberio."wr_enum_value" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_processing_partition_id" FOREIGN KEY ("processing_partition_id") REFERENCES quaberio."wr_enum_value" ("id");
 ALTER TABLE dbo."product_group" ADD CONSTRAINT "FK_product_group_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."product_log" ADD CONSTRAINT "FK_product_log_product_id" FOREIGN KEY ("product_id") REFERENCES dbo."product" ("id");
 ALTER TABLE dbo."product_log" ADD CONSTRAINT "FK_product_log_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");

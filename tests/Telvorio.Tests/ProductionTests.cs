@@ -61,6 +61,7 @@ namespace Telvorio.Tests
         public void F31_cert_credit_counts_a_purchased_fsc_sawn_pack_at_085()
         {
             var b = AccessTests.LoggedOn(out _);
+            b.Get("Setup/Init"); // the certificate choice values
             var before = Sum(Browser.Body(b.Get("Cert/GetCertSpeciesMonthList")), "Vi100");
             var acc = Account();
             var waybill = Row("purchase_waybill", "account_id_from", acc, "account_id_to", acc, "sentdate", DateTime.Now);
