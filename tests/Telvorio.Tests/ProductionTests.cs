@@ -84,7 +84,8 @@ namespace Telvorio.Tests
         public void F28_pack_card_save_stores_mark_and_comment()
         {
             var b = AccessTests.LoggedOn(out _);
-            var pack = Pack(Account(), Species1(), Uniq("P"));
+            var acc = Account();
+            var pack = Pack(acc, Species1(), Uniq("P"), 1m, "purchase_waybill_id", Row("purchase_waybill", "account_id_from", acc, "account_id_to", acc, "sentdate", DateTime.Now));
             var r = b.Post("Product/Save", "item.id", pack.ToString(), "item.mark", "MK-A", "item.comment", "dry", "action", "0");
             Assert.Equal(HttpStatusCode.Found, r.StatusCode);
             Assert.Equal("MK-A|dry", Db.Scalar("select mark || '|' || comment from dbo.product where id = @p0", pack));
