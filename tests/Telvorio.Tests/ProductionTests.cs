@@ -38,10 +38,16 @@ namespace Telvorio.Tests
 
         static int Account() => Row("account", "country_id", Row("country", "language_id", Db.Scalar("select min(id) from quaberio.wr_language")), "name", Uniq("acc"));
 
+        static int Contract(int acc) => Row("contract", "account_id", acc, "account_id_supplier", acc, "sentdate", DateTime.Now);
+
+        static int Bench(int acc) => Row("processing_bench", "location_id", Row("location", "account_id", acc), "name", Uniq("bench"));
+
         static int Pack(int account, int species, string number, decimal volume = 1m, params object[] more)
         {
             var cols = new List<object> { "number1", number, "species_id", species, "account_id_stock", account };
             cols.AddRange(more);
+            if (!more.Contains("purchase_waybill_id"))
+                cols.AddRange(new object[] { "purchase_waybill_id", Row("purchase_waybill", "account_id_from", account, "account_id_to", account, "sentdate", DateTime.Now) });
             var id = Row("product", cols.ToArray());
             Row("product_piece", "product_id", id, "length", 3000, "pieces", 10, "volume_purchase", volume, "volume_sales", volume);
             return id;
@@ -111,6 +117,40 @@ namespace Telvorio.Tests
             var r = b.Get("API2/Prow/Availability");
             Assert.Equal(HttpStatusCode.OK, r.StatusCode);
             Assert.Contains(number, Browser.Body(r));
+        }
+
+        [Fact]
+        public void F30_booking_save_books_the_pack_and_csv_lists_it()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var number = Uniq("B");
+            var pack = Pack(Account(), Species1(), number);
+            var r = b.Post("Booking/Save", "item.name", Uniq("bk"), "new_products", "[" + pack + "]", "action", "0");
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            var id = System.Text.RegularExpressions.Regex.Match(r.Headers.Location.ToString(), "Form/([0-9]+)").Groups[1].Value;
+            Assert.Equal(1L, Db.Scalar("select count(*) from dbo.booking_product where booking_id = @p0 and product_id = @p1", int.Parse(id), pack));
+            Assert.Contains(number, Browser.Body(b.Get("Booking/CSV/" + id)));
+        }
+
+        static string Now => DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+
+        static int NewWork(Browser b, int acc, int bench)
+        {
+            var r = b.Post("Work/AjaxSaveWork", "item.id", "0", "item.processing_bench_id", bench.ToString(), "item.contract_id", Contract(acc).ToString(),
+                "item.start_time", Now, "item.stock_make", Now, "item.stock_use", Now, "item.comment", "G34");
+            var body = Browser.Body(r);
+            Assert.True(r.StatusCode == HttpStatusCode.OK, System.Text.RegularExpressions.Regex.Replace(body, "<[^>]+>", ""));
+            return int.Parse(System.Text.RegularExpressions.Regex.Match(body, "\"workId\":([0-9]+)").Groups[1].Value);
+        }
+
+        [Fact]
+        public void G34_work_order_ajax_save_creates_the_work_on_its_bench()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var acc = Account();
+            var bench = Bench(acc);
+            var work = NewWork(b, acc, bench);
+            Assert.Equal(bench, Db.Scalar("select processing_bench_id from dbo.processing_work where id = @p0 and comment = 'G34'", work));
         }
     }
 }

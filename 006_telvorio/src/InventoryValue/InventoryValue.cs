@@ -161,7 +161,7 @@ namespace telvorio.InventoryValue
             var dates = new Period();
             if (period_id == 0)
             {
-                var period = db.period_closure.Include("period_closure_action").Where(m => m.ClosedDate == null).OrderBy(m => m.end_date).FirstOrDefault();
+                var period = db.period_closure.Include("period_closure_action").ToList().Where(m => m.ClosedDate == null).OrderBy(m => m.end_date).FirstOrDefault();
                 if (period == null)
                 {
                     period = db.period_closure.Include("period_closure_action").OrderByDescending(m => m.end_date).FirstOrDefault();
