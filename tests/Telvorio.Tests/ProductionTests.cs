@@ -152,5 +152,15 @@ namespace Telvorio.Tests
             var work = NewWork(b, acc, bench);
             Assert.Equal(bench, Db.Scalar("select processing_bench_id from dbo.processing_work where id = @p0 and comment = 'G34'", work));
         }
+
+        [Fact]
+        public void F29_next_label_starts_at_1_and_jumps_past_a_hand_registered_number_to_the_next_hundred()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var prefix = Uniq("N");
+            Assert.Equal("1", Browser.Body(b.Get("Work/GetNextLabel?prefix=" + prefix)));
+            Pack(Account(), Species1(), prefix, 1m, "number2", 1234L);
+            Assert.Equal("1300", Browser.Body(b.Get("Work/GetNextLabel?prefix=" + prefix)));
+        }
     }
 }
