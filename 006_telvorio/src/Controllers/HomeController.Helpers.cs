@@ -54,7 +54,7 @@ namespace telvorio.Helpers
         }
 
         public static ActionResult ViewF(string controller, string page)
-            => new ViewResult { ViewName = controller.TrimEnd('/') + "/" + page + ".cshtml" };
+            => new ViewResult { ViewName = "~/Views/" + controller.TrimStart('~', '/').TrimEnd('/') + "/" + page + ".cshtml" };
 
         public static PageTitleModel PageTitle(string page, string subtitle = null, int? id = null)
             => new PageTitleModel { Title = Global.Label(page), Subtitle = subtitle, Id = id };
@@ -187,7 +187,7 @@ namespace telvorio.Helpers
         }
 
         static List<product> StockPacks(EntitiesB db)
-            => db.product.Include(m => m.species).Where(m => !m.deleted && !m.wrote_off && m.invoice_id == null && m.shipment_id == null).ToList();
+            => db.product.Include(m => m.species).Where(m => !m.wrote_off && m.invoice_id == null && m.shipment_id == null).ToList();
 
         public static List<ChartPoint> GetStockVolumeChartCollection()
         {
@@ -210,7 +210,7 @@ namespace telvorio.Helpers
         {
             using (var db = new EntitiesB())
             {
-                foreach (var p in db.product.Where(m => m.contract_id != null && m.contract_delivery_id == null && !m.deleted).ToList())
+                foreach (var p in db.product.Where(m => m.contract_id != null && m.contract_delivery_id == null).ToList())
                     p.contract_delivery_id = db.contract_delivery.Where(m => m.contract_goods.contract_id == p.contract_id && !m.archived).OrderBy(m => m.due).Select(m => (int?)m.id).FirstOrDefault();
                 Global.EFSave(db);
             }
@@ -221,7 +221,7 @@ namespace telvorio.Helpers
         {
             using (var db = new EntitiesB())
             {
-                var packs = db.product.Where(m => !m.deleted && m.price_autocalc && (account_id == -1 || m.account_id_stock == account_id) && (since == null || m.wr_created >= since));
+                var packs = db.product.Where(m => m.price_autocalc && (account_id == -1 || m.account_id_stock == account_id) && (since == null || m.wr_created >= since));
                 foreach (var p in packs.ToList())
                     p.price = p.base_price;
                 Global.EFSave(db);
@@ -233,7 +233,7 @@ namespace telvorio.Helpers
         {
             using (var db = new EntitiesB())
             {
-                foreach (var p in db.product.Where(m => !m.deleted).ToList())
+                foreach (var p in db.product.ToList())
                     telvorio.Classes.ProductStock.UpdateProductStock(db, p);
                 Global.EFSave(db);
             }
@@ -277,7 +277,7 @@ namespace telvorio.Helpers
         {
             using (var db = new EntitiesB())
             {
-                var packs = db.product.Where(m => !m.deleted && m.treatment_id != null && m.invoice_id == null).Select(m => new { m.id, m.number1, m.treatment_id }).ToList();
+                var packs = db.product.Where(m => m.treatment_id != null && m.invoice_id == null).Select(m => new { m.id, m.number1, m.treatment_id }).ToList();
                 return new { count = packs.Count, packs = check_only ? null : packs };
             }
         }
@@ -449,7 +449,7 @@ namespace telvorio.Code
             using (var db = new EntitiesB())
             {
                 DateTime.TryParse(since, out var from);
-                var packs = db.product.Where(m => m.id > start && (all || !m.deleted) && (work_id == 0 || m.processing_work_id_in == work_id) && m.wr_created >= from)
+                var packs = db.product.Where(m => m.id > start && (all || !m.wrote_off) && (work_id == 0 || m.processing_work_id_in == work_id) && m.wr_created >= from)
                     .OrderBy(m => m.id).Take(100).ToList();
                 if (packs.Count == 0) return -1;
                 foreach (var p in packs) telvorio.Classes.ProductStock.UpdateProductStock(db, p);
