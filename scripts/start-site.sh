@@ -22,6 +22,8 @@ read -r ver cluster status < <(pg_lsclusters -h | awk '{print $1, $2, $4; exit}'
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
 [ "$(psql_admin "-c \"select 1 from pg_roles where rolname='telvorio'\"")" = 1 ] ||
   psql_admin "-c \"create role telvorio login password 'telvorio'\""
+# The code's SQL names tables without their schema, as SQL Server's default schema dbo allows.
+psql_admin "-c \"alter role telvorio set search_path = dbo, quaberio, public\""
 [ "$(psql_admin "-c \"select 1 from pg_database where datname='$dbname'\"")" = 1 ] ||
   psql_admin "-c \"create database $dbname owner telvorio\""
 # The code's SQL assigns integers to bit columns as SQL Server allows (set archived=1): let integer go to boolean
