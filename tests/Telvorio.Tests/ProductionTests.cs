@@ -38,7 +38,7 @@ namespace Telvorio.Tests
 
         static int Account() => Row("account", "country_id", Row("country", "language_id", Db.Scalar("select min(id) from quaberio.wr_language")), "name", Uniq("acc"));
 
-        static int Contract(int acc) => Row("contract", "account_id", acc, "account_id_supplier", acc, "sentdate", DateTime.Now);
+        static int Contract(int acc) => Row("contract", "account_id", acc, "account_id_supplier", acc, "sentdate", DateTime.Now, "currency_id", 1);
 
         static int Bench(int acc) => Row("processing_bench", "location_id", Row("location", "account_id", acc), "name", Uniq("bench"));
 
