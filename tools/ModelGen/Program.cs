@@ -29,7 +29,7 @@ static class Program
     class Assoc { public string Name; public Entity Principal, Dependent; public string Fk; public Nav RefNav, CollNav; public bool Required; }
 
     static readonly Dictionary<string, Entity> Entities = new Dictionary<string, Entity>();
-    static readonly HashSet<string> Excluded = new HashSet<string>(), Skipped = new HashSet<string>(), ForcedTables = new HashSet<string>(), GivenIds = new HashSet<string>();
+    static readonly HashSet<string> Excluded = new HashSet<string>(), Skipped = new HashSet<string>(), ForcedTables = new HashSet<string>(), GivenIds = new HashSet<string>(), NoConstraint = new HashSet<string>();
     static readonly Dictionary<string, string[]> Keys = new Dictionary<string, string[]>();
     static readonly Dictionary<string, string> Views = new Dictionary<string, string>(), Fks = new Dictionary<string, string>(), Inverses = new Dictionary<string, string>();
     static readonly List<string> Problems = new List<string>();
@@ -83,6 +83,7 @@ static class Program
                 case "table": ForcedTables.Add(w[1]); break;
                 case "givenid": GivenIds.Add(w[1]); break;
                 case "fk": Fks[w[1]] = w[2]; break;           // fk <type>.<reference nav> <fk column>
+                case "nofk": NoConstraint.Add(w[1]); break;   // nofk <type>.<reference nav>: the column may hold 0 for none, no constraint
                 case "inverse": Inverses[w[1]] = w[2]; Inverses[w[2]] = w[1]; break; // inverse <type>.<collection> <type>.<reference>
                 default: throw new Exception("model.txt: " + raw);
             }
@@ -400,7 +401,7 @@ static class Program
             sb.AppendLine(");");
         }
         sb.AppendLine();
-        foreach (var a in assocs.Where(a => !a.Principal.View && !a.Dependent.View))
+        foreach (var a in assocs.Where(a => !a.Principal.View && !a.Dependent.View && (a.RefNav == null || !NoConstraint.Contains(a.Dependent.Name + "." + a.RefNav.Name))))
             sb.AppendLine($"ALTER TABLE {a.Dependent.Schema}.{Q(a.Dependent.Name)} ADD CONSTRAINT {Q(a.Name)} FOREIGN KEY ({Q(a.Fk)}) REFERENCES {a.Principal.Schema}.{Q(a.Principal.Name)} ({Q(a.Principal.Key[0])});");
         return sb.ToString();
     }
