@@ -3146,6 +3146,8 @@ ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_account_id_issuer" FOREIGN 
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_bank_account_id" FOREIGN KEY ("bank_account_id") REFERENCES dbo."bank_account" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_booking_id" FOREIGN KEY ("booking_id") REFERENCES dbo."booking" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_contract_id" FOREIGN KEY ("contract_id") REFERENCES dbo."contract" ("id");
+ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_currency_id" FOREIGN KEY ("currency_id") REFERENCES dbo."currency" ("id");
+ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_currency_id_seller" FOREIGN KEY ("currency_id_seller") REFERENCES dbo."currency" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_invoice_type_id" FOREIGN KEY ("invoice_type_id") REFERENCES dbo."invoice_type" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_payment_condition_id" FOREIGN KEY ("payment_condition_id") REFERENCES dbo."payment_condition" ("id");
 ALTER TABLE dbo."invoice" ADD CONSTRAINT "FK_invoice_shipment_id" FOREIGN KEY ("shipment_id") REFERENCES dbo."shipment" ("id");
