@@ -285,7 +285,7 @@ namespace telvorio.Helpers
 
     public static class PdfTemplateHelper
     {
-        static string Folder(bool custom) => HttpContext.Current.Server.MapPath(custom ? "~/Uploads/Templates/" : "~/Reports/");
+        static string Folder(bool custom) => custom ? Global.CustomPdfTemplatesPath : HttpContext.Current.Server.MapPath("~/Reports/");
 
         public static IEnumerable<string> Templates() => Directory.Exists(Folder(false)) ? Directory.GetFiles(Folder(false)) : new string[0];
 
