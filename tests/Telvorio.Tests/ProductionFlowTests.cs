@@ -61,14 +61,16 @@ namespace Telvorio.Tests
 
 
         static void Ok(System.Net.Http.HttpResponseMessage r, HttpStatusCode code = HttpStatusCode.OK) =>
-            Assert.True(r.StatusCode == code, r.StatusCode + " " + Regex.Replace(Browser.Body(r), "<[^>]+>", "").Trim());
+            Assert.True(r.StatusCode == code, r.StatusCode + " " + Regex.Replace(Regex.Replace(Browser.Body(r), "(?s)<(style|script).*?</\\1>", ""), "<[^>]+>", "").Trim());
 
         /// <summary>A work with a team step started on the tablet: returns the step id.</summary>
         static int StartStep(Browser b, int work, string user)
         {
             var uid = Convert.ToInt32(Db.Scalar("select id from quaberio.wr_user where name = @p0", user));
+            Ok(b.Get("TabletProcessing/SetBench/" + Db.Scalar("select processing_bench_id from dbo.processing_work where id = @p0", work)), HttpStatusCode.Found);
             var r = b.Post("TabletProcessing/WorkersListSave", "id", work.ToString(), "operator_id", uid.ToString(), "team_string", "[]");
             Ok(r, HttpStatusCode.Found);
+            Assert.Contains("TabletProcessing/Work/" + work, r.Headers.Location.ToString());
             return Convert.ToInt32(Db.Scalar("select max(id) from dbo.processing_step where processing_work_id = @p0", work));
         }
 
