@@ -3255,6 +3255,7 @@ ALTER TABLE dbo."processing_cost" ADD CONSTRAINT "FK_processing_cost_grade_id" F
 ALTER TABLE dbo."processing_cost" ADD CONSTRAINT "FK_processing_cost_processing_bench_id" FOREIGN KEY ("processing_bench_id") REFERENCES dbo."processing_bench" ("id");
 ALTER TABLE dbo."processing_cost" ADD CONSTRAINT "FK_processing_cost_processing_role_id" FOREIGN KEY ("processing_role_id") REFERENCES dbo."processing_role" ("id");
 ALTER TABLE dbo."processing_cost" ADD CONSTRAINT "FK_processing_cost_user_id" FOREIGN KEY ("user_id") REFERENCES quaberio."wr_user" ("id");
+ALTER TABLE dbo."processing_hand" ADD CONSTRAINT "FK_processing_hand_step_id" FOREIGN KEY ("step_id") REFERENCES dbo."processing_step" ("id");
 ALTER TABLE dbo."processing_hand" ADD CONSTRAINT "FK_processing_hand_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_hand" ADD CONSTRAINT "FK_processing_hand_user_id" FOREIGN KEY ("user_id") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_label" ADD CONSTRAINT "FK_processing_label_processing_bench_id" FOREIGN KEY ("processing_bench_id") REFERENCES dbo."processing_bench" ("id");
@@ -3273,10 +3274,12 @@ ALTER TABLE dbo."processing_output_group" ADD CONSTRAINT "FK_processing_output_g
 ALTER TABLE dbo."processing_output_group" ADD CONSTRAINT "FK_processing_output_group_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_result_made" ADD CONSTRAINT "FK_processing_result_made_processing_step_id" FOREIGN KEY ("processing_step_id") REFERENCES dbo."processing_step" ("id");
 ALTER TABLE dbo."processing_result_made" ADD CONSTRAINT "FK_processing_result_made_product_piece_id" FOREIGN KEY ("product_piece_id") REFERENCES dbo."product_piece" ("id");
+ALTER TABLE dbo."processing_step" ADD CONSTRAINT "FK_processing_step_processing_team_id" FOREIGN KEY ("processing_team_id") REFERENCES dbo."processing_team_c" ("id");
 ALTER TABLE dbo."processing_step" ADD CONSTRAINT "FK_processing_step_processing_work_id" FOREIGN KEY ("processing_work_id") REFERENCES dbo."processing_work" ("id");
 ALTER TABLE dbo."processing_team_c" ADD CONSTRAINT "FK_processing_team_c_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_team_c" ADD CONSTRAINT "FK_processing_team_c_user_id_operator" FOREIGN KEY ("user_id_operator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_team_member_c" ADD CONSTRAINT "FK_processing_team_member_c_processing_role_id" FOREIGN KEY ("processing_role_id") REFERENCES dbo."processing_role" ("id");
+ALTER TABLE dbo."processing_team_member_c" ADD CONSTRAINT "FK_processing_team_member_c_processing_team_id" FOREIGN KEY ("processing_team_id") REFERENCES dbo."processing_team_c" ("id");
 ALTER TABLE dbo."processing_team_member_c" ADD CONSTRAINT "FK_processing_team_member_c_wr_creator" FOREIGN KEY ("wr_creator") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_team_member_c" ADD CONSTRAINT "FK_processing_team_member_c_user_id" FOREIGN KEY ("user_id") REFERENCES quaberio."wr_user" ("id");
 ALTER TABLE dbo."processing_treatment" ADD CONSTRAINT "FK_processing_treatment_processing_step_id" FOREIGN KEY ("processing_step_id") REFERENCES dbo."processing_step" ("id");
