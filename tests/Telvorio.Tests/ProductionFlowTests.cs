@@ -123,11 +123,13 @@ namespace Telvorio.Tests
             var acc = Account();
             var work = NewWork(b, acc, Bench(acc));
             var step = StartStep(b, work, user);
-            var number = Uniq("I");
-            var pack = Pack(acc, Species1(), number);
+            var prefix = "I" + new string(Guid.NewGuid().ToString("N").Substring(0, 8).Select(c => (char)('A' + c % 26)).ToArray());
+            var pack = Pack(acc, Species1(), prefix);
+            Db.Scalar("update dbo.product set number2 = 77 where id = @p0", pack);
+            var number = prefix + "77";
             var r = b.Post("TabletProcessing/BringToBenchNumber", "id", work.ToString(), "step_id", step.ToString(), "number", number);
             Ok(r);
-            Assert.Contains("added to work", Browser.Body(r));
+            Assert.True(Browser.Body(r).Contains("added to work"), Browser.Body(r));
             Assert.Equal(work, Db.Scalar("select processing_work_id_in from dbo.product where id = @p0", pack));
         }
     }
