@@ -69,7 +69,7 @@ namespace Telvorio.Tests
         }
 
         /// <summary>An .xlsx workbook with one sheet per given table of text cells (first row: the column names).</summary>
-        static byte[] Xlsx(params string[][][] sheets)
+        internal static byte[] Xlsx(params string[][][] sheets)
         {
             var ms = new MemoryStream();
             using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))

@@ -47,53 +47,53 @@ namespace telvorio.Enums
 
         CubicMeter = Sizes1CubicMeter,
         Pieces = OutputPiece,
-        [QuabeRioEnumValue((int)PriceBasis.CFR, "CFR", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.CFR, "CFR", (int)EnumBase.PriceBasis, archived = true, name_short = "CFR")]
         CFR = 3105,
-        [QuabeRioEnumValue((int)PriceBasis.CIF, "CIF", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.CIF, "CIF", (int)EnumBase.PriceBasis, archived = true, name_short = "CIF")]
         CIF = 3106,
-        [QuabeRioEnumValue((int)PriceBasis.FOB, "FOB", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.FOB, "FOB", (int)EnumBase.PriceBasis, archived = true, name_short = "FOB")]
         FOB = 3107,
-        [QuabeRioEnumValue((int)PriceBasis.Contract1, "Contract1", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Contract1, "Contract1", (int)EnumBase.PriceBasis, archived = true, name_short = "Contract1")]
         Contract1 = 3108,
-        [QuabeRioEnumValue((int)PriceBasis.Contract2, "Contract2", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Contract2, "Contract2", (int)EnumBase.PriceBasis, archived = true, name_short = "Contract2")]
         Contract2 = 3109,
-        [QuabeRioEnumValue((int)PriceBasis.LinearV, "Linear V", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.LinearV, "Linear V", (int)EnumBase.PriceBasis, archived = true, name_short = "Linear V")]
         LinearV = 3110,
-        [QuabeRioEnumValue((int)PriceBasis.PackBasedV, "Pack Based V", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.PackBasedV, "Pack Based V", (int)EnumBase.PriceBasis, archived = true, name_short = "Pack Based V")]
         PackBasedV = 3111,
-        [QuabeRioEnumValue((int)PriceBasis.Static, "Static", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Static, "Static", (int)EnumBase.PriceBasis, archived = true, name_short = "Static")]
         Static = 3112,
-        [QuabeRioEnumValue((int)PriceBasis.discret, "Discret", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.discret, "Discret", (int)EnumBase.PriceBasis, archived = true, name_short = "Discret")]
         discret = 3113,
-        [QuabeRioEnumValue((int)PriceBasis.Loose, "Loose", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Loose, "Loose", (int)EnumBase.PriceBasis, archived = true, name_short = "Loose")]
         Loose = 3114,
-        [QuabeRioEnumValue((int)PriceBasis.M3_S20, "M3 S20", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.M3_S20, "M3 S20", (int)EnumBase.PriceBasis, archived = true, name_short = "M3 S20")]
         M3_S20 = 3115,
-        [QuabeRioEnumValue((int)PriceBasis.M3_direkt, "M3 direkt", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.M3_direkt, "M3 direkt", (int)EnumBase.PriceBasis, archived = true, name_short = "M3 direkt")]
         M3_direkt = 3116,
-        [QuabeRioEnumValue((int)PriceBasis.M3_overwrite, "M3 overwrite", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.M3_overwrite, "M3 overwrite", (int)EnumBase.PriceBasis, archived = true, name_short = "M3 overwrite")]
         M3_overwrite = 3117,
-        [QuabeRioEnumValue((int)PriceBasis.TAHVEL, "TAHVEL", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.TAHVEL, "TAHVEL", (int)EnumBase.PriceBasis, archived = true, name_short = "TAHVEL")]
         TAHVEL = 3118,
-        [QuabeRioEnumValue((int)PriceBasis._1M3, "1 M3", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis._1M3, "1 M3", (int)EnumBase.PriceBasis, archived = true, name_short = "1 M3")]
         _1M3 = 3119,
-        [QuabeRioEnumValue((int)PriceBasis._2M3, "2 M3", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis._2M3, "2 M3", (int)EnumBase.PriceBasis, archived = true, name_short = "2 M3")]
         _2M3 = 3120,
-        [QuabeRioEnumValue((int)PriceBasis.boards_feet, "Boards feet", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.boards_feet, "Boards feet", (int)EnumBase.PriceBasis, archived = true, name_short = "Boards feet")]
         boards_feet = 3121,
-        [QuabeRioEnumValue((int)PriceBasis.m3_pm, "M3 pm", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.m3_pm, "M3 pm", (int)EnumBase.PriceBasis, archived = true, name_short = "M3 pm")]
         m3_pm = 3122,
-        [QuabeRioEnumValue((int)PriceBasis.m3_ppp, "M3 ppp", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.m3_ppp, "M3 ppp", (int)EnumBase.PriceBasis, archived = true, name_short = "M3 ppp")]
         m3_ppp = 3123,
-        [QuabeRioEnumValue((int)PriceBasis.m3f, "M3f", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.m3f, "M3f", (int)EnumBase.PriceBasis, archived = true, name_short = "M3f")]
         m3f = 3124,
-        [QuabeRioEnumValue((int)PriceBasis.m3fub, "M3fub", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.m3fub, "M3fub", (int)EnumBase.PriceBasis, archived = true, name_short = "M3fub")]
         m3fub = 3125,
-        [QuabeRioEnumValue((int)PriceBasis.shd_pcs, "Shd pcs", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.shd_pcs, "Shd pcs", (int)EnumBase.PriceBasis, archived = true, name_short = "Shd pcs")]
         shd_pcs = 3126,
-        [QuabeRioEnumValue((int)PriceBasis.Ppp, "Ppp", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Ppp, "Ppp", (int)EnumBase.PriceBasis, archived = true, name_short = "Ppp")]
         Ppp = 3127,
-        [QuabeRioEnumValue((int)PriceBasis.Dimensions, "Dimensions", (int)EnumBase.PriceBasis, archived = true)]
+        [QuabeRioEnumValue((int)PriceBasis.Dimensions, "Dimensions", (int)EnumBase.PriceBasis, archived = true, name_short = "Dimensions")]
         Dimensions = 3128,
         Volume = Sizes1CubicMeter,
         Volume2 = Sizes2CubicMeter,
