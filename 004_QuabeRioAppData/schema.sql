@@ -3300,6 +3300,7 @@ ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_grade_id" FOREIGN KEY ("gra
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_id" FOREIGN KEY ("invoice_id") REFERENCES dbo."invoice" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_invoice_row_id" FOREIGN KEY ("invoice_row_id") REFERENCES dbo."invoice_row" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_packaging_id" FOREIGN KEY ("packaging_id") REFERENCES dbo."packaging" ("id");
+ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_hall_id_c" FOREIGN KEY ("hall_id_c") REFERENCES dbo."processing_bench" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_processing_output_id" FOREIGN KEY ("processing_output_id") REFERENCES dbo."processing_output" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_processing_step_id_made" FOREIGN KEY ("processing_step_id_made") REFERENCES dbo."processing_step" ("id");
 ALTER TABLE dbo."product" ADD CONSTRAINT "FK_product_processing_step_id_used" FOREIGN KEY ("processing_step_id_used") REFERENCES dbo."processing_step" ("id");
