@@ -1045,7 +1045,8 @@ namespace telvorio.Classes
                 // The bench comes from the work when one is given, otherwise from the pack's
                 // current hall. Null when neither matches a bench, and then every bench, location
                 // or account criterion scores -1.
-                var location = db.processing_bench.FirstOrDefault(m => m.id == (work != null ? work.processing_bench_id : p.hall_id_c));
+                var bench_id = work != null ? work.processing_bench_id : p.hall_id_c;
+                var location = db.processing_bench.FirstOrDefault(m => m.id == bench_id);
                 // Picks the best matching material cost rule. Rules with any negative weight are
                 // dropped, and more matched criteria means a higher weight sum. Example: a rule
                 // matching grade and species sums to 2 and beats a rule matching only species at
