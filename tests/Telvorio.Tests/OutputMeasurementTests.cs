@@ -18,7 +18,7 @@ namespace Telvorio.Tests
         static int Row(string table, params object[] nameValues)
         {
             var parts = table.Split('.');
-            var required = ((string)Db.Scalar("select string_agg(column_name || ':' || data_type, ',') from information_schema.columns where table_schema = @p0 and table_name = @p1 and is_nullable = 'NO' and column_default is null and is_identity = 'NO'", parts[0], parts[1]) ?? "").Split(',').Where(c => c != "");
+            var required = ((Db.Scalar("select string_agg(column_name || ':' || data_type, ',') from information_schema.columns where table_schema = @p0 and table_name = @p1 and is_nullable = 'NO' and column_default is null and is_identity = 'NO'", parts[0], parts[1]) as string) ?? "").Split(',').Where(c => c != "");
             var names = Enumerable.Range(0, nameValues.Length / 2).Select(i => (string)nameValues[2 * i]).ToList();
             var values = Enumerable.Range(0, nameValues.Length / 2).Select(i => nameValues[2 * i + 1]).ToList();
             foreach (var c in required.Select(c => c.Split(':')).Where(c => !names.Contains(c[0])))
@@ -62,6 +62,58 @@ namespace Telvorio.Tests
             var type = Row("dbo.invoice_type", "name", "T" + U(), "invoice_prefix", "D");
             var r = Json(b.PostJson("DeliveryFromContract/Generate", "{\"contractId\":" + c["main"]["id"] + ",\"invoiceTypeId\":" + type + ",\"sellerWaybillNr\":\"S" + U() + "\",\"deliveries\":[{\"deliveryId\":" + delivery + ",\"lengths\":[{\"packs\":2,\"ppp\":50,\"length\":3000}]}]}"));
             Assert.Equal(2L, Db.Scalar("select count(*) from dbo.product where contract_delivery_id = @p0 and invoice_id = @p1", delivery, (int)r["id"]));
+        }
+            /// <summary>A work of a new bench and contract, with one step of a new team; returns the step id (work id in work).</summary>
+        static int Step(out int work, params object[] workColumns)
+        {
+            var acc = Account();
+            var cols = new object[] { "processing_bench_id", Row("dbo.processing_bench", "location_id", Row("dbo.location", "account_id", acc), "name", "B" + U()), "contract_id", Row("dbo.contract", "account_id", acc, "account_id_supplier", acc, "sentdate", DateTime.Now, "currency_id", Db.Scalar("select min(id) from dbo.currency")), "wr_creator", 1, "wr_modifier", 1 };
+            work = Row("dbo.processing_work", cols.Concat(workColumns).ToArray());
+            return Row("dbo.processing_step", "processing_work_id", work, "processing_team_id", Row("dbo.processing_team_c", "user_id_operator", 1, "wr_creator", 1), "user_id_operator", 1, "wr_creator", 1);
+        }
+
+        [Fact]
+        public void G41_measurement_save_adds_a_rule_with_its_dimension_to_the_batch()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var batch = Row("dbo.measurement_batch", "name", "M" + U());
+            var r = b.Post("Measurement/Save", "item.id", batch.ToString(), "item.name", "Moisture", "MeasurementRules[0].measurement_batch_id", batch.ToString(), "MeasurementRules[0].type_id", "7003",
+                "MeasurementRules[0].frequency", "1", "MeasurementRules[0].dimensions[0].name", "Moisture", "MeasurementRules[0].dimensions[0].unit", "%");
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            Assert.Equal("Moisture|%", Db.Scalar("select b.name || '|' || d.unit from dbo.measurement_dimension d join dbo.measurement_rule r on r.id = d.measurement_rule_id join dbo.measurement_batch b on b.id = r.measurement_batch_id where b.id = @p0", batch));
+        }
+
+        [Fact]
+        public void G41_step_measurement_is_offered_saved_and_offered_again_with_its_value()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var batch = Row("dbo.measurement_batch", "name", "M" + U());
+            var dim = Row("dbo.measurement_dimension", "name", "Moisture", "unit", "%", "measurement_rule_id", Row("dbo.measurement_rule", "measurement_batch_id", batch, "type_id", 7003, "frequency", 1));
+            var step = Step(out var work, "measurement_batch_id", batch);
+            var url = "Measurement/LoadMeasurements?work_id=" + work + "&step_id=" + step + "&type_id=7003";
+            var offered = Json(b.Post(url)).Single();
+            Assert.Equal("Moisture (%)", (string)offered["name"]);
+            Assert.Null((decimal?)offered["value"]);
+            Assert.Equal("Success", Browser.Body(b.PostJson("Measurement/SaveMeasurements", "{\"measurements\":[{\"processing_step_id\":" + step + ",\"measurement_dimension_id\":" + dim + ",\"value\":12.5}]}")));
+            var again = Json(b.Post(url)).Single();
+            Assert.Equal(12.5m, (decimal)again["value"]);
+            // a changed value updates the stored one, an emptied one deletes it
+            Browser.Body(b.PostJson("Measurement/SaveMeasurements", "{\"measurements\":[{\"id\":" + again["id"] + ",\"processing_step_id\":" + step + ",\"measurement_dimension_id\":" + dim + ",\"value\":14}]}"));
+            Assert.Equal(14m, (decimal)Json(b.Post(url)).Single()["value"]);
+            Browser.Body(b.PostJson("Measurement/SaveMeasurements", "{\"measurements\":[{\"id\":" + again["id"] + ",\"processing_step_id\":" + step + ",\"measurement_dimension_id\":" + dim + ",\"value\":null}]}"));
+            Assert.Equal(0L, Db.Scalar("select count(*) from dbo.measurement_value where measurement_dimension_id = @p0", dim));
+        }
+
+        [Fact]
+        public void G41_measurement_value_save_stores_a_value_by_hand()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            var dim = Row("dbo.measurement_dimension", "name", "Width", "unit", "mm", "measurement_rule_id", Row("dbo.measurement_rule", "measurement_batch_id", Row("dbo.measurement_batch", "name", "M" + U()), "type_id", 7003, "frequency", 1));
+            var step = Step(out _);
+            var r = b.Post("Measurement/MeasurementValueSave", "item.id", "0", "item.measurement_dimension_id", dim.ToString(), "item.processing_step_id", step.ToString(), "item.value", "101.5", "item.wr_created", "2026-01-02 10:00", "item.wr_creator", "1");
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            Assert.Equal(101.5m, Db.Scalar("select value from dbo.measurement_value where measurement_dimension_id = @p0 and processing_step_id = @p1", dim, step));
+            Assert.Contains("101.5", Browser.Body(b.Get(r.Headers.Location.ToString().TrimStart('/')))); // the value's form opens
         }
     }
 }
