@@ -115,5 +115,21 @@ namespace Telvorio.Tests
             Assert.Equal(101.5m, Db.Scalar("select value from dbo.measurement_value where measurement_dimension_id = @p0 and processing_step_id = @p1", dim, step));
             Assert.Contains("101.5", Browser.Body(b.Get(r.Headers.Location.ToString().TrimStart('/')))); // the value's form opens
         }
+            [Fact]
+        public void G39_generate_outputs_makes_a_pack_of_the_work_with_the_given_pieces()
+        {
+            var b = AccessTests.LoggedOn(out _);
+            b.Get("Setup/Init"); // the choice values (partitions)
+            var step = Step(out var work);
+            var species = Row("dbo.species", "name", "Sp" + U());
+            Row("dbo.product", "number1", "IN" + U(), "species_id", species, "account_id_stock", Account(), "processing_work_id_in", work, "height_purchase", 25m, "width_purchase", 110m, "wr_creator", 1, "wr_modifier", 1); // the input pack
+            b.Get("TabletProcessing/SetBench/" + Db.Scalar("select processing_bench_id from dbo.processing_work where id = @p0", work) + "?redirect_url=/"); // the tablet's bench
+            var r0 = b.PostJson("TabletProcessing/GenerateOutputs", "{\"model\":{\"work\":{\"id\":" + work + "},\"step_id\":" + step + ",\"processing_partition_id\":4005,"
+                + "\"packs\":[{\"height\":22,\"width\":100,\"ppp\":40,\"mark\":\"0\",\"lengths\":[{\"id\":3000,\"pieces\":40},{\"id\":3300,\"pieces\":0}]}]}}");
+            var r = Json(r0);
+            var pack = (int)r["ids"].Single();
+            Assert.Equal("40|3000|" + step, Db.Scalar("select sum(pp.pieces) || '|' || max(pp.length) || '|' || max(p.processing_step_id_made) from dbo.product p join dbo.product_piece pp on pp.product_id = p.id where p.id = @p0 and p.processing_work_id_out = @p1 and p.mark is null and p.species_id = @p2", pack, work, species));
+            Assert.Equal("0", Browser.Body(b.Get("TabletProcessing/GetUnusedLabelsCount?work_id=" + work + "&bench_id=0&prefix=A")));
+        }
     }
 }
