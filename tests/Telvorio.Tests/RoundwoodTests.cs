@@ -39,7 +39,7 @@ namespace Telvorio.Tests
             var bench = Row("processing_bench", "location_id", Row("location", "account_id", our, "name", Uniq("yard")), "name", Uniq("bench"));
             Assert.Equal(HttpStatusCode.Found, b.Get("TabletProcessing/SetBench/" + bench + "?redirect_url=/").StatusCode);
             supplier = Account(Uniq("Forest "));
-            article = Row("article", "name", Uniq("Pine log "), "type_id", 5101, "length", 4000, "species_id", Row("species", "name", Uniq("Pine ")));
+            article = Row("article", "name", Uniq("Pine log "), "type_id", 5101, "length", 4000, "species_id", Row("species", "name", Uniq("Pine "), "bole_shape_id", 5603));
             return b;
         }
 
@@ -48,6 +48,64 @@ namespace Telvorio.Tests
             var r = b.Post("TabletWaybill/CreateRoundwoodPurchaseWaybill", "accountIdSupplier", supplier.ToString(), "articleIds[0]", article.ToString(), "numberSeller", numberSeller);
             return Newtonsoft.Json.Linq.JObject.Parse(Browser.Body(r));
         }
+
+        /// <summary>A roundwood purchase waybill made on the tablet; its load's id.</summary>
+        static int Load(Browser b, out int waybill)
+        {
+            var j = Create(b, Supplier, Article, Uniq("S"));
+            waybill = (int)j["Data"]["purchaseWaybillId"];
+            return (int)j["Data"]["loadMoveId"];
+        }
+        static int Supplier, Article;
+
+        /// <summary>A stock range system of the article, saved as on its form: one range for all diameters.</summary>
+        static int RangeSystem(Browser b, int article)
+        {
+            b.PostJson("RoundLogs/RangeSave", "{\"data\":{\"main\":{\"id\":0,\"name\":\"R\",\"name_short\":\"R\",\"article_id\":" + article + ",\"archived\":false},"
+                + "\"ranges\":[{\"id\":-1,\"name\":\"All\",\"range_group\":\"A\",\"sort_nr\":1,\"archived\":false,\"reject\":false}],"
+                + "\"rules\":[{\"id\":0,\"priority_number\":1,\"diameter_min\":0,\"diameter_max\":1000,\"round_range_id\":-1,\"archived\":false}]}}");
+            return (int)Db.Scalar("select id from dbo.round_range_system where article_id=@p0", article);
+        }
+
+        [Fact]
+        public void E19_fine_measurement_saves_logs_into_the_load_and_closes_to_its_waybill()
+        {
+            var b = Tablet(out Supplier, out Article);
+            var load = Load(b, out var waybill);
+            var r = b.Post("RoundLogs/FineMeasureByRangeSave", "mload.id", load.ToString(), "mload.price_autocalc", "true", "mload.round_range_system_id_stock", RangeSystem(b, Article).ToString(),
+                "log_data[0].id", "0", "log_data[0].sort_nr", "1", "log_data[0].diameter_narrow", "300", "log_data[0].diameter_wide", "310", "log_data[0].length_measured", "4100", "log_data[0].length_nominal", "4000");
+            var j = Newtonsoft.Json.Linq.JObject.Parse(Browser.Body(r));
+            Assert.True((bool)j["Success"], j.ToString());
+            var data = Newtonsoft.Json.Linq.JObject.Parse(Browser.Body(b.Get("RoundLogs/FineMeasureByRangeData/" + load)));
+            Assert.Equal(300, (int)data["logs"].Single()["diameter_narrow"]);
+            Assert.Equal(1L, (long)Db.Scalar("select count(*) from dbo.round_range_log where load_move_id=@p0", load));
+            var close = b.Get("RoundLogs/FineMeasureClose/" + load);
+            Assert.Equal(HttpStatusCode.Found, close.StatusCode);
+            Assert.EndsWith("InboundWaybill/Form/" + waybill, close.Headers.Location.ToString());
+        }
+
+        [Fact]
+        public void E20_measurement_csv_lists_the_logs_and_the_report_prints()
+        {
+            var b = Tablet(out Supplier, out Article);
+            var load = Load(b, out var waybill);
+            b.Post("RoundLogs/FineMeasureByRangeSave", "mload.id", load.ToString(), "mload.round_range_system_id_stock", RangeSystem(b, Article).ToString(), "log_data[0].id", "0", "log_data[0].diameter_narrow", "250", "log_data[0].length_measured", "4000");
+            var csv = Browser.Body(b.Get("InboundWaybill/RoundwoodCsvDownload/" + waybill));
+            Assert.Contains("," + load + ",", csv);
+            Assert.Contains(",250,", csv);
+            Assert.Contains("No FTP connection", Browser.Body(b.Get("InboundWaybill/RoundwoodCsvUpload/" + waybill)));
+
+            // without scanners the report counts logs by diameter
+            var counted = b.Post("RoundLogs/ChangeLogsCount", "doc_type", "PURCHASE_WAYBILL", "length", "4000", "diameter", "26", "amount", "5", "article_id", Article.ToString(), "stock_id", "0", "doc_id", waybill.ToString(), "load_id", load.ToString());
+            Assert.Equal(HttpStatusCode.OK, counted.StatusCode);
+            Assert.Equal(5, (int)Db.Scalar("select counter from dbo.round_diameter where load_move_id=@p0 and diameter=26", load));
+            Directory.CreateDirectory(Templates);
+            File.WriteAllText(Templates + "RoundwoodMeasurement3.trdx", "<Report Name='M'><Items><DetailSection><Items><TextBox Value='=Fields.article_name' /></Items></DetailSection></Items></Report>");
+            var pdf = b.Get("InboundWaybill/PrintRoundwoodMeasurement/" + waybill + "?format=pdf");
+            Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType.ToLower());
+            Assert.Contains((string)Db.Scalar("select name from dbo.article where id=@p0", Article), Encoding.ASCII.GetString(pdf.Content.ReadAsByteArrayAsync().Result));
+        }
+        static readonly string Templates = "/var/tmp/telvorio/local/pdf_templates/";
 
         [Fact]
         public void E23_tablet_creates_a_roundwood_purchase_waybill_with_a_load_per_article()
