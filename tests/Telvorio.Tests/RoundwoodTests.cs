@@ -99,6 +99,7 @@ namespace Telvorio.Tests
             var counted = b.Post("RoundLogs/ChangeLogsCount", "doc_type", "PURCHASE_WAYBILL", "length", "4000", "diameter", "26", "amount", "5", "article_id", Article.ToString(), "stock_id", "0", "doc_id", waybill.ToString(), "load_id", load.ToString());
             Assert.Equal(HttpStatusCode.OK, counted.StatusCode);
             Assert.Equal(5, (int)Db.Scalar("select counter from dbo.round_diameter where load_move_id=@p0 and diameter=26", load));
+            Db.Scalar("update dbo.load_move set price=50 where id=@p0", load); // the price entered on the waybill
             Directory.CreateDirectory(Templates);
             File.WriteAllText(Templates + "RoundwoodMeasurement3.trdx", "<Report Name='M'><Items><DetailSection><Items><TextBox Value='=Fields.article_name' /></Items></DetailSection></Items></Report>");
             var pdf = b.Get("InboundWaybill/PrintRoundwoodMeasurement/" + waybill + "?format=pdf");
