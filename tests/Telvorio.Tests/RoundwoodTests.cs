@@ -39,7 +39,7 @@ namespace Telvorio.Tests
             var bench = Row("processing_bench", "location_id", Row("location", "account_id", our, "name", Uniq("yard")), "name", Uniq("bench"));
             Assert.Equal(HttpStatusCode.Found, b.Get("TabletProcessing/SetBench/" + bench + "?redirect_url=/").StatusCode);
             supplier = Account(Uniq("Forest "));
-            article = Row("article", "name", Uniq("Pine log "), "type_id", 5101, "length", 4000, "species_id", Row("species", "name", Uniq("Pine "), "bole_shape_id", 5603));
+            article = Row("article", "name", Uniq("Log"), "type_id", 5101, "length", 4000, "species_id", Row("species", "name", Uniq("Pine "), "bole_shape_id", 5603));
             return b;
         }
 
@@ -99,12 +99,23 @@ namespace Telvorio.Tests
             var counted = b.Post("RoundLogs/ChangeLogsCount", "doc_type", "PURCHASE_WAYBILL", "length", "4000", "diameter", "26", "amount", "5", "article_id", Article.ToString(), "stock_id", "0", "doc_id", waybill.ToString(), "load_id", load.ToString());
             Assert.Equal(HttpStatusCode.OK, counted.StatusCode);
             Assert.Equal(5, (int)Db.Scalar("select counter from dbo.round_diameter where load_move_id=@p0 and diameter=26", load));
-            Db.Scalar("update dbo.load_move set price=50 where id=@p0", load); // the price entered on the waybill
+            Db.Scalar("update dbo.load_move set price=50, round_price_d1=50 where id=@p0", load); // the price entered on the waybill
             Directory.CreateDirectory(Templates);
             File.WriteAllText(Templates + "RoundwoodMeasurement3.trdx", "<Report Name='M'><Items><DetailSection><Items><TextBox Value='=Fields.article_name' /></Items></DetailSection></Items></Report>");
             var pdf = b.Get("InboundWaybill/PrintRoundwoodMeasurement/" + waybill + "?format=pdf");
             Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType.ToLower());
             Assert.Contains((string)Db.Scalar("select name from dbo.article where id=@p0", Article), Encoding.ASCII.GetString(pdf.Content.ReadAsByteArrayAsync().Result));
+
+            // the purchase instrument (invoice) of the waybill: its data and its measurement summary
+            var instrument = Row("purchase_invoice", "account_id", Supplier, "number", Uniq("PI"), "sentdate", DateTime.Today, "currency_id", Db.Scalar("select min(id) from dbo.currency"), "vat_id", Db.Scalar("select min(id) from dbo.vat"));
+            Db.Scalar("update dbo.purchase_waybill set purchase_invoice_id=@p0 where id=@p1", instrument, waybill);
+            Assert.Contains("Woodpecker: Can&#39;t print purchase instrument", Browser.Body(b.Get("InboundWaybill/PrintInstrumentData/" + instrument))); // the load is not measured yet
+            Assert.Equal(HttpStatusCode.Found, b.Get("RoundLogs/FineMeasureDone/" + waybill + "?done_load_id=" + load + "&doc_type=PURCHASE_WAYBILL&tablet=true").StatusCode);
+            Db.Scalar("update dbo.purchase_invoice set total=(select total_value_c from dbo.purchase_waybill where id=@p1) where id=@p0", instrument, waybill); // as the invoice form caches it
+            var data = Browser.Body(b.Get("InboundWaybill/PrintInstrumentData/" + instrument));
+            Assert.StartsWith("{\"Rows\":[", data);
+            pdf = b.Get("InboundWaybill/PrintRoundwoodMeasurementSummary/" + instrument + "?format=pdf");
+            Assert.Equal("application/pdf", pdf.Content.Headers.ContentType.MediaType.ToLower());
         }
         static readonly string Templates = "/var/tmp/telvorio/local/pdf_templates/";
 
