@@ -92,7 +92,7 @@ namespace Telvorio.Tests
             + "\"derivates\":[" + (derivative == null ? "" : "{\"id\":0,\"name\":\"" + derivative + "\",\"Lengths\":{\"Max\":3000},\"price\":12.5,\"empty_price\":true}") + "]}"));
 
         static JToken SaveContract(Browser b, int buyer, int supplier, string order, int? species = null, int? grade = null) => Json(b.PostJson("Contract/Save",
-            "{\"main\":{\"id\":0,\"account_id\":" + buyer + ",\"account_id_supplier\":" + supplier + ",\"currency_id\":" + Row("dbo.currency", "name", "SEK") + ",\"sentdate\":\"2026-12-01\",\"order_number\":\"" + order + "\"},"
+            "{\"main\":{\"id\":0,\"account_id\":" + buyer + ",\"account_id_supplier\":" + supplier + ",\"currency_id\":1,\"sentdate\":\"2026-12-01\",\"order_number\":\"" + order + "\"},"
             + "\"rows\":[{\"id\":0,\"species_id\":" + (species?.ToString() ?? "null") + ",\"grade_id\":" + (grade?.ToString() ?? "null") + ",\"Sizes\":{\"h\":22,\"w\":100},\"Lengths\":{\"Max\":3000,\"Exact\":[]},\"ppp\":100,\"price_basis_id\":3094,\"price_basis_id_seller\":3094,\"treatmentData\":{\"ht5630\":false},"
             + "\"deliveries\":[{\"id\":0,\"Quantities\":{\"start\":10},\"volume\":10,\"packs\":2,\"price\":200,\"due\":\"2026-12-20\",\"by_length\":[]}]}],\"expenses\":[],\"custom\":{\"linked_from_id\":0}}"));
 
@@ -172,7 +172,7 @@ namespace Telvorio.Tests
             Assert.Equal(1, (int)Json(b.Get("Contract/Data/" + c["main"]["id"]))["rows"].Count());
             var combo = Json(b.Get("Contract/ComboAjaxSearch?purchase=false&account_id=" + buyer))["res"].Single();
             Assert.Equal((int)c["main"]["id"], (int)combo["id"]);
-            Assert.Equal("SEK", (string)combo["name"]); // the contract's currency
+            Assert.Equal("EUR", (string)combo["name"]); // the contract's currency (the seeded one)
             Assert.Contains((int)delivery["id"], Json(b.Get("Contract/ComboAjaxSearchDelivery?account_id=" + buyer))["res"].Select(m => (int)m["id"]));
 
             // without sales prices the contract is read-only: the header is saved, the rows are not
