@@ -137,6 +137,22 @@ namespace Telvorio.Tests
         }
 
         [Fact]
+        public void C12_article_balance_counts_moves_into_and_out_of_locations()
+        {
+            var b = AccessTests.LoggedOn(out var user);
+            var name = "B" + U();
+            var id = (int)SaveArticle(b, name)["main"]["id"];
+            var creator = (int)Db.Scalar("select id from quaberio.wr_user where name = @p0", user);
+            int hall1 = Row("dbo.location", "name", "H" + U(), "account_id", 1), hall2 = Row("dbo.location", "name", "H" + U(), "account_id", 1);
+            Row("dbo.load_move", "article_id", id, "quantity", 500m, "stock_id_to", hall1, "wr_creator", creator, "wr_modifier", creator);
+            Row("dbo.load_move", "article_id", id, "quantity", 120m, "stock_id_from", hall1, "stock_id_to", hall2, "wr_creator", creator, "wr_modifier", creator);
+            Row("dbo.load_move", "article_id", id, "quantity", 30m, "stock_id_from", hall2, "wr_creator", creator, "wr_modifier", creator);
+            var grid = Json(b.Post("Article/GetArticle_balanceList", "skip", "0", "take", "5", "page", "1", "pageSize", "5", "filter[logic]", "and", "filter[filters][0][field]", "name", "filter[filters][0][operator]", "eq", "filter[filters][0][value]", name));
+            Assert.Equal(470m, (decimal)grid["Objects"].Single()["quantity"]); // 500 in, 120 moved between halls, 30 out
+            Assert.Equal(380m, (decimal)Db.Scalar("select quantity from dbo.article_balance_location where article_id = @p0 and location like @p1", id, "% - " + Db.Scalar("select name from dbo.location where id = @p0", hall1)));
+        }
+
+        [Fact]
         public void C12_article_print_spec_sheet_and_balance()
         {
             var b = AccessTests.LoggedOn(out _);
