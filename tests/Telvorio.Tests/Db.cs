@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Npgsql;
 
 namespace Telvorio.Tests
@@ -17,6 +18,26 @@ namespace Telvorio.Tests
                 con.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>
+        /// Inserts a row into "schema.table" (or a dbo table): the given columns, and for the other required ones
+        /// false / now / 0 / a unique text; returns its id.
+        /// </summary>
+        public static int Row(string table, params object[] nameValues)
+        {
+            if (!table.Contains(".")) table = "dbo." + table;
+            var parts = table.Split('.');
+            var names = Enumerable.Range(0, nameValues.Length / 2).Select(i => (string)nameValues[2 * i]).ToList();
+            var values = Enumerable.Range(0, nameValues.Length / 2).Select(i => nameValues[2 * i + 1]).ToList();
+            var required = ((Scalar("select string_agg(column_name || ':' || data_type, ',') from information_schema.columns where table_schema = @p0 and table_name = @p1 and is_nullable = 'NO' and column_default is null and is_identity = 'NO'", parts[0], parts[1]) as string) ?? "").Split(',').Where(c => c != "");
+            foreach (var c in required.Select(c => c.Split(':')).Where(c => !names.Contains(c[0])))
+            {
+                names.Add(c[0]);
+                values.Add(c[1] == "boolean" ? false : c[1].Contains("timestamp") || c[1] == "date" ? DateTime.Now : c[1].Contains("char") || c[1] == "text" ? (object)("t" + Guid.NewGuid().ToString("N").Substring(0, 8)) : c[1] == "numeric" ? 0m : (object)0);
+            }
+            var sql = $"insert into {table}({string.Join(",", names.Select(n => "\"" + n + "\""))}) values ({string.Join(",", names.Select((n, i) => "@p" + i))}) returning id";
+            return Convert.ToInt32(Scalar(sql, values.ToArray()));
         }
 
         /// <summary>A new local user of the given profile (the seeded profile 1 by default), with a name no other run has used.</summary>

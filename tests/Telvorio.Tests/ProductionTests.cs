@@ -13,19 +13,7 @@ namespace Telvorio.Tests
         static string Uniq(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         /// <summary>Inserts a row: the given columns, and for the other required ones false / now / 0 / a name.</summary>
-        static int Row(string table, params object[] colValues)
-        {
-            var given = new Dictionary<string, object>();
-            for (int i = 0; i < colValues.Length; i += 2) given[(string)colValues[i]] = colValues[i + 1];
-            var req = ((string)Db.Scalar("select string_agg(column_name || ':' || data_type, ',') from information_schema.columns where table_schema = 'dbo' and table_name = @p0 and is_nullable = 'NO' and is_identity = 'NO' and column_default is null", table) ?? "")
-                .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            foreach (var c in req.Select(r => r.Split(':')))
-                if (!given.ContainsKey(c[0]))
-                    given[c[0]] = c[1] == "boolean" ? false : c[1].StartsWith("timestamp") ? DateTime.Now : c[1] == "character varying" ? (object)Uniq("t") : c[1] == "numeric" ? 0m : (object)0;
-            var cols = given.Keys.ToList();
-            var sql = "insert into dbo." + table + "(" + string.Join(",", cols.Select(c => "\"" + c + "\"")) + ") values (" + string.Join(",", cols.Select((c, i) => "@p" + i)) + ") returning id";
-            return Convert.ToInt32(Db.Scalar(sql, cols.Select(c => given[c]).ToArray()));
-        }
+        static int Row(string table, params object[] nameValues) => Db.Row(table, nameValues);
 
         /// <summary>The one row of the program's settings (our company, default VAT), which the pack code reads.</summary>
         static void Settings()
